@@ -1,0 +1,15 @@
+namespace RenteRio.Diagnostics.Abstraction.Models
+{
+	/// <summary>
+	/// Declaration order sets the numeric values, so Trace sits above Warning and below Error.
+	/// </summary>
+	public enum LogVerbosity
+	{
+		Debug,
+		Information,
+		Warning,
+		Trace,
+		Error,
+		Fatal
+	}
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Threading.Tasks;
+using RenteRio.InventoryMobile.Core.Models;
+using RenteRio.InventoryMobile.Core.Services.Http;
+using RenteRio.InventoryMobile.Core.Services.Requests;
+using RenteRio.WinMENTOR.API.Models.Security;
+using RenteRio.XamarinForms;
+
+namespace RenteRio.InventoryMobile.Core.BusinessLogicLayer
+{
+    public static class SecurityBLL
+    {
+        public static AuthenticatedUser CurrentUser { get; set; }
+
+        public static string DeviceId => DependencyService.Hardware.DeviceId;
+
+        /// <summary>
+        /// Returns a failed AuthenticatedUser instead of throwing: code 1 for a null user, 2 for a
+        /// failed HTTP status, 3 when the backend reports failure. CurrentUser is not set here.
+        /// </summary>
+        public static async Task<AuthenticatedUser> LoginAsync(User user, string password)
+        {
+            if (user == null)
+            {
+                return new AuthenticatedUser(1, "User can't be null");
+            }
+            var mainService = new HttpMainService();
+            var res = await mainService.UserLogin(user.ID, password);
+            if (!res.IsSuccessStatusCode)
+            {
+                return new AuthenticatedUser(2, res.StatusMessage);
+            }
+            if (!res.Data.Success)
+            {
+                return new AuthenticatedUser(3, res.Data.ErrorMessage);
+            }
+            // Runs only after the login call succeeds and reuses the same credentials, so a failed
+            // group lookup also fails the whole sign-in.
+            var l = await mainService.GetUserGroup(user.ID, password, new UserGroupRequest { Id = user.FKeyUserGroup });
+            if (!l.IsSuccessStatusCode)
+            {
+                return new AuthenticatedUser(2, l.StatusMessage);
+            }
+            if (!l.Data.Success)
+            {
+                return new AuthenticatedUser(3, l.Data.ErrorMessage);
+            }
+            return new AuthenticatedUser(user, password, l.Data.UserGroupPermissions);
+        }
+
+        public static void LogOffUser()
+        {
+            CurrentUser = null;
+        }
+    }
+}

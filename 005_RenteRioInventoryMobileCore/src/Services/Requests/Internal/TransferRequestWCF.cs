@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+
+namespace RenteRio.InventoryMobile.Core.Services.Requests.Internal;
+
+/// <summary>
+/// Wraps the shared transfer model under the key "request".
+/// </summary>
+internal class TransferRequestWCF
+{
+    [JsonProperty("request")]
+    public WinMENTOR.API.Models.Interne.Requests.TransferRequest Request { get; set; }
+}

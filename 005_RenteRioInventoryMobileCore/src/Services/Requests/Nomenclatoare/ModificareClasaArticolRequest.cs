@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+
+namespace RenteRio.InventoryMobile.Core.Services.Requests.Nomenclatoare;
+
+/// <summary>
+/// All three codes are required non-null ints.
+/// </summary>
+public class ModificareClasaArticolRequest
+{
+    [JsonProperty("codFirma")]
+    public int CodFirma { get; set; }
+
+    [JsonProperty("codArticol")]
+    public int CodArticol { get; set; }
+
+    [JsonProperty("codClasa")]
+    public int CodClasa { get; set; }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+
+namespace RenteRio.InventoryMobile.Core.Services.Requests.Outgoing;
+
+/// <summary>
+/// Wraps the shared API request model under the key "request".
+/// </summary>
+public class ReturIesireRequestWCF
+{
+    [JsonProperty("request")]
+    public WinMENTOR.API.Models.Iesiri.Requests.ReturIesireRequest Request { get; set; }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+
+namespace RenteRio.InventoryMobile.Core.Services.Requests.Printing;
+
+/// <summary>
+/// Wraps the shared API request model under the key "request".
+/// </summary>
+internal class LabelsHistoryRequestWCF
+{
+    [JsonProperty("request")]
+    public WinMENTOR.API.Models.Printing.Requests.LabelsHistoryRequest Request { get; set; }
+}

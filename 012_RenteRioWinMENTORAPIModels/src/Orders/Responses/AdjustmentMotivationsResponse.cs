@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using RenteRio.WinMENTOR.API.Models.Base;
+
+namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
+{
+    /// <summary>
+    /// There is no parameterless constructor, and DataContractSerializer does not need one. The
+    /// error constructor leaves Items null.
+    /// </summary>
+    [DataContract]
+    public class AdjustmentMotivationsResponse : BaseResponse
+    {
+        [DataMember]
+        public List<AdjustmentMotivation> Items { get; set; }
+
+        public AdjustmentMotivationsResponse(List<AdjustmentMotivation> items)
+        {
+            Items = items;
+        }
+
+        public AdjustmentMotivationsResponse(int errorCode, string errorMessage) : base(errorCode, errorMessage) { }
+    }
+}

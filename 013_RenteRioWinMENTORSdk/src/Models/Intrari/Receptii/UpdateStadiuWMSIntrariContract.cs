@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+using static RenteRio.WinMENTOR.Sdk.Models.Intrari.Common;
+
+namespace RenteRio.WinMENTOR.Sdk.Models.Intrari.Receptii
+{
+    /// <summary>
+    /// Sets the warehouse stage of a receipt identified by CodIntr.
+    /// </summary>
+    [DataContract]
+    public class UpdateStadiuWMSIntrariContract
+    {
+        [DataMember]
+        public int CodIntr { get; set; }
+        [DataMember]
+        public StadiiWMSIntrari Stadiu { get; set; }
+    }
+}
