@@ -5,8 +5,10 @@ namespace RenteRio.Diagnostics.Abstraction.Models
 	/// </summary>
 	public enum LogVerbosity
 	{
+		Verbose,
 		Debug,
 		Information,
+		Info = Information,
 		Warning,
 		Trace,
 		Error,
