@@ -1,4 +1,5 @@
 using RenteRio.Diagnostics.Abstraction;
+using RenteRio.Diagnostics.Abstraction.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -149,7 +150,7 @@ namespace RenteRio.Network {
          }
       }
 
-      bool LOG_ENABLED => Debugger.IsAttached || _diagnosticsService?.Level <= DiagnosticsLevel.Verbose;
+      bool LOG_ENABLED => Debugger.IsAttached || _diagnosticsService?.Level <= LogVerbosity.Verbose;
 
       private async Task LogHttpRequest(HttpResponseMessage response, double millis) {
          if (!LOG_ENABLED)

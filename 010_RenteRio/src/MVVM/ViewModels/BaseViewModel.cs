@@ -4,9 +4,10 @@ using RenteRio.Network;
 using RenteRio.Network.Models;
 using System;
 using System.Threading.Tasks;
+using RenteRio.Essentials.MVVM.Base;
 
-namespace RenteRio.MVVM.ViewModels {
-   public class BaseViewModel : BaseModel {
+namespace RenteRio.Essentials.MVVM.Base {
+   public partial class BaseViewModel : BaseModel {
       public bool Success { get; protected set; }
       public int ErrorCode { get; protected set; }
       public string ErrorMessage { get; protected set; }
@@ -59,7 +60,9 @@ namespace RenteRio.MVVM.ViewModels {
 
    }
 
+}
 
+namespace RenteRio.MVVM.ViewModels {
    public abstract class BaseViewModelList<T> : BaseViewModel where T : class, IBaseModel {
       public readonly ObservableItemList<T> Items = new ObservableItemList<T>();
 
