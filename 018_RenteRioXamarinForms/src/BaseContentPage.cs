@@ -1,0 +1,89 @@
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace RenteRio.XamarinForms
+{
+    /// <summary>
+    /// Base of every page: a subtitle, OnLoaded once on the first appearing, OnViewModelSet when the
+    /// binding context changes, and Close, which pops the page (modal or not) once CanClose agrees.
+    /// </summary>
+    public class BaseContentPage : ContentPage
+    {
+        public static readonly BindableProperty SubTitleProperty =
+            BindableProperty.Create(nameof(SubTitle), typeof(string), typeof(BaseContentPage), null);
+
+        bool _loaded;
+
+        public string SubTitle
+        {
+            get { return (string)GetValue(SubTitleProperty); }
+            set { SetValue(SubTitleProperty, value); }
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            if (!_loaded)
+            {
+                _loaded = true;
+                OnLoaded();
+            }
+        }
+
+        /// <summary>
+        /// Runs once, the first time the page appears.
+        /// </summary>
+        protected virtual void OnLoaded()
+        {
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            OnViewModelSet(BindingContext);
+        }
+
+        protected virtual void OnViewModelSet(object viewModel)
+        {
+        }
+
+        protected override void OnSizeAllocated(double width, double height)
+        {
+            base.OnSizeAllocated(width, height);
+            OnResized();
+        }
+
+        protected virtual void OnResized()
+        {
+        }
+
+        /// <summary>
+        /// Asked by Close before the page leaves; false keeps it.
+        /// </summary>
+        public virtual Task<bool> CanClose()
+        {
+            return Task.FromResult(true);
+        }
+
+        public async Task Close()
+        {
+            if (!await CanClose())
+                return;
+
+            await RemoveFromNavigation();
+        }
+
+        internal async Task RemoveFromNavigation()
+        {
+            var navigation = Navigation;
+
+            if (navigation.ModalStack.Count > 0 && navigation.ModalStack[navigation.ModalStack.Count - 1] == this)
+                await navigation.PopModalAsync(false);
+            else if (navigation.NavigationStack.Count > 0 && navigation.NavigationStack[navigation.NavigationStack.Count - 1] == this)
+                await navigation.PopAsync(false);
+            else
+                navigation.RemovePage(this);
+        }
+    }
+}

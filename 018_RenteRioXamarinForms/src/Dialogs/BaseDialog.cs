@@ -1,0 +1,91 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace RenteRio.XamarinForms
+{
+    /// <summary>
+    /// A modal page: Show pushes it on the caller's navigation and completes with the button the
+    /// dialog was closed with, once it is off the stack. The content a subclass sets goes into the
+    /// dialog's body; the frame around it (header, buttons) stays.
+    /// </summary>
+    public class BaseDialog : BaseContentPage
+    {
+        TaskCompletionSource<DialogButtonType> _result;
+        INavigation _navigation;
+        readonly ContentView _body = new ContentView();
+        View _frame;
+
+        public BaseDialog()
+        {
+            SetFrame(_body);
+        }
+
+        /// <summary>
+        /// When true the back button closes the dialog (with None); otherwise back is ignored.
+        /// </summary>
+        public bool CanGoBack { get; set; }
+
+        protected ContentView Body => _body;
+
+        /// <summary>
+        /// Sets the layout that holds the body; the page's Content stays this layout.
+        /// </summary>
+        protected void SetFrame(View frame)
+        {
+            var body = _body.Content;
+            _frame = frame;
+            Content = frame;
+            _body.Content = body;
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+
+            if (propertyName == ContentProperty.PropertyName && _frame != null && Content != _frame)
+            {
+                var body = Content;
+                Content = _frame;
+                _body.Content = body;
+            }
+        }
+
+        public async Task<DialogButtonType> Show(INavigation navigation, bool animated = false)
+        {
+            _result = new TaskCompletionSource<DialogButtonType>();
+            _navigation = navigation;
+            await navigation.PushModalAsync(this, animated);
+            return await _result.Task;
+        }
+
+        /// <summary>
+        /// Takes the dialog off the navigation it was shown on and completes Show with result.
+        /// </summary>
+        public async Task Close(DialogButtonType result)
+        {
+            if (_navigation != null && _navigation.ModalStack.Contains(this))
+            {
+                if (_navigation.ModalStack[_navigation.ModalStack.Count - 1] == this)
+                    await _navigation.PopModalAsync(false);
+                else
+                    _navigation.RemovePage(this);
+            }
+
+            _result?.TrySetResult(result);
+        }
+
+        public new Task Close()
+        {
+            return Close(DialogButtonType.None);
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            if (CanGoBack)
+                _ = Close(DialogButtonType.None);
+
+            return true;
+        }
+    }
+}
