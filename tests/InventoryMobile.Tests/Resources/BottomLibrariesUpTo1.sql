@@ -1,0 +1,1 @@
+CREATE TABLE Scans (BarCode TEXT NOT NULL, Quantity REAL NOT NULL);
