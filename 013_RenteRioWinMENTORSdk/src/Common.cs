@@ -4,7 +4,7 @@ namespace RenteRio.WinMENTOR.Sdk
     using System.ComponentModel;
     using System.Runtime.Serialization;
 
-    public class Common
+    namespace Common
     {
         /// <summary>
         /// The EnumMember values are the codes written when serialized, so renaming a member is
@@ -211,7 +211,11 @@ namespace RenteRio.WinMENTOR.Sdk
             StocuriNeconforme,
             ParcelaAgricola,
             Camera,
-            ParcAuto
+            ParcAuto,
+            // Other names the callers use for the production section.
+            Productie = SectieProductie,
+            Prod = SectieProductie,
+            Gest_PV_UNITATE_PRODUCTIE = SectieProductie
         }
 
         public enum OperatiunePartener
@@ -223,7 +227,11 @@ namespace RenteRio.WinMENTOR.Sdk
         {
             ProdusFinit,
             Material,
-            ProdusResidual
+            ProdusResidual,
+            ARTICOL,
+            // Other names the callers use for a production order's finished product and its materials.
+            Productie = ProdusFinit,
+            ConsumMaterie = Material
         }
 
         /// <summary>
@@ -239,7 +247,13 @@ namespace RenteRio.WinMENTOR.Sdk
             [Description("Consum Proiectat Conform Retetelor")]
             ConsumProiectatConformRetetelor,
             [Description("Suplimentare Consum Comenzi Interne")]
-            SuplimentareConsumComenziInterne
+            SuplimentareConsumComenziInterne,
+            [Description("Consum")]
+            Consum,
+            [Description("Intern")]
+            Intern,
+            [Description("Pentru productie sau investitii")]
+            Pentru_productie_sau_investitii_
         }
 
         public enum BarcodeCodeMode
@@ -277,7 +291,9 @@ namespace RenteRio.WinMENTOR.Sdk
             /// Blocked is 0 and the next four follow in order up to 4; the verified stages jump to
             /// 100 and 101.
             /// </summary>
-            PrelucrareBlocata = 0, PrelucrareAprobata, PrelucrareIntrerupta, PrelucrareInCurs, PrelucrareFinalizata, Verificata = 100, VerificataSiDacturabila
+            PrelucrareBlocata = 0, PrelucrareAprobata, PrelucrareIntrerupta, PrelucrareInCurs, PrelucrareFinalizata, Verificata = 100, VerificataSiDacturabila,
+            // Other names the callers use: picked, checked, delivered.
+            Cules = PrelucrareFinalizata, Checked = Verificata, Delivered = VerificataSiDacturabila
         }
 
         public enum WinmentorTypeEnum

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using static RenteRio.WinMENTOR.Sdk.Models.Intrari.Common;
+using RenteRio.WinMENTOR.Sdk.Common;
 
 namespace RenteRio.WinMENTOR.Sdk.Models.Interne.Transferuri
 {

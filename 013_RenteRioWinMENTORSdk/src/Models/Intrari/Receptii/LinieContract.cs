@@ -1,5 +1,5 @@
 using System.Runtime.Serialization;
-using static RenteRio.WinMENTOR.Sdk.Models.Intrari.Common;
+using RenteRio.WinMENTOR.Sdk.Common;
 
 namespace RenteRio.WinMENTOR.Sdk.Models.Intrari.Receptii
 {

@@ -1,7 +1,6 @@
 using RenteRio.MVVM.Models;
-using RenteRio.SQLite.Attributes;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole.Clase
 {
     public class WMClasaArticol : BaseModel
     {

@@ -1,11 +1,11 @@
 using RenteRio.Network.Json;
-using RenteRio.Network.Models.WinMentor;
+using RenteRio.WinMENTOR.Sdk.Entities.Luna;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole
 {
     public class WMInfoArticol
     {

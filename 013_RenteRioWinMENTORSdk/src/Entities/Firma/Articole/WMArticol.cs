@@ -2,7 +2,7 @@ using RenteRio.MVVM.Models;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole
 {
     public class WMArticol : BaseModel  
     {

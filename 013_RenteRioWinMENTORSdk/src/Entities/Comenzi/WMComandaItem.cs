@@ -1,11 +1,11 @@
 using System;
 
-namespace RenteRio.InventoryMobile.Core.Services.Responses.Deliveries
+namespace RenteRio.WinMENTOR.Sdk.Entities.Comenzi
 {
     /// <summary>
     /// One line of a sales order, holding the ordered, accepted and remaining quantities.
     /// </summary>
-    public class WMComandaItemContract
+    public class WMComandaItem
     {
         public int Cod { get; set; }
         public int IdArticleObject { get; set; }

@@ -1,6 +1,6 @@
 using RenteRio.Network.Models;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Data
 {
     public class WMFirma
     {

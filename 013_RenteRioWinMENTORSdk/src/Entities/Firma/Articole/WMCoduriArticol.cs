@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole
 {
     public class WMCoduriArticol
     {

@@ -1,8 +1,8 @@
 using RenteRio.MVVM.Models;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole.Clase
 {
-    public class WMClasaStatisticaArticol : BaseModel
+    public class WMClasaStatistica : BaseModel
     {
         /// <summary>
         /// ID is read-only and always returns Cod, so Cod is the only way to change it.
@@ -14,7 +14,7 @@ namespace RenteRio.InventoryMobile.Core.Contracts
         public int CodParinte { get; set; }
         public int Nivel { get; set; }
 
-        public WMClasaStatisticaArticol()
+        public WMClasaStatistica()
         {
 
         }

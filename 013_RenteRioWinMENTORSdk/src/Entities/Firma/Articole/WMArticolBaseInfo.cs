@@ -1,4 +1,4 @@
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole
 {
     public class WMArticolBaseInfo
     {

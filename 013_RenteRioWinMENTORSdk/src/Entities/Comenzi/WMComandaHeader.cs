@@ -1,11 +1,11 @@
 using System;
 
-namespace RenteRio.InventoryMobile.Core.Services.Responses.Deliveries
+namespace RenteRio.WinMENTOR.Sdk.Entities.Comenzi
 {
     /// <summary>
     /// Header of a sales order as returned by the delivery service.
     /// </summary>
-    public class WMComandaHeaderContract
+    public class WMComandaHeader
     {
         /// <summary>
         /// The numeric values come from the service and must not be reordered.
@@ -49,7 +49,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Responses.Deliveries
         public string Agent { get; set; }
         public string DataExtensions { get; set; }
 
-        public IDeliveryService.StadiiWMSComenzi StadiuWMS { get; set; }
+        public Common.StadiiWMSComenzi StadiuWMS { get; set; }
 
         public override string ToString()
         {

@@ -1,8 +1,7 @@
 using RenteRio.MVVM.Models;
-using RenteRio.SQLite.Attributes;
 using System;
 
-namespace RenteRio.InventoryMobile.Core.Contracts
+namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole
 {
     /// <summary>
     /// Detailed item record with price, stock, supplier, producer, certificate and lot data. ID has
