@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Honeywell.Printer {
 	// Metadata.xml XPath class reference: path="/api/package[@name='honeywell.printer']/class[@name='BarRatioFP']"

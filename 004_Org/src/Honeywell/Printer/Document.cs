@@ -1,0 +1,37 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Honeywell.Printer {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='honeywell.printer']/class[@name='Document']"
+	[global::Android.Runtime.Register ("honeywell/printer/Document", DoNotGenerateAcw=true)]
+	public abstract class Document : global::Java.Lang.Object {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("honeywell/printer/Document", typeof (Document));
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Document (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='honeywell.printer']/class[@name='Document']/method[@name='getDocumentData' and count(parameter)=0]"
+		[Register ("getDocumentData", "()[B", "GetGetDocumentDataHandler")]
+		public abstract byte[] GetDocumentData ();
+	}
+}
