@@ -235,6 +235,15 @@ namespace RenteRio.WinMENTOR.Sdk
         }
 
         /// <summary>
+        /// Where an internal order is placed: with a warehouse or with a subunit.
+        /// </summary>
+        public enum TipDocComandaInterna
+        {
+            DeLaGestiuni,
+            DeLaSubunitati
+        }
+
+        /// <summary>
         /// Description holds the readable label; no EnumMember is set, so contract serialization
         /// uses the member names.
         /// </summary>

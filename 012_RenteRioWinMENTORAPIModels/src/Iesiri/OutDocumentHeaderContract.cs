@@ -110,7 +110,11 @@ namespace RenteRio.WinMENTOR.API.Models.Iesiri
             Unknown = 0,
             Bill = 1,
             FiscalRecipient = 2,
-            DeliveryNote = 3
+            DeliveryNote = 3,
+            // The names the callers use.
+            Factura = Bill,
+            BonFiscal = FiscalRecipient,
+            Aviz = DeliveryNote
         }
 
         public enum DocumentOutStatus
@@ -119,7 +123,9 @@ namespace RenteRio.WinMENTOR.API.Models.Iesiri
             /// Pending is the zero value, so a new header is Pending until Status is set.
             /// </summary>
             Pending = 0,
-            Closed = 1
+            Closed = 1,
+            // Closed once exported to WinMENTOR.
+            Exported = Closed
         }
     }
 }

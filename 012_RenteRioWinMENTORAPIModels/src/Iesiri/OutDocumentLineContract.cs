@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RenteRio.WinMENTOR.API.Models.Iesiri
@@ -49,6 +50,10 @@ namespace RenteRio.WinMENTOR.API.Models.Iesiri
         public string SimbolGestiune { get; set; }
         [DataMember]
         public string MeasureUnit { get; set; }
+        [DataMember]
+        public Enums.SerialTypeEnum SerialType { get; set; }
+        [DataMember]
+        public List<SaveOutDocumentLineSerieDto> Series { get; set; } = new List<SaveOutDocumentLineSerieDto>();
 
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using RenteRio.WinMENTOR.Sdk.Common;
 
 namespace RenteRio.WinMENTOR.API.Models.Intrari
 {

@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using RenteRio.WinMENTOR.API.Models.Enums;
 
 namespace RenteRio.WinMENTOR.API.Models.Intrari
 {

@@ -12,9 +12,9 @@ namespace RenteRio.WinMENTOR.API.Models.Inventory
         /// Record_Guid ties this entry to an inventory line's RecordGuid.
         /// </summary>
         [DataMember]
-        public System.Guid Record_Guid { get; set; }
+        public global::System.Guid Record_Guid { get; set; }
         [DataMember]
-        public System.DateTime Record_InsertDateTime { get; set; }
+        public global::System.DateTime Record_InsertDateTime { get; set; }
         [DataMember]
         public int Record_FKeyInsertUser { get; set; }
         [DataMember]
@@ -27,7 +27,7 @@ namespace RenteRio.WinMENTOR.API.Models.Inventory
         [DataMember]
         public Nullable<int> FKeyScanDevice { get; set; }
         [DataMember]
-        public System.DateTime ScanDateTime { get; set; }
+        public global::System.DateTime ScanDateTime { get; set; }
         /// <summary>
         /// Quantity counted in this single scan; one line can gather many entries.
         /// </summary>

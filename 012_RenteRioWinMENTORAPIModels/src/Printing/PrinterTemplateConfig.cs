@@ -13,7 +13,12 @@ namespace RenteRio.WinMENTOR.API.Models.Printing
         {
             Cashing,
             Bill,
-            CashingHistory
+            CashingHistory,
+            POS,
+            // The names the callers use.
+            Chitanta = Cashing,
+            Factura = Bill,
+            BorderouIncasari = CashingHistory
         }
 
         [DataMember]

@@ -47,7 +47,14 @@ namespace RenteRio.WinMENTOR.API.Models.System
             InterneTransferuriSerieCarnetLivrare,
             InterneTransferuriSerieCarnetNir,
             DefaultTipPartenerAdaugare,
-            UseArticleImage
+            UseArticleImage,
+            SFAOrdersUseCantitateAcceptata,
+            WMSScanDefaultQuantityReceptie,
+            WMSScanDefaultQuantityDelivery,
+            WMSScanDefaultQuantityNoteDePredare,
+            WMSScanDefaultQuantityBonConsumBaza,
+            WMSScanDefaultQuantityBonConsumAditional,
+            WMSScanDefaultQuantityTransferIntreGestiuni
 	
         }
 

@@ -1,8 +1,15 @@
+using Newtonsoft.Json;
+
 namespace RenteRio.Network.Models {
 
    public class BaseResponse {
+      // JsonProperty keeps these three in the JSON of derived responses marked [DataContract],
+      // which otherwise serialize only their [DataMember]s.
+      [JsonProperty]
       public bool Success { get; set; }
+      [JsonProperty]
       public int ErrorCode { get; set; }
+      [JsonProperty]
       public string ErrorMessage { get; set; }
 
       public BaseResponse() {
@@ -10,6 +17,11 @@ namespace RenteRio.Network.Models {
       }
       public BaseResponse(int errorCode, string errorMessage) {
          Success = false;
+         ErrorCode = errorCode;
+         ErrorMessage = errorMessage;
+      }
+      public BaseResponse(bool success, int errorCode, string errorMessage) {
+         Success = success;
          ErrorCode = errorCode;
          ErrorMessage = errorMessage;
       }

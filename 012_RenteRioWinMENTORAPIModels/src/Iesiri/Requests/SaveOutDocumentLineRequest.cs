@@ -15,6 +15,11 @@ namespace RenteRio.WinMENTOR.API.Models.Iesiri.Requests
         public int IdDocument { get; set; }
         [DataMember]
         public OutDocumentLineContract Item { get; set; }
+        /// <summary>
+        /// True sets the line's quantity to Item.Quantity; false adds Item.Quantity to it.
+        /// </summary>
+        [DataMember]
+        public bool QuantityOverwrite { get; set; }
         #endregion
     }
 }

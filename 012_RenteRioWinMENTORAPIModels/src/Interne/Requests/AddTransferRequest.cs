@@ -11,40 +11,40 @@ namespace RenteRio.WinMENTOR.API.Models.Interne.Requests
     /// </summary>
     public class AddTransferRequest : FirmaRequest
     {
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public DateTime Data { get; set; }
 
         /// <summary>
         /// Null means no delivery date is given.
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public DateTime? DataLivr { get; set; }
 
         /// <summary>
         /// Gestiunea de receptie
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SimbolGestiuneReceptie { get; set; }
 
         /// <summary>
         /// Gestiunea de provenienta (THIS)
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SimbolGestiuneComanda { get; set; }
 
         /// <summary>
         /// Tip Contabil Destinatie
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string TipContabilDestinatie { get; set; }
 
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Observatii { get; set; }
 
         /// <summary>
         /// Articolele
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public List<SaveTransferItem> Items { get; set; }
     }
 }

@@ -5,10 +5,10 @@ namespace RenteRio.WinMENTOR.API.Models.Interne.Requests
     /// <summary>
     /// Fetches a transfer by its CodTransf code.
     /// </summary>
-    [System.Runtime.Serialization.DataContract]
+    [global::System.Runtime.Serialization.DataContract]
     public class TransferRequest : FirmaRequest
     {
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int CodTransf { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace RenteRio.WinMENTOR.API.Models.Interne.Requests
 {
     /// <summary>
-    /// All four fields are nullable.
+    /// All fields are nullable.
     /// </summary>
     [DataContract]
     public class WMComenziInterneItemsWithHeadersRequest
@@ -20,5 +20,7 @@ namespace RenteRio.WinMENTOR.API.Models.Interne.Requests
 
         [DataMember]
         public int? CodGestiune { get; set; }
+        [DataMember]
+        public RenteRio.WinMENTOR.Sdk.Common.TipDocComandaInterna? TipDocComandaInterna { get; set; }
     }
 }

@@ -13,37 +13,37 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Requests
         /// <summary>
         /// Data NP
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public DateTime Data { get; set; }
 
         /// <summary>
         /// Data NIR
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public DateTime? DataNIR { get; set; }
 
         /// <summary>
         /// Codul gestiunii consumatoare
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string GestiuneProd { get; set; }
 
         /// <summary>
         /// Observatii document
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Observatii { get; set; }
 
         /// <summary>
         /// Observatii NIR document
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ObservatiiNIR { get; set; }
 
         /// <summary>
         /// Lines of the handover note. They have no initializer, so they can be null.
         /// </summary>
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public List<SaveNotaDePredareItem> Items { get; set; }
     }
 }

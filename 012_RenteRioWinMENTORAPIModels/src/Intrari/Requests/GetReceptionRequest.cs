@@ -5,17 +5,17 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Requests
     /// <summary>
     /// Looks up a reception by its id, its entry code and its warehouse symbol.
     /// </summary>
-    [System.Runtime.Serialization.DataContract]
+    [global::System.Runtime.Serialization.DataContract]
     public class GetReceptionRequest : FirmaRequest
     {
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public int IdReception { get; set; }
         /// <summary>
         /// Nullable, so null leaves the entry code unset.
         /// </summary>
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public long? CodIntrare { get; set; }
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public string SimbolGestiune { get; set; }
 
         /// <summary>

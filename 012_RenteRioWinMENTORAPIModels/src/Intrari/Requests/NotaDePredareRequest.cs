@@ -5,10 +5,10 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Requests
     /// <summary>
     /// Fetches a handover note by its CodNP code.
     /// </summary>
-    [System.Runtime.Serialization.DataContract]
+    [global::System.Runtime.Serialization.DataContract]
     public class NotaDePredareRequest : FirmaRequest
     {
-        [System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int CodNP { get; set; }
     }
 }

@@ -8,16 +8,16 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Responses
     /// </summary>
     public class AddNoteDePredareResponse : BaseResponse
     {
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public int Numar { get; set; }
 
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public string Serie { get; set; }
 
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public bool Operat { get; set; }
 
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public int CodIntr { get; set; }
 
         /// <summary>

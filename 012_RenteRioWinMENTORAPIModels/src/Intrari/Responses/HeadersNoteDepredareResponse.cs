@@ -7,10 +7,10 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Responses
     /// <summary>
     /// Response for handover-note headers. Items is set only on success.
     /// </summary>
-    [System.Runtime.Serialization.DataContract]
+    [global::System.Runtime.Serialization.DataContract]
     public class HeadersNoteDepredareResponse : BaseResponse
     {
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public List<NotaDePredareHeader> Items { get; set; }
 
         /// <summary>

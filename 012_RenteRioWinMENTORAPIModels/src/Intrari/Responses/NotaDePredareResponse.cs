@@ -6,10 +6,10 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Responses
     /// <summary>
     /// Returns a single handover note. Item is null when the response carries an error.
     /// </summary>
-    [System.Runtime.Serialization.DataContract]
+    [global::System.Runtime.Serialization.DataContract]
     public class NotaDePredareResponse : BaseResponse
     {
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public NotaDePredare Item { get; set; }
 
         public NotaDePredareResponse() { }

@@ -5,10 +5,10 @@ namespace RenteRio.WinMENTOR.API.Models.Intrari.Responses
     /// <summary>
     /// Returns one reception. Reception is null on error or on the default constructor.
     /// </summary>
-    [System.Runtime.Serialization.DataContract]
+    [global::System.Runtime.Serialization.DataContract]
     public class ReceptieResponse : BaseResponse
     {
-        [System.Runtime.Serialization.DataMember]
+        [global::System.Runtime.Serialization.DataMember]
         public ReceptionContract Reception { get; set; }
 
         public ReceptieResponse(){}
