@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using RenteRio.XamarinForms;
+using RenteRio.XamarinForms.DependencyService;
+using RenteRio.XamarinForms.Printing;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace InventoryMobile.Tests
+{
+    public class XamarinFormsLibraryTests
+    {
+        /// <summary>
+        /// Headless platform for Xamarin.Forms in these tests: main-thread work runs inline.
+        /// </summary>
+        class HeadlessPlatform : IPlatformServices
+        {
+            public bool IsInvokeRequired => false;
+            public string RuntimePlatform => Device.Android;
+            public OSAppTheme RequestedTheme => OSAppTheme.Light;
+            public void BeginInvokeOnMainThread(Action action) => action();
+            public Ticker CreateTicker() => null;
+            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+            public string GetHash(string input) => input;
+            public string GetMD5Hash(string input) => input;
+            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
+            public Color GetNamedColor(string name) => Color.Default;
+            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(null);
+            public IIsolatedStorageFile GetUserStoreForApplication() => null;
+            public void OpenUriAction(Uri uri) { }
+            public void StartTimer(TimeSpan interval, Func<bool> callback) { }
+            public void QuitApplication() { }
+            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
+        }
+
+        static XamarinFormsLibraryTests()
+        {
+            try { _ = Device.PlatformServices; }
+            catch (InvalidOperationException) { Device.PlatformServices = new HeadlessPlatform(); }
+        }
+
+        [Fact]
+        public async Task MessageDialogShowReturnsThePressedButtonOnceClosed()
+        {
+            var page = new ContentPage();
+            var shown = QuestionDialog.Show(page.Navigation, "Atenție", "Continui?", false, "Da", "Nu", "Renunță");
+            var dialog = (BaseMessageDialog)page.Navigation.ModalStack.Single();
+
+            Assert.False(shown.IsCompleted);
+            dialog.Buttons[1].Command.Execute(null);
+
+            Assert.Equal(DialogButtonType.No, await shown);
+            Assert.Empty(page.Navigation.ModalStack);
+        }
+
+        [Fact]
+        public async Task NumericInputKeepsTheDialogOpenUntilTheTextIsANumber()
+        {
+            var page = new ContentPage();
+            var input = new NumericInput(DialogIcon.Number, "Cantitate", 2);
+            var shown = input.Show(page.Navigation);
+            var entry = (Entry)((ContentView)((StackLayout)((Frame)input.Content).Content).Children[1]).Content;
+
+            entry.Text = "abc";
+            input.Buttons[0].Command.Execute(null);
+            Assert.False(shown.IsCompleted);
+
+            entry.Text = "7.5";
+            entry.SendCompleted();
+            Assert.Equal(DialogButtonType.OK, await shown);
+            Assert.Equal(7.5, input.Value);
+        }
+
+        class NamesDialog : BasePickerDialog
+        {
+            readonly List<string> _names = new List<string> { "Depozit", "Magazin", "Depozit central" };
+
+            public NamesDialog() : base(DialogIcon.Select, "Gestiuni")
+            {
+                OnSearch("");
+            }
+
+            public override void OnSearch(string text)
+            {
+                ItemsSource = _names.Where(x => x.ToUpper().Contains(text.ToUpper())).ToList();
+            }
+        }
+
+        [Fact]
+        public async Task PickerDialogSearchNarrowsItsItemsAndOkReturnsTheChoice()
+        {
+            var page = new ContentPage();
+            var picker = new NamesDialog();
+            var shown = picker.Show(page.Navigation);
+
+            picker.SearchText = "depozit";
+            Assert.Equal(new[] { "Depozit", "Depozit central" }, picker.ItemsSource.Cast<string>());
+
+            picker.SelectedItem = "Depozit central";
+            picker.Buttons[0].Command.Execute(null);
+            Assert.Equal(DialogButtonType.OK, await shown);
+            Assert.Equal("Depozit central", picker.SelectedItem);
+        }
+
+        [Fact]
+        public void BarCodeReaderRaisesScannedCommandWithTheTypedCodeAndQuantity()
+        {
+            var scans = new List<BarCodeReader.BarcodeScannedArgs>();
+            var reader = new BarCodeReader
+            {
+                BarcodeScannedCommand = new Command<BarCodeReader.BarcodeScannedArgs>(scans.Add),
+                CanChangeQuantity = true,
+                DefaultQuantity = 1
+            };
+            var entries = ((StackLayout)reader.Content).Children.OfType<Entry>().ToList();
+
+            entries[1].Text = "3";
+            entries[0].Text = "5941234567890";
+            entries[0].SendCompleted();
+
+            var scan = Assert.Single(scans);
+            Assert.Equal(("5941234567890", 3d), (scan.Barcode, scan.Quantity));
+            Assert.Equal(("", 1d), (entries[0].Text, reader.Quantity));
+
+            reader.ScanEnabled = false;
+            reader.ReadBarcode("123");
+            Assert.Single(scans);
+        }
+
+        [Fact]
+        public async Task PrintingHelperSendsTheFormattedDocumentToANetworkPrinter()
+        {
+            var printer = new TcpListener(IPAddress.Loopback, 0);
+            printer.Start();
+            var received = Task.Run(async () =>
+            {
+                using var client = await printer.AcceptTcpClientAsync();
+                using var ms = new MemoryStream();
+                await client.GetStream().CopyToAsync(ms);
+                return ms.ToArray();
+            });
+            var config = new PrinterConfiguration
+            {
+                Connection = ConnectionType.Network,
+                Driver = PrintDrivers.EscPos,
+                IPAddress = "127.0.0.1",
+                Port = ((IPEndPoint)printer.LocalEndpoint).Port,
+                PageWidth = PageWidth.M80mm
+            };
+            var lines = new List<PrintingLine> { new PrintingLine("Factura 12", 2) { IsBold = true }, new PrintingLine(new string('x', 60), 2) };
+
+            var result = await PrintingHelper.Print(config, lines, 2, false);
+            var document = await received;
+            printer.Stop();
+
+            Assert.True(result.Success);
+            Assert.Equal(document, PrintingHelper.Format(config, lines, 2));
+            var text = System.Text.Encoding.Latin1.GetString(document);
+            Assert.Equal(2, text.Split("\u001B@").Length - 1);
+            Assert.Contains("\u001BE\u0001\u001DB\0Factura 12\n", text);
+            Assert.Contains(new string('x', 48) + "\n" + new string('x', 12) + "\n", text);
+
+            var offline = await PrintingHelper.Print(config, lines, 1, false);
+            Assert.False(offline.Success);
+        }
+    }
+}
