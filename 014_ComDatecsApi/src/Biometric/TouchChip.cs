@@ -95,7 +95,7 @@ namespace Com.Datecs.Api.Biometric {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.datecs.api.biometric']/class[@name='TouchChip']/constructor[@name='TouchChip' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		protected TouchChip () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		protected unsafe TouchChip () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// If construction started from Java has already attached a handle to this instance, no
 			// second Java object is created.

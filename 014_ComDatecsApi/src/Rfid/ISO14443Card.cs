@@ -387,7 +387,7 @@ namespace Com.Datecs.Api.Rfid
         /// <summary>
         /// Nothing is cached here, so every read makes a JNI call.
         /// </summary>
-        public virtual bool IsPresentB
+        public virtual unsafe bool IsPresentB
         {
             [Register("isPresentB", "()Z", "GetIsPresentBHandler")]
             get
