@@ -5,7 +5,7 @@ using RenteRio.Mobitools.ApiClient.Headers;
 using RenteRio.Mobitools.ApiClient.WCF.Requests.Main;
 using RenteRio.WinMENTOR.API.Models.Base;
 using RenteRio.WinMENTOR.API.Models.MainService.Responses;
-using RenteRio.WinMENTOR.API.Models.System.SystemSettingFirma;
+using static RenteRio.WinMENTOR.API.Models.System.SystemSettingFirma;
 using System;
 using System.IO;
 using System.Net.Http;
@@ -75,9 +75,8 @@ namespace RenteRio.Mobitools.ApiClient
         /// <returns></returns>
         public Task<HttpResponseMessage<DatabaseConnectionsResponse>> GetConnections()
         {
-            // Only the connection identifier is sent here; device and user are not needed to list
-            // connections.
-            var requestHeader = new HTTPRequestHeader(_sessionContext.DatabaseConnectionIdentifier);
+            // Only the device id is sent here; the connection is what this call lets the user pick.
+            var requestHeader = new HTTPRequestHeader(_sessionContext.DeviceId);
             return Invoke<DatabaseConnectionsResponse>(HttpMethod.Post, $"{baseURL}/GetDatabaseConnections", requestHeader);
         }
 

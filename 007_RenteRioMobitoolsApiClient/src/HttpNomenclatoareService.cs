@@ -162,7 +162,7 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<BaseResponse>> ModificaClasaStatisticaArticol(int codFirma, int codArticol, int codClasa)
         {
             // The class code travels in CodClasaStatistica.
-            return Invoke<ModificaClasaStatisticaArticolRequestWCF, BaseResponse>(HttpMethod.Post, $"{baseURL}/ModificaClasaArticol", new ModificaClasaStatisticaArticolRequestWCF() { CodFirma = codFirma, CodArticol = codArticol, CodClasaStatistica = codClasa }, defaultRequestHeader);
+            return Invoke<ModificaClasaStatisticaArticolRequestWCF, BaseResponse>(HttpMethod.Post, $"{baseURL}/ModificaClasaStatisticaArticol", new ModificaClasaStatisticaArticolRequestWCF() { CodFirma = codFirma, CodArticol = codArticol, CodClasaStatistica = codClasa }, defaultRequestHeader);
 
         }
 

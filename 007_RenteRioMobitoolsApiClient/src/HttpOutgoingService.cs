@@ -28,11 +28,11 @@ namespace RenteRio.Mobitools.ApiClient
         /// later are used on the next call. The session identifier is UserId.ToString().
         /// </summary>
         private Headers.HTTPRequestHeader defaultRequestHeader => new Headers.HTTPRequestHeader(
-            databaseConnectionIdentifier: _sessionContext.DatabaseConnectionIdentifier,
-            deviceIdentifier: _sessionContext.DeviceId,
-            userId: _sessionContext.UserId,
-            userPassword: _sessionContext.Password,
-            sessionIdentifier: _sessionContext.UserId.ToString());
+            databaseConnectionId: _sessionContext.DatabaseConnectionIdentifier,
+            deviceID: _sessionContext.DeviceId,
+            userID: _sessionContext.UserId,
+            password: _sessionContext.Password,
+            salt: _sessionContext.UserId.ToString());
 
         /// <summary>
         /// This field supplies the database, device, user and password for every header. It must be
@@ -65,13 +65,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<IesiriHeadersResponse>> IesiriHeaders(IesiriHeadersRequest request)
         {
             return base.Invoke<IesiriHeadersRequestWCF, IesiriHeadersResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/IesiriHeaders",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/IesiriHeaders",
                 request: new IesiriHeadersRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
                 );
         }
 
@@ -81,13 +81,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<InfoFacturiClientiResponse>> InfoFacturiClienti(InfoFacturiClientiRequest request)
         {
             return base.Invoke<InfoFacturiClientiRequestWCF, InfoFacturiClientiResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/InfoFacturiClienti",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/InfoFacturiClienti",
                 request: new InfoFacturiClientiRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
                 );
         }
 
@@ -97,13 +97,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<IesireReturResponse>> ReturIesire(ReturIesireRequest request)
         {
             return base.Invoke<ReturIesireRequestWCF, IesireReturResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/ReturIesire",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/ReturIesire",
                 request: new ReturIesireRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
                 );
         }
 
@@ -113,13 +113,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<HeadersFacturiIesiriClientResponse>> HeadersFacturiIesiriClient(HeadersFacturiIesiriClientRequest request)
         {
             return base.Invoke<HeadersFacturiIesiriClientRequestWCF, HeadersFacturiIesiriClientResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/HeadersFacturiIesiriClient",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/HeadersFacturiIesiriClient",
                 request: new HeadersFacturiIesiriClientRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
                 );
         }
 
@@ -129,13 +129,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<FacturaIesireResponse>> FacturaIesire(FacturaIesireRequest request)
         {
             return base.Invoke<FacturaIesireRequestWCF, FacturaIesireResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/FacturaIesire",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/FacturaIesire",
                 request: new FacturaIesireRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
                 );
         }
 
@@ -145,13 +145,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<AddBonDeConsumResponse>> AddBonDeConsum(AddBonDeConsumRequest request)
         {
             return base.Invoke<AddBonDeConsumRequestWCF, AddBonDeConsumResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/AddBonDeConsum",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/AddBonDeConsum",
                 request: new AddBonDeConsumRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
             );
         }
 
@@ -161,13 +161,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<BonDeConsumResponse>> BonDeConsum(BonDeConsumRequest request)
         {
             return base.Invoke<BonDeConsumRequestWCF, BonDeConsumResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/BonDeConsum",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/BonDeConsum",
                 request: new BonDeConsumRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
             );
         }
 
@@ -178,13 +178,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<HeadersBonuriDeConsumResponse>> BonuriDeConsumHeaders(HeadersBonuriDeConsumRequest request)
         {
             return base.Invoke<HeadersBonuriDeConsumRequestWCF, HeadersBonuriDeConsumResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/BonuriDeConsumHeaders",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/BonuriDeConsumHeaders",
                 request: new HeadersBonuriDeConsumRequestWCF
                 {
                     Request = request
                 },
-                header: defaultRequestHeader
+                requestHeader: defaultRequestHeader
             );
         }
 

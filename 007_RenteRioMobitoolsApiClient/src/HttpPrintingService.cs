@@ -31,11 +31,11 @@ namespace RenteRio.Mobitools.ApiClient
         /// session identifier is the user id as text, so user 42 sends "42".
         /// </summary>
         private Headers.HTTPRequestHeader _defaultRequestHeader => new Headers.HTTPRequestHeader(
-            databaseConnectionIdentifier: _sessionContext.DatabaseConnectionIdentifier,
-            deviceIdentifier: _sessionContext.DeviceId,
-            userId: _sessionContext.UserId,
-            userPassword: _sessionContext.Password,
-            sessionIdentifier: _sessionContext.UserId.ToString());
+            databaseConnectionId: _sessionContext.DatabaseConnectionIdentifier,
+            deviceID: _sessionContext.DeviceId,
+            userID: _sessionContext.UserId,
+            password: _sessionContext.Password,
+            salt: _sessionContext.UserId.ToString());
 
         /// <summary>
         /// Every header is built from this object, so it must be set before any call is made.
@@ -67,13 +67,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<ThermalPrintingTemplatesConfigResponse>> ThermalPrintingTemplatesConfig(ThermalPrinterPageTemplateType pageTemplateType)
         {
             return base.Invoke<PrintingTemplatesConfigRequestWCF, ThermalPrintingTemplatesConfigResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/ThermalPrintingTemplatesConfig",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/ThermalPrintingTemplatesConfig",
                 request: new PrintingTemplatesConfigRequestWCF
                 {
                     PageTemplateType = pageTemplateType
                 },
-                header: _defaultRequestHeader
+                requestHeader: _defaultRequestHeader
                 );
         }
 
@@ -84,9 +84,9 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<LabelPrintingTemplatesConfigResponse>> LabelPrintingTemplatesConfig()
         {
             return base.Invoke<LabelPrintingTemplatesConfigResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/LabelPrintingTemplatesConfig",
-                header: _defaultRequestHeader
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/LabelPrintingTemplatesConfig",
+                requestHeader: _defaultRequestHeader
                 );
         }
 
@@ -96,13 +96,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<LabelsHistoryResponse>> LabelsHistory(LabelsHistoryRequest request)
         {
             return base.Invoke<LabelsHistoryRequestWCF, LabelsHistoryResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/LabelsHistory",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/LabelsHistory",
                 request: new LabelsHistoryRequestWCF
                 {
                     Request = request
                 },
-                header: _defaultRequestHeader
+                requestHeader: _defaultRequestHeader
                 );
         }
 
@@ -113,13 +113,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<LabelHistoryResponse>> LabelHistory(int id)
         {
             return base.Invoke<LabelHistoryIdRequestWCF, LabelHistoryResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/LabelHistory",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/LabelHistory",
                 request: new LabelHistoryIdRequestWCF
                 {
                     Id = id
                 },
-                header: _defaultRequestHeader
+                requestHeader: _defaultRequestHeader
                 );
         }
 
@@ -130,13 +130,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<LabelHistoryResponse>> SaveLabelHistory(SaveLabelHistoryRequest request)
         {
             return base.Invoke<SaveLabelHistoryRequestWCF, LabelHistoryResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/SaveLabelHistory",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/SaveLabelHistory",
                 request: new SaveLabelHistoryRequestWCF
                 {
                     Request = request
                 },
-                header: _defaultRequestHeader
+                requestHeader: _defaultRequestHeader
                 );
         }
 
@@ -146,13 +146,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<MarkLabelAsPrintedResponse>> MarkLabelAsPrinted(MarkLabelAsPrintedRequest request)
         {
             return base.Invoke<MarkLabelAsPrintedRequestWCF, MarkLabelAsPrintedResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/MarkLabelAsPrinted",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/MarkLabelAsPrinted",
                 request: new MarkLabelAsPrintedRequestWCF
                 {
                     Request = request
                 },
-                header: _defaultRequestHeader
+                requestHeader: _defaultRequestHeader
                 );
         }
 
@@ -163,13 +163,13 @@ namespace RenteRio.Mobitools.ApiClient
         public Task<HttpResponseMessage<BaseResponse>> DeleteLabelHistory(int id)
         {
             return base.Invoke<LabelHistoryIdRequestWCF, BaseResponse>(
-                method: System.Net.Http.HttpMethod.Post,
-                address: $"{baseURL}/DeleteLabelHistory",
+                httpMethod: System.Net.Http.HttpMethod.Post,
+                partialUrl: $"{baseURL}/DeleteLabelHistory",
                 request: new LabelHistoryIdRequestWCF
                 {
                     Id = id
                 },
-                header: _defaultRequestHeader
+                requestHeader: _defaultRequestHeader
                 );
         }
 
