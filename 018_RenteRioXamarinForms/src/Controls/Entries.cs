@@ -94,6 +94,11 @@ namespace RenteRio.XamarinForms
             BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(NumericEntryEx), Color.Default);
 
         public Color BorderColor { get => (Color)GetValue(BorderColorProperty); set => SetValue(BorderColorProperty, value); }
+
+        public void FocusNumericEntry()
+        {
+            Focus();
+        }
     }
 
     /// <summary>

@@ -3,14 +3,15 @@ using Xamarin.Forms;
 namespace RenteRio.XamarinForms
 {
     /// <summary>
-    /// A bar with a text on the left, a title in the middle and a text on the right, e.g. the record
+    /// A bar with a text on the left, a text in the middle (CenterText, also bound as Title) and a text on the right, e.g. the record
     /// count under a list.
     /// </summary>
     public class StatusBarView : ContentView, IUpdatable
     {
         public static readonly BindableProperty LeftTextProperty = Bp.Create<StatusBarView, string>(nameof(LeftText));
         public static readonly BindableProperty RightTextProperty = Bp.Create<StatusBarView, string>(nameof(RightText));
-        public static readonly BindableProperty TitleProperty = Bp.Create<StatusBarView, string>(nameof(Title));
+        public static readonly BindableProperty CenterTextProperty = Bp.Create<StatusBarView, string>(nameof(CenterText));
+        public static readonly BindableProperty TitleProperty = CenterTextProperty;
         public static readonly BindableProperty LeftTextColorProperty = Bp.Create<StatusBarView, Color>(nameof(LeftTextColor), Color.Default);
         public static readonly BindableProperty RightTextColorProperty = Bp.Create<StatusBarView, Color>(nameof(RightTextColor), Color.Default);
         public static readonly BindableProperty CenterTextColorProperty = Bp.Create<StatusBarView, Color>(nameof(CenterTextColor), Color.Default);
@@ -32,7 +33,7 @@ namespace RenteRio.XamarinForms
 
         public string LeftText { get => (string)GetValue(LeftTextProperty); set => SetValue(LeftTextProperty, value); }
         public string RightText { get => (string)GetValue(RightTextProperty); set => SetValue(RightTextProperty, value); }
-        public string Title { get => (string)GetValue(TitleProperty); set => SetValue(TitleProperty, value); }
+        public string CenterText { get => (string)GetValue(CenterTextProperty); set => SetValue(CenterTextProperty, value); }
         public Color LeftTextColor { get => (Color)GetValue(LeftTextColorProperty); set => SetValue(LeftTextColorProperty, value); }
         public Color RightTextColor { get => (Color)GetValue(RightTextColorProperty); set => SetValue(RightTextColorProperty, value); }
         public Color CenterTextColor { get => (Color)GetValue(CenterTextColorProperty); set => SetValue(CenterTextColorProperty, value); }
@@ -41,7 +42,7 @@ namespace RenteRio.XamarinForms
         public void Update(string propertyName)
         {
             _left.Text = LeftText;
-            _center.Text = Title;
+            _center.Text = CenterText;
             _right.Text = RightText;
             _left.TextColor = LeftTextColor;
             _center.TextColor = CenterTextColor;

@@ -5,24 +5,26 @@ using Xamarin.Forms;
 namespace RenteRio.XamarinForms
 {
     /// <summary>
-    /// A modal page: Show pushes it on the caller's navigation and completes with the button the
+    /// A modal page: Show pushes it on the caller's navigation and completes with the result the
     /// dialog was closed with, once it is off the stack. The content a subclass sets goes into the
-    /// dialog's body; the frame around it (header, buttons) stays.
+    /// dialog's body; the frame around it stays.
     /// </summary>
-    public class BaseDialog : BaseContentPage
+    public class DialogPage<TResult> : BaseContentPage
     {
-        TaskCompletionSource<DialogButtonType> _result;
+        TaskCompletionSource<TResult> _result;
         INavigation _navigation;
         readonly ContentView _body = new ContentView();
         View _frame;
 
-        public BaseDialog()
+        public DialogPage()
         {
-            SetFrame(_body);
+            BackgroundColor = Color.FromRgba(0, 0, 0, 0.4);
+            SetFrame(new Frame { Padding = 0, CornerRadius = 8, Margin = new Thickness(16), VerticalOptions = LayoutOptions.Center, Content = _body });
         }
 
         /// <summary>
-        /// When true the back button closes the dialog (with None); otherwise back is ignored.
+        /// When true the back button closes the dialog (with the default result); otherwise back is
+        /// ignored.
         /// </summary>
         public bool CanGoBack { get; set; }
 
@@ -51,9 +53,9 @@ namespace RenteRio.XamarinForms
             }
         }
 
-        public async Task<DialogButtonType> Show(INavigation navigation, bool animated = false)
+        public async Task<TResult> Show(INavigation navigation, bool animated = false)
         {
-            _result = new TaskCompletionSource<DialogButtonType>();
+            _result = new TaskCompletionSource<TResult>();
             _navigation = navigation;
             await navigation.PushModalAsync(this, animated);
             return await _result.Task;
@@ -62,7 +64,7 @@ namespace RenteRio.XamarinForms
         /// <summary>
         /// Takes the dialog off the navigation it was shown on and completes Show with result.
         /// </summary>
-        public async Task Close(DialogButtonType result)
+        public async Task Close(TResult result)
         {
             if (_navigation != null && _navigation.ModalStack.Contains(this))
             {
@@ -77,15 +79,22 @@ namespace RenteRio.XamarinForms
 
         public new Task Close()
         {
-            return Close(DialogButtonType.None);
+            return Close(default(TResult));
         }
 
         protected override bool OnBackButtonPressed()
         {
             if (CanGoBack)
-                _ = Close(DialogButtonType.None);
+                _ = Close();
 
             return true;
         }
+    }
+
+    /// <summary>
+    /// A dialog closed with true (done) or false (dismissed).
+    /// </summary>
+    public class BaseDialog : DialogPage<bool>
+    {
     }
 }

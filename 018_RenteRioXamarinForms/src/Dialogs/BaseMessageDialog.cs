@@ -9,7 +9,7 @@ namespace RenteRio.XamarinForms
     /// A dialog with an icon and title in its header, the subclass's content as body and a row of
     /// buttons. A button (or SetResult) closes the dialog with its result once OnClosing agrees.
     /// </summary>
-    public class BaseMessageDialog : BaseDialog
+    public class BaseMessageDialog : DialogPage<DialogButtonType>
     {
         public static readonly BindableProperty DialogBackgroundColorProperty =
             BindableProperty.Create(nameof(DialogBackgroundColor), typeof(Color), typeof(BaseMessageDialog), Color.White);
@@ -46,7 +46,6 @@ namespace RenteRio.XamarinForms
             frame.SetBinding(VisualElement.BackgroundColorProperty, new Binding(nameof(DialogBackgroundColor), source: this));
             ((ActivityIndicator)((StackLayout)frame.Content).Children[2]).SetBinding(ActivityIndicator.IsRunningProperty, new Binding(nameof(IsBusy), source: this));
 
-            BackgroundColor = Color.FromRgba(0, 0, 0, 0.4);
             SetFrame(frame);
             SetDialogIcon(icon);
             SetButtons(buttons);

@@ -20,7 +20,7 @@ namespace RenteRio.XamarinForms
 
         Second = 2,
         No = Second, Negative = Second, Secondary = Second, Right = Second, Button2 = Second, Option2 = Second,
-        Delete = Second, Destructive = Second, Add = Second, New = Second, Abort = Second,
+        Delete = Second, Ștergere = Second, Destructive = Second, Add = Second, New = Second, Abort = Second,
 
         Third = 3,
         Cancel = Third, CANCEL = Third, Renunță = Third, Neutral = Third, Button3 = Third, Configurari = Third
