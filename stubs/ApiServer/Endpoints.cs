@@ -217,10 +217,10 @@ namespace ApiServer
                 var st = Ints(fl, "Statuses");
                 var wms = Ints(fl, "StatiuWMS") ?? Ints(fl, "StadiiWMS");
                 return Ok("Items", Ja(Of("Comenzi", Fc(r)).Where(c => Eq(c, "CodSubunitate", I(r.B, "codSubunitate")) && Eq(c, "CodGestiune", I(r.B, "codGestiune"))
-                    && Eq(c, "Cod", I(fl, "Cod")) && In(c, "DataDocument", Dt(fl, "DataDocumentFrom"), Dt(fl, "DataDocumentTo"))
-                    && In(c, "DataLivrare", Dt(fl, "DataLivrareFrom"), Dt(fl, "DataLivrareTo"))
-                    && Txt(c, S(fl, "FreeTextFilter"), "DenumirePartener", "SerieDocument", "NumarDocument", "Note", "CodFiscal", "CodExternPartener", "CodInternPartener")
-                    && (B(fl, "DoarDispozitiiDeLivrare") != true || (bool)c["DispozitieDeLivrare"])
+                    && Eq(c, "Cod", I(fl, "Cod")) && (B(fl, "ByDocumentDate") == false || In(c, "DataDocument", Dt(fl, "DataDocumentFrom"), Dt(fl, "DataDocumentTo")))
+                    && (B(fl, "ByDeliveryDate") == false || In(c, "DataLivrare", Dt(fl, "DataLivrareFrom"), Dt(fl, "DataLivrareTo")))
+                    && Txt(c, S(fl, "FreeTextFilter") ?? S(fl, "FreeText"), "DenumirePartener", "SerieDocument", "NumarDocument", "Note", "CodFiscal", "CodExternPartener", "CodInternPartener")
+                    && ((B(fl, "DoarDispozitiiDeLivrare") ?? B(fl, "DispozitieDeLivrare")) != true || (bool)c["DispozitieDeLivrare"])
                     && (!(B(fl, "Deschise") is bool d) || (bool)c["Inchisa"] != d)
                     && (st == null || st.Contains((int)c["Status"])) && (wms == null || wms.Contains((int)c["StadiuWMS"]))
                     && Eq(c, "CodClasaPartener", I(fl, "CodClasaPartener") ?? I(fl, "CodClasaP")) && Eq(c, "CodAgent", I(fl, "CodAgent") ?? I(fl, "CodPersoana")))
@@ -613,7 +613,8 @@ namespace ApiServer
             // ---------------- Printing ----------------
             On("Printing/PrintingTemplatesConfig", r => Ok("Configs", Templates("PrintingTemplates", I(r.B, "pageTemplateType"))));
             On("Printing/ThermalPrintingTemplatesConfig", r => Ok("Configs", Templates("ThermalTemplates", I(r.B, "pageTemplateType"))));
-            On("Printing/LabelPrintingTemplatesConfig", r => Ok("Configs", D["LabelTemplates"]));
+            On("Printing/LabelPrintingTemplatesConfig", r => Ok("ShippingConfigs", Ja(T("LabelTemplates").Where(x => (int)x["LabelType"] == (int)D["ShippingLabelType"])),
+                "TestConfigs", Ja(T("LabelTemplates").Where(x => (int)x["LabelType"] != (int)D["ShippingLabelType"]))));
             On("Printing/LabelsHistory", r =>
             {
                 var q = P(r.B, "request");
