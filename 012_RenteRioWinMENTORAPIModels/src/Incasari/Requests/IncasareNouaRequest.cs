@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RenteRio.WinMENTOR.API.Models.Incasari.Requests
@@ -38,5 +39,25 @@ namespace RenteRio.WinMENTOR.API.Models.Incasari.Requests
         /// </summary>
         [DataMember]
         public decimal ValoareaIncasata { get; set; }
+
+        /// <summary>
+        /// How the money was paid: in cash or through the bank.
+        /// </summary>
+        public enum TipPlataEnum
+        {
+            Numerar = 0,
+            LaBanca = 1
+        }
+
+        /// <summary>
+        /// A collection spread over several invoices: the total paid, the way it was paid and the
+        /// invoices it settles, in place of the single invoice above.
+        /// </summary>
+        [DataMember]
+        public decimal TotalIncasat { get; set; }
+        [DataMember]
+        public TipPlataEnum TipPlata { get; set; }
+        [DataMember]
+        public List<IncasareNouaFacturaDto> Facturi { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using RenteRio.WinMENTOR.API.Models.Base;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RenteRio.WinMENTOR.API.Models.Incasari.Responses
@@ -14,6 +15,12 @@ namespace RenteRio.WinMENTOR.API.Models.Incasari.Responses
 
         [DataMember]
         public long Numar { get; set; }
+        /// <summary>
+        /// The documents issued for a collection over several invoices; one collection can give
+        /// several.
+        /// </summary>
+        [DataMember]
+        public List<IncasareDocumentConfirmareDto> IncasareDocuments { get; set; }
 
         public IncasareNouaResponse() { }
         public IncasareNouaResponse(string serie, long numar)

@@ -15,7 +15,7 @@ namespace RenteRio.WinMENTOR.Sdk.Entities.Trezorerie.Incasari
         /// The explicit numeric values are what gets serialized, so renumbering them changes stored
         /// and exchanged data.
         /// </summary>
-        public enum TipDocumentEnum { Chitanta = 29, Banca = 30, AvansDecont = 33 }
+        public enum TipDocumentEnum { Chitanta = 29, Banca = 30, AvansDecont = 33, IncasareChitanta = Chitanta, IncasareBanca = Banca }
 
         [DataMember()]
         public TipDocumentEnum TipDocument { get; set; }
@@ -25,7 +25,7 @@ namespace RenteRio.WinMENTOR.Sdk.Entities.Trezorerie.Incasari
         [DataMember()]
         public TipTranzactieEnum TipTranzactie { get; set; }
 
-        public enum SemnificatieEnum { IncasareClient = 400, IncasareInAvansClient = 410, ReturClient = 420 }
+        public enum SemnificatieEnum { IncasareClient = 400, IncasareInAvansClient = 410, ReturClient = 420, ModificareAvans, Avans = IncasareInAvansClient }
 
         [DataMember()]
         public SemnificatieEnum Semnificatie { get; set; }
