@@ -58,6 +58,11 @@ namespace RenteRio.XamarinForms
             _result = new TaskCompletionSource<TResult>();
             _navigation = navigation;
             await navigation.PushModalAsync(this, animated);
+
+            // Dialogs this one opens on its own Navigation go on the same stack.
+            if (Navigation is Xamarin.Forms.Internals.NavigationProxy proxy && proxy.Inner == null && proxy != navigation)
+                proxy.Inner = navigation;
+
             return await _result.Task;
         }
 

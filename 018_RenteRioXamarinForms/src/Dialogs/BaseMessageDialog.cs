@@ -19,7 +19,6 @@ namespace RenteRio.XamarinForms
         readonly Label _icon = new Label { FontFamily = "Icons", FontSize = 28, VerticalOptions = LayoutOptions.Center };
         readonly Label _title = new Label { FontSize = 18, FontAttributes = FontAttributes.Bold, VerticalOptions = LayoutOptions.Center };
         readonly StackLayout _buttons = new StackLayout { Orientation = StackOrientation.Horizontal, HorizontalOptions = LayoutOptions.End };
-        readonly StackLayout _header;
         bool _closing;
 
         public BaseMessageDialog() : this(DialogIcon.None)
@@ -28,8 +27,10 @@ namespace RenteRio.XamarinForms
 
         public BaseMessageDialog(DialogIcon icon, params DialogButton[] buttons)
         {
-            _header = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(10), Children = { _icon, _title } };
+            var header = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(10), Children = { _icon, _title } };
+            var busy = new ActivityIndicator();
             _title.SetBinding(Label.TextProperty, new Binding(nameof(Title), source: this));
+            busy.SetBinding(ActivityIndicator.IsRunningProperty, new Binding(nameof(IsBusy), source: this));
 
             var frame = new Frame
             {
@@ -37,14 +38,9 @@ namespace RenteRio.XamarinForms
                 CornerRadius = 8,
                 VerticalOptions = LayoutOptions.Center,
                 Margin = new Thickness(16),
-                Content = new StackLayout
-                {
-                    Spacing = 0,
-                    Children = { _header, Body, new ActivityIndicator { IsRunning = false }, _buttons }
-                }
+                Content = new StackLayout { Spacing = 0, Children = { header, Body, busy, _buttons } }
             };
             frame.SetBinding(VisualElement.BackgroundColorProperty, new Binding(nameof(DialogBackgroundColor), source: this));
-            ((ActivityIndicator)((StackLayout)frame.Content).Children[2]).SetBinding(ActivityIndicator.IsRunningProperty, new Binding(nameof(IsBusy), source: this));
 
             SetFrame(frame);
             SetDialogIcon(icon);
