@@ -59,6 +59,15 @@ namespace RenteRio.XamarinForms
         }
 
         /// <summary>
+        /// Binds property to path on the binding context (the pages building their layout in code
+        /// call it unqualified).
+        /// </summary>
+        public void SetBinding(BindableProperty property, string path)
+        {
+            SetBinding(property, new Binding(path));
+        }
+
+        /// <summary>
         /// Asked by Close before the page leaves; false keeps it.
         /// </summary>
         public virtual Task<bool> CanClose()
