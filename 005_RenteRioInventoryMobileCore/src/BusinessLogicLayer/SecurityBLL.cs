@@ -1,8 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using RenteRio.InventoryMobile.Core.Models;
-using RenteRio.InventoryMobile.Core.Services.Http;
-using RenteRio.InventoryMobile.Core.Services.Requests;
+using RenteRio.InventoryMobile.Core.DataManager;
+using RenteRio.InventoryMobile.Core.RestAPI;
+using RenteRio.Mobitools.Services.Abstractions.Authentication;
 using RenteRio.WinMENTOR.API.Models.Security;
 using RenteRio.XamarinForms;
 
@@ -10,9 +10,16 @@ namespace RenteRio.InventoryMobile.Core.BusinessLogicLayer
 {
     public static class SecurityBLL
     {
-        public static AuthenticatedUser CurrentUser { get; set; }
+        /// <summary>
+        /// The user signed in through the app's sign-in service.
+        /// </summary>
+        public static AuthenticatedUser CurrentUser
+        {
+            get => DataSource.Instance.AuthenticationService?.CurrentUser;
+            set => DataSource.Instance.AuthenticationService.CurrentUser = value;
+        }
 
-        public static string DeviceId => DependencyService.Hardware.DeviceId;
+        public static string DeviceId => RenteRio.XamarinForms.DependencyService.Hardware.DeviceId;
 
         /// <summary>
         /// Returns a failed AuthenticatedUser instead of throwing: code 1 for a null user, 2 for a
@@ -24,7 +31,7 @@ namespace RenteRio.InventoryMobile.Core.BusinessLogicLayer
             {
                 return new AuthenticatedUser(1, "User can't be null");
             }
-            var mainService = new HttpMainService();
+            var mainService = MobileRestApi.Instance.HttpMainService();
             var res = await mainService.UserLogin(user.ID, password);
             if (!res.IsSuccessStatusCode)
             {
@@ -36,7 +43,7 @@ namespace RenteRio.InventoryMobile.Core.BusinessLogicLayer
             }
             // Runs only after the login call succeeds and reuses the same credentials, so a failed
             // group lookup also fails the whole sign-in.
-            var l = await mainService.GetUserGroup(user.ID, password, new UserGroupRequest { Id = user.FKeyUserGroup });
+            var l = await mainService.GetUserGroup(user.ID, password, user.FKeyUserGroup);
             if (!l.IsSuccessStatusCode)
             {
                 return new AuthenticatedUser(2, l.StatusMessage);

@@ -1,3 +1,4 @@
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using RenteRio.InventoryMobile.Core.Services.Http;
-using RenteRio.InventoryMobile.Core.Services.Requests;
+using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.Network;
 using RenteRio.Network.Models;
 using Newtonsoft.Json;
@@ -102,10 +101,7 @@ namespace RenteRio.InventoryMobile.Core.DataAccessLayer
         private static async Task<bool> CheckFeature(string featureName)
         {
            
-            var settingsResult = await new HttpMainService().GetSetting(new SettingRequest
-            {
-                SettingName = featureName
-            });
+            var settingsResult = await MobileRestApi.Instance.HttpMainService().GetSetting(featureName);
 
             if (!settingsResult.IsSuccessStatusCode)
             {

@@ -1,3 +1,7 @@
+using RenteRio.WinMENTOR.Sdk.Entities.Data;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
+using RenteRio.WinMENTOR.Sdk.Entities.Luna;
+using WMSubunitate = RenteRio.WinMENTOR.Sdk.Entities.Firma.WMSubunitate;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +17,6 @@ using RenteRio.InventoryMobile.Core.Services.Requests;
 using RenteRio.InventoryMobile.Core.Services.Requests.Inventories;
 using RenteRio.InventoryMobile.Core.Services.Requests.Nomenclatoare;
 using RenteRio.InventoryMobile.Core.Services.Responses;
-using RenteRio.InventoryMobile.Core.Services.Responses.Nomenclatoare;
 using RenteRio.Network;
 using RenteRio.XamarinForms.DependencyService;
 using WMGestiune = RenteRio.WinMENTOR.Sdk.Entities.Firma.WMGestiune;
@@ -22,6 +25,7 @@ using Newtonsoft.Json;
 using RenteRio.Network.Models;
 using RenteRio.Essentials;
 using Xamarin.Essentials;
+using RenteRio.Mobitools.Services.Abstractions.Authentication;
 
 namespace RenteRio.InventoryMobile.Core.DataManager
 {
@@ -75,8 +79,14 @@ namespace RenteRio.InventoryMobile.Core.DataManager
         /// Must succeed before any queue method runs, since those all use DB. Failures are returned
         /// as a message, never thrown.
         /// </summary>
-        public ResponseMessage InizializeLocalDB()
+        /// <summary>
+        /// The sign-in service the company selection loads the user's company configuration with.
+        /// </summary>
+        public IAuthenticationService AuthenticationService { get; private set; }
+
+        public ResponseMessage InizializeLocalDB(IAuthenticationService authenticationService)
         {
+            AuthenticationService = authenticationService;
             try
             {
                 var assembly = typeof(LocalDB).GetTypeInfo().Assembly;
@@ -125,22 +135,12 @@ namespace RenteRio.InventoryMobile.Core.DataManager
         /// </summary>
         public Task<BaseResponse> ModificaClasaArticol(int codArticol, int codClasa)
         {
-            return MobileRestApi.Instance.ModificaClasaArticol(new Services.Requests.Nomenclatoare.ModificareClasaArticolRequest()
-            {
-                CodFirma = CurrentWMFirma.Cod,
-                CodArticol = codArticol,
-                CodClasa = codClasa
-            });
+            return MobileRestApi.Instance.ModificaClasaArticol(CurrentWMFirma.Cod, codArticol, codClasa);
         }
 
         public Task<BaseResponse> ModificaClasaStatisticaArticol(int codArticol, int codClasa)
         {
-            return MobileRestApi.Instance.ModificaClasaStatisticaArticol(new Services.Requests.Nomenclatoare.ModificaClasaStatisticaArticolRequest()
-            {
-                CodFirma = CurrentWMFirma.Cod,
-                CodArticol = codArticol,
-                CodClasaStatistica = codClasa
-            });
+            return MobileRestApi.Instance.ModificaClasaStatisticaArticol(CurrentWMFirma.Cod, codArticol, codClasa);
         }
 
 
@@ -198,14 +198,13 @@ namespace RenteRio.InventoryMobile.Core.DataManager
         {
             AccountingTypes.Clear();
 
-            var response = await MobileRestApi.Instance.GetListaCaracterizariContabile(
-                new GetCaracterizariContabileRequest() { CodFirma = CurrentWMFirma.Cod });
+            var response = await MobileRestApi.Instance.GetListaCaracterizariContabile(CurrentWMFirma.Cod);
             if (!response.Success)
             {
                 return ResponseMessage.FromError(response.ErrorCode, response.ErrorMessage);
             }
 
-            foreach (var item in response.Items)
+            foreach (var item in response.CaracterizariContabile)
             {
                 AccountingTypes.Add(item.Cod, item);
             }
@@ -220,8 +219,7 @@ namespace RenteRio.InventoryMobile.Core.DataManager
         {
             ArticleAdministrations.Clear();
 
-            var response = await MobileRestApi.Instance.GetListaGestiuni(
-                new GestiuniRequest() { Cod = CurrentWMFirma.Cod });
+            var response = await MobileRestApi.Instance.GetListaGestiuni(CurrentWMFirma.Cod);
             if (!response.Success)
             {
                 return ResponseMessage.FromError(response.ErrorCode, response.ErrorMessage);
@@ -242,8 +240,7 @@ namespace RenteRio.InventoryMobile.Core.DataManager
         /// </summary>
         public async Task<ResponseMessage> GetArticles()
         {
-            var response = await MobileRestApi.Instance.GetArticlesBaseInfo(
-                new ArticoleBaseInfoRequest() { CodFirma = CurrentWMFirma.Cod, CodSubunitate = CurrentSubunitate.Cod });
+            var response = await MobileRestApi.Instance.GetArticlesBaseInfo(CurrentWMFirma.Cod, CurrentSubunitate.Cod);
             if (!response.Success)
             {
                 return ResponseMessage.FromError(response.ErrorCode, response.ErrorMessage);
@@ -264,11 +261,25 @@ namespace RenteRio.InventoryMobile.Core.DataManager
             Preferences.Set("LastDatabaseConnection", databaseConnection.ConnectionIdentifier);
         }
 
-        public void SetWMFirma(WMFirma wmFirma)
+        /// <summary>
+        /// Also loads the signed-in user's configuration for the company (treasury, receipt book).
+        /// </summary>
+        public async Task SetWMFirma(WMFirma wmFirma)
         {
             CurrentWMFirma = wmFirma;
             Preferences.Set("LastFirmaWM", wmFirma.Cod);
+            await AuthenticationService.LoadUserFirmaConfigs(wmFirma.Cod);
         }
+
+        /// <summary>
+        /// The warehouse last chosen on the receptions page, kept in Preferences per company.
+        /// </summary>
+        public WMGestiune CurrentReceptie => new WMGestiune
+        {
+            Cod = Preferences.Get($"ReceptionsLastIdGestiune{CurrentWMFirma.Cod}", 0),
+            Simbol = Preferences.Get($"ReceptionsLastSimbolGestiune{CurrentWMFirma.Cod}", string.Empty),
+            Denumire = Preferences.Get($"ReceptionsLastNameGestiune{CurrentWMFirma.Cod}", string.Empty)
+        };
 
         public void SetWMSubunitate(WMSubunitate subunitate)
         {

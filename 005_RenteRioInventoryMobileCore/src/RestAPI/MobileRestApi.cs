@@ -1,3 +1,9 @@
+using System.Linq;
+using RenteRio.Mobitools.ApiClient.Abstractions;
+using RenteRio.Mobitools.Services.Abstractions;
+using RenteRio.InventoryMobile.Core.Services.CustomServices.TALNORIO;
+using RenteRio.WinMENTOR.API.Models.Nomenclatoare.Parameteres;
+using RenteRio.WinMENTOR.Sdk.Common;
 using System;
 using RenteRio.Http;
 using RenteRio.Network;
@@ -20,7 +26,6 @@ using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.InventoryMobile.Core.Services.Requests;
 using RenteRio.InventoryMobile.Core.Services.Responses;
 using RenteRio.InventoryMobile.Core.Services.Requests.Nomenclatoare;
-using RenteRio.InventoryMobile.Core.Services.Responses.Nomenclatoare;
 using RenteRio.InventoryMobile.Core.Services.Requests.Inventories;
 using RenteRio.InventoryMobile.Core.Services.Responses.Inventories;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Requests;
@@ -30,8 +35,6 @@ using RenteRio.WinMENTOR.API.Models.Incasari.Requests;
 using RenteRio.InventoryMobile.Core.Services.Requests.Outgoing;
 using RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses;
 using RenteRio.WinMENTOR.API.Models.MainService.Responses;
-using RenteRio.WinMENTOR.API.Models.Nomenclatoare.Requests;
-using RenteRio.InventoryMobile.Core.Services.Requests.Deliveries;
 
 namespace RenteRio.InventoryMobile.Core.RestAPI
 {
@@ -126,16 +129,53 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 		public void SetCurrentConnection(string connectionIdentifier)
 		{
 			DatabaseConnectionIdentifier = connectionIdentifier;
+			if (_sessionContext != null)
+				_sessionContext.DatabaseConnectionIdentifier = connectionIdentifier;
 		}
+
+		private IPreferencesService _preferencesService;
+
+		private ISessionContext _sessionContext;
+
+		/// <summary>
+		/// The session every client below signs its requests with, and the preferences holding the
+		/// server address; must be called before any client is made.
+		/// </summary>
+		public void SetServices(IPreferencesService preferencesService, ISessionContext sessionContext)
+		{
+			_preferencesService = preferencesService;
+			_sessionContext = sessionContext;
+			_sessionContext.DatabaseConnectionIdentifier = DatabaseConnectionIdentifier;
+		}
+
+		private string AppVersion => AppInfo.VersionString;
+
+		public IMainService HttpMainService(TimeSpan? timeout = null) => new Mobitools.ApiClient.HttpMainService(RenteRio.Diagnostics.XF.Diagnostics.Instance, _sessionContext, _preferencesService.HostAddress, _preferencesService.HostPort, timeout, Device.RuntimePlatform, AppVersion);
+
+		public INomenclatoareService HttpNomenclatoareService(TimeSpan? timeout = null) => new Mobitools.ApiClient.HttpNomenclatoareService(RenteRio.Diagnostics.XF.Diagnostics.Instance, _sessionContext, _preferencesService.HostAddress, _preferencesService.HostPort, timeout, Device.RuntimePlatform, AppVersion);
+
+		public IDeliveryService HttpDeliveryService(TimeSpan? timeout = null) => new Mobitools.ApiClient.HttpDeliveryService(RenteRio.Diagnostics.XF.Diagnostics.Instance, _sessionContext, _preferencesService.HostAddress, _preferencesService.HostPort, timeout, Device.RuntimePlatform, AppVersion);
+
+		public IOutgoingService HttpOutgoingService(TimeSpan? timeout = null) => new Mobitools.ApiClient.HttpOutgoingService(RenteRio.Diagnostics.XF.Diagnostics.Instance, _sessionContext, _preferencesService.HostAddress, _preferencesService.HostPort, timeout, Device.RuntimePlatform, AppVersion);
+
+		public IPrintingService HttpPrintingService(TimeSpan? timeout = null) => new Mobitools.ApiClient.HttpPrintingService(RenteRio.Diagnostics.XF.Diagnostics.Instance, _sessionContext, _preferencesService.HostAddress, _preferencesService.HostPort, timeout, Device.RuntimePlatform, AppVersion);
+
+		public IBarcodeService HttpBarcodeService(TimeSpan? timeout = null) => new Mobitools.ApiClient.HttpBarcodeService(RenteRio.Diagnostics.XF.Diagnostics.Instance, _sessionContext, _preferencesService.HostAddress, _preferencesService.HostPort, timeout, Device.RuntimePlatform, AppVersion);
+
+		public IIncomingService HttpIncomingService(TimeSpan? timeout = null) => new Services.Http.HttpIncomingService(timeout);
+
+		public IInternalService HttpInternalService(TimeSpan? timeout = null) => new Services.Http.HttpInternalService(timeout);
+
+		public ICIaSolnonorService HttpTalnorioSolnonorService(TimeSpan? timeout = null) => new HttpTalnorioSolnonorService(timeout);
 
 		public Task DownloadNewVersionAsync(string requestUrl, Stream destination, IProgress<float> progress = null, CancellationToken cancellationToken = default(CancellationToken))
 		{
-			return new HttpMainService().DownloadNewVersionAsync(requestUrl, destination, progress, cancellationToken);
+			return HttpMainService().DownloadNewVersionAsync(requestUrl, destination, progress, cancellationToken);
 		}
 
 		public async Task<BaseResponse> Test()
 		{
-			HttpResponseMessage<BaseResponse> httpResponseMessage = await new HttpMainService(TimeSpan.FromSeconds(5.0)).Test();
+			var httpResponseMessage = await HttpMainService(TimeSpan.FromSeconds(5.0)).Test();
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new BaseResponse
@@ -150,10 +190,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<BaseResponse> CallClient(int id)
 		{
-			HttpResponseMessage<BaseResponse> httpResponseMessage = await new HttpMainService().CallClient(new CallClientRequest
-			{
-				Id = id
-			});
+			var httpResponseMessage = await HttpMainService().CallClient(id);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new BaseResponse
@@ -168,10 +205,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<BaseResponse> RegisterDevice(string description)
 		{
-			HttpResponseMessage<BaseResponse> httpResponseMessage = await new HttpMainService().RegisterDevice(new RegisterDeviceRequest
-			{
-				Description = description
-			});
+			var httpResponseMessage = await HttpMainService().RegisterDevice(description);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new BaseResponse
@@ -186,7 +220,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<ConnectionsResponse> GetConnection()
 		{
-			HttpResponseMessage<ConnectionsResponse> httpResponseMessage = await new HttpMainService().GetConnections();
+			var httpResponseMessage = await HttpMainService().GetConnections();
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new ConnectionsResponse
@@ -196,15 +230,22 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 					Success = false
 				};
 			}
-			return httpResponseMessage.Data;
+			var data = httpResponseMessage.Data;
+			return new ConnectionsResponse
+			{
+				Success = data.Success,
+				ErrorCode = data.ErrorCode,
+				ErrorMessage = data.ErrorMessage,
+				Connections = data.Connections?.Select(x => new Connection { ConnectionIdentifier = x.ConnectionIdentifier, ConnectionName = x.ConnectionName }).ToArray()
+			};
 		}
 
-		public async Task<FirmeResponse> GetFirme()
+		public async Task<ListaFirmeResponse> GetFirme()
 		{
-			HttpResponseMessage<FirmeResponse> httpResponseMessage = await new HttpMainService().GetFirme();
+			var httpResponseMessage = await HttpMainService().GetFirme();
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new FirmeResponse
+				return new ListaFirmeResponse
 				{
 					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
 					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
@@ -214,12 +255,12 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<SubunitatiResponse> GetSubunitati(SubunitatiRequest request)
+		public async Task<ListaSubunitatiResponse> GetSubunitati(SubunitatiRequest request)
 		{
-			HttpResponseMessage<SubunitatiResponse> httpResponseMessage = await new HttpMainService().GetSubunitati(request);
+			var httpResponseMessage = await HttpMainService().GetSubunitati(request.CodFirma);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new SubunitatiResponse
+				return new ListaSubunitatiResponse
 				{
 					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
 					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
@@ -232,11 +273,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 		public async Task<CheckVersionResponse> CheckVersion()
 		{
 			int terminaOS = ((Device.RuntimePlatform == "iOS") ? 1 : ((Device.RuntimePlatform == "Android") ? 2 : ((Device.RuntimePlatform == "UWP") ? 3 : 0)));
-			HttpResponseMessage<CheckVersionResponse> httpResponseMessage = await new HttpMainService().CheckVersion(new CheckVersionRequest
-			{
-				AppVersion = AppInfo.VersionString,
-				TerminaOS = terminaOS
-			});
+			var httpResponseMessage = await HttpMainService().CheckVersion(AppInfo.VersionString, terminaOS);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new CheckVersionResponse
@@ -296,7 +333,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<FacturaIesireResponse> GetFacturaIesire(FacturaIesireRequest request)
 		{
-			HttpResponseMessage<FacturaIesireResponse> httpResponseMessage = await new HttpOutgoingService().FacturaIesire(request);
+			var httpResponseMessage = await HttpOutgoingService().FacturaIesire(request);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new FacturaIesireResponse
@@ -339,69 +376,49 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<InfoArticoleResponse> InfoArticole(InfoArticoleRequest request)
+		public async Task<ArticoleInfoResponse> InfoArticole(InfoArticleParam request)
 		{
-			HttpResponseMessage<InfoArticoleResponse> httpResponseMessage = await new HttpNomenclatoareService().InfoArticole(request);
+			var httpResponseMessage = await HttpNomenclatoareService().InfoArticole(request);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new InfoArticoleResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new ArticoleInfoResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<ClaseParteneriResponse> ClaseParteneri(ClaseParteneriRequest request)
+		public async Task<ClaseParteneriResponse> ClaseParteneri(int codFirma)
 		{
-			HttpResponseMessage<ClaseParteneriResponse> httpResponseMessage = await new HttpNomenclatoareService().ClaseParteneri(request);
+			var httpResponseMessage = await HttpNomenclatoareService().ClaseParteneri(codFirma);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new ClaseParteneriResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new ClaseParteneriResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<PersoaneResponse> Persoane(PersoaneRequest request)
+		public async Task<PersoaneResponse> Persoane(int codFirma, bool? agent, bool? delegat = null)
 		{
-			HttpResponseMessage<PersoaneResponse> httpResponseMessage = await new HttpNomenclatoareService().Persoane(request);
+			var httpResponseMessage = await HttpNomenclatoareService().Persoane(codFirma, agent, delegat);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new PersoaneResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new PersoaneResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<SearchParteneriResponse> SearchParteneri(SearchParteneriRequest request)
+		public async Task<ParteneriResponse> SearchParteneri(SearchParteneriRequest request)
 		{
-			HttpResponseMessage<SearchParteneriResponse> httpResponseMessage = await new HttpNomenclatoareService().SearchParteneri(request);
+			var httpResponseMessage = await HttpNomenclatoareService().SearchParteneri(request.CodFirma, request.CodIntern, request.CodExtern, request.SearchText, request.ShowAddress);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new SearchParteneriResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new ParteneriResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<GestiuniResponse> GetListaGestiuni(GestiuniRequest request)
+		public async Task<GestiuniResponse> GetListaGestiuni(int codFirma)
 		{
-			HttpResponseMessage<GestiuniResponse> httpResponseMessage = await new HttpNomenclatoareService().Gestiuni(request);
+			var httpResponseMessage = await HttpNomenclatoareService().Gestiuni(codFirma);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new GestiuniResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
@@ -411,7 +428,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<IesiriHeadersResponse> IesiriHeaders(IesiriHeadersRequestWCF request)
 		{
-			HttpResponseMessage<IesiriHeadersResponse> httpResponseMessage = await new HttpOutgoingService().IesiriHeaders(request);
+			var httpResponseMessage = await HttpOutgoingService().IesiriHeaders(request.Request);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new IesiriHeadersResponse
@@ -426,7 +443,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<InfoFacturiClientiResponse> InfoFacturiClienti(InfoFacturiClientiRequestWCF request)
 		{
-			HttpResponseMessage<InfoFacturiClientiResponse> httpResponseMessage = await new HttpOutgoingService().InfoFacturiClienti(request);
+			var httpResponseMessage = await HttpOutgoingService().InfoFacturiClienti(request.Request);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new InfoFacturiClientiResponse
@@ -439,9 +456,9 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<UsersResponse> GetUsers(UsersRequest request)
+		public async Task<UsersResponse> GetUsers(bool showDeletedItems)
 		{
-			HttpResponseMessage<UsersResponse> httpResponseMessage = await new HttpMainService().GetUsers(request);
+			var httpResponseMessage = await HttpMainService().GetUsers(showDeletedItems);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new UsersResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
@@ -449,54 +466,39 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<GetCaracterizariContabileResponse> GetListaCaracterizariContabile(GetCaracterizariContabileRequest request)
+		public async Task<CaracterizariContabileResponse> GetListaCaracterizariContabile(int codFirma)
 		{
-			HttpResponseMessage<GetCaracterizariContabileResponse> httpResponseMessage = await new HttpNomenclatoareService().GetCaracterizariContabile(request);
+			var httpResponseMessage = await HttpNomenclatoareService().GetCaracterizariContabile(codFirma);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new GetCaracterizariContabileResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new CaracterizariContabileResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<GetClaseArticoleResponse> GetClaseArticole(GetClaseArticoleRequest request)
+		public async Task<ClaseArticoleResponse> GetClaseArticole(int codFirma)
 		{
-			HttpResponseMessage<GetClaseArticoleResponse> httpResponseMessage = await new HttpNomenclatoareService().GetClaseArticole(request);
+			var httpResponseMessage = await HttpNomenclatoareService().GetClaseArticole(codFirma);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new GetClaseArticoleResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new ClaseArticoleResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<GetClaseStatisticeArticoleResponse> GetClaseStatisticeArticole(GetClaseStatisticeArticoleRequest request)
+		public async Task<ClaseStatisticeArticoleResponse> GetClaseStatisticeArticole(int codFirma)
 		{
-			HttpResponseMessage<GetClaseStatisticeArticoleResponse> httpResponseMessage = await new HttpNomenclatoareService().GetClaseStatisticeArticole(request);
+			var httpResponseMessage = await HttpNomenclatoareService().GetClaseStatisticeArticole(codFirma);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new GetClaseStatisticeArticoleResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new ClaseStatisticeArticoleResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<BaseResponse> ModificaClasaArticol(ModificareClasaArticolRequest request)
+		public async Task<BaseResponse> ModificaClasaArticol(int codFirma, int codArticol, int codClasa)
 		{
-			HttpResponseMessage<BaseResponse> httpResponseMessage = await new HttpNomenclatoareService().ModificareClasaArticol(request);
+			var httpResponseMessage = await HttpNomenclatoareService().ModificareClasaArticol(codFirma, codArticol, codClasa);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new BaseResponse
@@ -509,9 +511,9 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<BaseResponse> ModificaClasaStatisticaArticol(ModificaClasaStatisticaArticolRequest request)
+		public async Task<BaseResponse> ModificaClasaStatisticaArticol(int codFirma, int codArticol, int codClasa)
 		{
-			HttpResponseMessage<BaseResponse> httpResponseMessage = await new HttpNomenclatoareService().ModificaClasaStatisticaArticol(request);
+			var httpResponseMessage = await HttpNomenclatoareService().ModificaClasaStatisticaArticol(codFirma, codArticol, codClasa);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new BaseResponse
@@ -524,24 +526,19 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<ArticoleBaseInfoResponse> GetArticlesBaseInfo(ArticoleBaseInfoRequest request)
+		public async Task<ArticoleBaseInfoResponse> GetArticlesBaseInfo(int codFirma, int codSubunitate, string codIntern = null, string codExtern = null, string searchText = null, int? cod = null)
 		{
-			HttpResponseMessage<ArticoleBaseInfoResponse> httpResponseMessage = await new HttpNomenclatoareService().GetArticlesBaseInfo(request);
+			var httpResponseMessage = await HttpNomenclatoareService().GetArticlesBaseInfo(codFirma, codSubunitate, codIntern, codExtern, searchText, cod);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
-				return new ArticoleBaseInfoResponse
-				{
-					ErrorCode = (int)httpResponseMessage.OriginalResponse.StatusCode,
-					ErrorMessage = httpResponseMessage.OriginalResponse.ReasonPhrase,
-					Success = false
-				};
+				return new ArticoleBaseInfoResponse((int)httpResponseMessage.OriginalResponse.StatusCode, httpResponseMessage.OriginalResponse.ReasonPhrase);
 			}
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<ArticoleDetaliateResponse> ArticoleDetaliate(ArticoleDetaliateRequest request)
+		public async Task<ArticoleDetaliateResponse> ArticoleDetaliate(InfoArticleParam request)
 		{
-			HttpResponseMessage<ArticoleDetaliateResponse> httpResponseMessage = await new HttpNomenclatoareService().ArticoleDetaliate(request);
+			var httpResponseMessage = await HttpNomenclatoareService().ArticoleDetaliate(request);
 			if (!httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new ArticoleDetaliateResponse
@@ -554,9 +551,9 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 			return httpResponseMessage.Data;
 		}
 
-		public async Task<BaseResponse> UpdateStadiuComanda(UpdateStadiuComandaRequest request)
+		public async Task<BaseResponse> UpdateStadiuComanda(int codFirma, int codComanda, StadiiWMSComenzi stadiu)
 		{
-			HttpResponseMessage<BaseResponse> httpResponseMessage = await new HttpDeliveryService().UpdateStadiuComanda(request);
+			var httpResponseMessage = await HttpDeliveryService().UpdateStadiuComanda(codFirma, codComanda, stadiu);
 			if (!httpResponseMessage.IsSuccessStatusCode && !httpResponseMessage.IsSuccessStatusCode)
 			{
 				return new BaseResponse
@@ -681,7 +678,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 				new JProperty("orderId", orderId),
 				new JProperty("adjustmentMotivationId", adjustmentMotivationId),
 				new JProperty("item", jObject)
-			}, null, 30, "", "", addDeviceUserHeaders: true);
+			}, null, 30, "", "");
 			VerifyResponse(response);
 			return (OrderItemSaveResponse)response.GetObject(typeof(OrderItemSaveResponse));
 		}
@@ -729,7 +726,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 
 		public async Task<List<AdjustmentMotivation>> GetAdjustmentMotivations()
 		{
-			ResponseMessage response = await API.SendRequest(HttpMethod.Post, "RenteRio.WinMentor.WebService/WMOrders/GetAdjustmentMotivations", defaultRequestHeader.Headers, null);
+			ResponseMessage response = await API.SendRequest(HttpMethod.Post, "RenteRio.WinMentor.WebService/WMOrders/GetAdjustmentMotivations", defaultRequestHeader.Headers, (JContainer)null);
 			VerifyResponse(response);
 			return (List<AdjustmentMotivation>)response.GetObjectFromToken(typeof(List<AdjustmentMotivation>), "Items");
 		}

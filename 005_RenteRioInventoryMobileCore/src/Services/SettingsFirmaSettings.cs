@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using RenteRio.InventoryMobile.Core.Services.Http;
-using RenteRio.InventoryMobile.Core.Services.Requests;
+using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.WinMENTOR.API.Models.System;
 using static RenteRio.WinMENTOR.API.Models.System.SystemSettingFirma;
 
@@ -39,6 +38,21 @@ namespace RenteRio.InventoryMobile.Core.Services
         /// </summary>
         public bool DefaultAdaugarePartenerPersoanaFizica { get; private set; }
 
+        /// <summary>
+        /// Comenzile SFA folosesc cantitatea acceptată
+        /// </summary>
+        public bool SFAOrdersUseCantitateAcceptata { get; private set; }
+
+        /// <summary>
+        /// Cantitatea implicită la scanare, pe documente
+        /// </summary>
+        public double WMSScanDefaultQuantityReceptie { get; private set; }
+        public double WMSScanDefaultQuantityDelivery { get; private set; }
+        public double WMSScanDefaultQuantityNoteDePredare { get; private set; }
+        public double WMSScanDefaultQuantityBonConsumBaza { get; private set; }
+        public double WMSScanDefaultQuantityBonConsumAditional { get; private set; }
+        public double WMSScanDefaultQuantityTransferIntreGestiuni { get; private set; }
+
         public SettingsFirmaSettings(IMainService mainService)
         {
             _mainService = mainService;
@@ -50,11 +64,18 @@ namespace RenteRio.InventoryMobile.Core.Services
         /// </summary>
         public async Task LoadSettings(int codFirma, int? codSubunitate)
         {
-            UseArticleImage = await GetSettingFirma(SystemSettingFirma.Settings.UtilizareaImaginiArticole, codFirma, codSubunitate, null, false);
-            DefaultTipCodArticole = await GetSettingFirma(SystemSettingFirma.Settings.TipCodArticol, codFirma, codSubunitate, null, 0);
+            UseArticleImage = await GetSettingFirma(SystemSettingFirma.Settings.UseArticleImage, codFirma, codSubunitate, null, false);
+            DefaultTipCodArticole = await GetSettingFirma(SystemSettingFirma.Settings.DefaultTipCodArticole, codFirma, codSubunitate, null, 0);
             MobilePersonalizari = await GetSettingFirma(SystemSettingFirma.Settings.MobilePersonalizari, codFirma, codSubunitate, null, 0);
             MobileLivrariModEditare = await GetSettingFirma(SystemSettingFirma.Settings.MobileLivrariModEditare, codFirma, codSubunitate, null, 0);
-            DefaultAdaugarePartenerPersoanaFizica = await GetSettingFirma(SystemSettingFirma.Settings.AdaugarePartenerPersoanaFizica, codFirma, codSubunitate, null, false);
+            DefaultAdaugarePartenerPersoanaFizica = await GetSettingFirma(SystemSettingFirma.Settings.DefaultTipPartenerAdaugare, codFirma, codSubunitate, null, false);
+            SFAOrdersUseCantitateAcceptata = await GetSettingFirma(SystemSettingFirma.Settings.SFAOrdersUseCantitateAcceptata, codFirma, codSubunitate, null, false);
+            WMSScanDefaultQuantityReceptie = await GetSettingFirma(SystemSettingFirma.Settings.WMSScanDefaultQuantityReceptie, codFirma, codSubunitate, null, 1d);
+            WMSScanDefaultQuantityDelivery = await GetSettingFirma(SystemSettingFirma.Settings.WMSScanDefaultQuantityDelivery, codFirma, codSubunitate, null, 1d);
+            WMSScanDefaultQuantityNoteDePredare = await GetSettingFirma(SystemSettingFirma.Settings.WMSScanDefaultQuantityNoteDePredare, codFirma, codSubunitate, null, 1d);
+            WMSScanDefaultQuantityBonConsumBaza = await GetSettingFirma(SystemSettingFirma.Settings.WMSScanDefaultQuantityBonConsumBaza, codFirma, codSubunitate, null, 1d);
+            WMSScanDefaultQuantityBonConsumAditional = await GetSettingFirma(SystemSettingFirma.Settings.WMSScanDefaultQuantityBonConsumAditional, codFirma, codSubunitate, null, 1d);
+            WMSScanDefaultQuantityTransferIntreGestiuni = await GetSettingFirma(SystemSettingFirma.Settings.WMSScanDefaultQuantityTransferIntreGestiuni, codFirma, codSubunitate, null, 1d);
         }
 
         /// <summary>
@@ -63,17 +84,7 @@ namespace RenteRio.InventoryMobile.Core.Services
         /// </summary>
         public async Task<SystemSettingFirma> GetSettingFirmaValue(SystemSettingFirma.Settings setting, int codFirma, int? codSubunitate, int? codGestiune)
         {
-            // A new HttpMainService is created for every call, and the injected _mainService is
-            // not used here.
-            var httpService = new HttpMainService();
-
-            var response = await httpService.GetSettingFirma(new SettingFirmaRequest
-            {
-                CodFirma = codFirma,
-                CodGestiune = codGestiune,
-                CodSubunitate = codSubunitate,
-                Setting = setting
-            });
+            var response = await _mainService.GetSettingFirma(setting, codFirma, codSubunitate, codGestiune);
 
             if (!response.IsSuccessStatusCode)
                 throw new Exception(response.StatusMessage);

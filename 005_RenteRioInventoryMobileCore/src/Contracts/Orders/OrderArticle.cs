@@ -1,3 +1,4 @@
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.MVVM.Models;
 
 namespace RenteRio.InventoryMobile.Core.Contracts.Orders

@@ -1,8 +1,6 @@
 using RenteRio.Http;
 using RenteRio.Http.Delegates;
 using RenteRio.InventoryMobile.Core.BusinessLogicLayer;
-using RenteRio.InventoryMobile.Core.Helpers;
-using RenteRio.InventoryMobile.Core.Models;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.Network;
 using RenteRio.WinMENTOR.API.Models.Security;

@@ -21,7 +21,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Http
     {
         private const string baseURL = "RenteRio.WinMentor.WebService/Incasari";
 
-        public HttpIncasariService(TimeSpan? timeout) : base(timeout) { }
+        public HttpIncasariService(TimeSpan? timeout = null) : base(timeout) { }
 
         /// <summary>
         /// Rebuilt on every access, so each request picks up the current connection identifier,

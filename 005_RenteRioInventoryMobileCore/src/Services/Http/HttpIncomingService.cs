@@ -1,3 +1,4 @@
+using ReceptiiNeoperateResponse = RenteRio.InventoryMobile.Core.Services.Responses.Receptions.ReceptiiNeoperateResponse;
 using RenteRio.Http;
 using RenteRio.InventoryMobile.Core.BusinessLogicLayer;
 using RenteRio.InventoryMobile.Core.RestAPI;
@@ -25,7 +26,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Http
         /// </summary>
         private const string baseURL = "RenteRio.WinMentor.WebService/WMIntrari";
 
-        public HttpIncomingService(TimeSpan? timeout) : base(timeout) { }
+        public HttpIncomingService(TimeSpan? timeout = null) : base(timeout) { }
 
         /// <summary>
         /// A property, not a field, so a user switch between calls is reflected in the next

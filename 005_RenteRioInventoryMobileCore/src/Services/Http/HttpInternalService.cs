@@ -2,7 +2,6 @@ using RenteRio.Http;
 using RenteRio.InventoryMobile.Core.BusinessLogicLayer;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.InventoryMobile.Core.Services.Requests.Internal;
-using RenteRio.InventoryMobile.Core.Services.Responses.Internal;
 using RenteRio.Network;
 using RenteRio.WinMENTOR.API.Models.Interne.Requests;
 using RenteRio.WinMENTOR.API.Models.Interne.Responses;
@@ -21,7 +20,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Http
     {
         private const string baseURL = "RenteRio.WinMentor.WebService/WMInterne";
 
-        public HttpInternalService(TimeSpan? timeout) : base(timeout) { }
+        public HttpInternalService(TimeSpan? timeout = null) : base(timeout) { }
 
         /// <summary>
         /// Evaluated per call so the header always reflects the current session state.
@@ -85,6 +84,19 @@ namespace RenteRio.InventoryMobile.Core.Services.Http
                                                                                                                url,
                                                                                                                requestWCF,
                                                                                                                defaultRequestHeader);
+        }
+
+        /// <summary>
+        /// The internal orders the subunits placed (the ones the search dialogs list).
+        /// </summary>
+        public Task<HttpResponseMessage<WMComandaInternaHeaderResponse>> GetInternalOrdersHeaders(WMComenziInterneHeadersRequestWCF request)
+        {
+            return ComenziInterneDeLaSubunitatiHeaders(request);
+        }
+
+        public Task<HttpResponseMessage<WMComenziInterneItemsWithHeaderResponse>> GetInternalOrdersItemsWithHeaders(int codFirma, int codSubunitate, WMComenziInterneItemsWithHeadersRequest request)
+        {
+            return ComenziInterneDeLaSubunitatiItemsWithHeaders(codFirma, codSubunitate, request);
         }
 
         #endregion

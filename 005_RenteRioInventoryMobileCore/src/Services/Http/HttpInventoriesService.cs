@@ -17,7 +17,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Http
     {
         private const string baseURL = "RenteRio.WinMentor.WebService/WMInventories";
 
-        public HttpInventoriesService(TimeSpan? timeout) : base(timeout) { }
+        public HttpInventoriesService(TimeSpan? timeout = null) : base(timeout) { }
 
         /// <summary>
         /// Built fresh for each call; if no user is logged in, the user fields are null.

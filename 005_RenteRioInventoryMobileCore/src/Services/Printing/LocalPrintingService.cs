@@ -4,12 +4,16 @@ using System.Linq;
 using System.Threading.Tasks;
 using RenteRio.Essentials;
 using RenteRio.Http;
-using RenteRio.InventoryMobile.Core.Services.Http;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs;
 using RenteRio.Network.Models;
 using RenteRio.WinMENTOR.API.Models.Printing;
 using RenteRio.WinMENTOR.API.Models.Printing.Responses;
 using Xamarin.Essentials;
+using RenteRio.XamarinForms.Printing;
 
 namespace RenteRio.InventoryMobile.Core.Services.Printing
 {
@@ -19,17 +23,26 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
     /// </summary>
     public class LocalPrintingService : ILocalPrintingService
     {
-        private List<PrinterTemplateConfig> _configs;
+        private List<ThermalPrinterTemplateConfig> _configs;
+
+        private List<BaseLabelPrinterTemplateConfig> _labelConfigs;
 
         /// <summary>
-        /// Fetches templates for the current page template type, so call it again after changing
-        /// PrinterPageTemplateType.
+        /// Fetches the thermal printer's templates for its saved page width, so call it again after
+        /// saving another configuration.
         /// </summary>
-        public async Task<BaseResponse> RefreshTemplates()
+        public Task<BaseResponse> RefreshTemplates()
         {
-            HttpPrintingService httpPrintingService = new HttpPrintingService();
+            return RefreshThermalPrinterTemplates();
+        }
 
-            HttpResponseMessage<PrintingTemplatesConfigResponse> resp = await httpPrintingService.PrintingTemplatesConfig(this.PrinterPageTemplateType);
+        public async Task<BaseResponse> RefreshThermalPrinterTemplates()
+        {
+            var pageTemplateType = GetThermalPrinterConfiguration().PageWidth == XamarinForms.Printing.ThermalPrinterPageWidth._100MM
+                ? ThermalPrinterPageTemplateType.Format100mm
+                : ThermalPrinterPageTemplateType.Format80mm;
+
+            var resp = await MobileRestApi.Instance.HttpPrintingService().ThermalPrintingTemplatesConfig(pageTemplateType);
 
             // A transport failure returns the HTTP status; a server-side failure returns the
             // body's own error code; only success replaces _configs.
@@ -61,6 +74,143 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
             return _configs.FirstOrDefault(x => x.Type == documentType);
         }
 
+        public ThermalPrinterTemplateConfig GetThermalTemplateConfig(PrinterTemplateConfig.DocumentType documentType)
+        {
+            return _configs.FirstOrDefault(x => x.Type == documentType);
+        }
+
+        public ThermaPrinterConfiguration GetThermalPrinterConfiguration()
+        {
+            return new ThermaPrinterConfiguration
+            {
+                DeviceName = PrinterName,
+                Driver = (XamarinForms.Printing.ThermalPrintDrivers)PrinterDriver,
+                PageWidth = (XamarinForms.Printing.ThermalPrinterPageWidth)Preferences.Get("ThermalPrinterPageWidth", (int)XamarinForms.Printing.ThermalPrinterPageWidth._80MM),
+                ConnectionType = PrinterConnectionType,
+                IPAddress = IPAddress,
+                Port = Port
+            };
+        }
+
+        public void SaveThermalPrinterConfiguration(ThermaPrinterConfiguration configuration)
+        {
+            PrinterName = configuration.DeviceName;
+            PrinterDriver = (XamarinForms.Printing.PrintDrivers)configuration.Driver;
+            Preferences.Set("ThermalPrinterPageWidth", (int)configuration.PageWidth);
+            PrinterConnectionType = configuration.ConnectionType;
+            IPAddress = configuration.IPAddress;
+            Port = configuration.Port;
+        }
+
+        /// <summary>
+        /// Prints the test page on the given configuration, not the saved one. With async the
+        /// page is handed to the printer without waiting for the result, which then reads success.
+        /// </summary>
+        public async Task<XamarinForms.Printing.PrintingResult> ThermalPrintTestPage(ThermaPrinterConfiguration configuration, bool async)
+        {
+            var print = PrintTestPage(new XamarinForms.Printing.PrinterConfiguration()
+            {
+                Driver = (XamarinForms.Printing.PrintDrivers)configuration.Driver,
+                DeviceName = configuration.DeviceName,
+                PageWidth = (XamarinForms.Printing.PageWidth)configuration.PageWidth,
+                Connection = configuration.ConnectionType,
+                IPAddress = configuration.IPAddress,
+                Port = configuration.Port
+            }, false);
+
+            if (async)
+                return new XamarinForms.Printing.PrintingResult() { Success = true };
+            return await print;
+        }
+
+        public LabelPrinterConfiguration GetLabelPrinterConfiguration()
+        {
+            return new LabelPrinterConfiguration
+            {
+                DeviceName = Preferences.Get("LabelPrinterName", string.Empty),
+                Driver = (XamarinForms.Printing.LabelPrintDrivers)Preferences.Get("LabelPrinterDriver", 0),
+                ConnectionType = (XamarinForms.Printing.ConnectionType)Preferences.Get("LabelPrinterConnectionType", 0),
+                IPAddress = Preferences.Get("LabelPrinterIPAddress", ""),
+                Port = Preferences.Get("LabelPrinterPort", 9100)
+            };
+        }
+
+        public void SaveLabelPrinterConfiguration(LabelPrinterConfiguration configuration)
+        {
+            Preferences.Set("LabelPrinterName", configuration.DeviceName);
+            Preferences.Set("LabelPrinterDriver", (int)configuration.Driver);
+            Preferences.Set("LabelPrinterConnectionType", (int)configuration.ConnectionType);
+            Preferences.Set("LabelPrinterIPAddress", configuration.IPAddress);
+            Preferences.Set("LabelPrinterPort", configuration.Port);
+        }
+
+        /// <summary>
+        /// Only a successful answer replaces the label templates held.
+        /// </summary>
+        public async Task<BaseResponse> RefreshLabelPrinterTemplates()
+        {
+            var resp = await MobileRestApi.Instance.HttpPrintingService().LabelPrintingTemplatesConfig();
+            if (!resp.IsSuccessStatusCode)
+                return new BaseResponse((int)resp.StatusCode, resp.StatusMessage);
+            if (!resp.Data.Success)
+                return new BaseResponse(resp.Data.ErrorCode, resp.Data.ErrorMessage);
+
+            _labelConfigs = new List<BaseLabelPrinterTemplateConfig>();
+            _labelConfigs.AddRange(resp.Data.ShippingConfigs ?? new List<LabelPrinterTemplateShippingConfig>());
+            _labelConfigs.AddRange(resp.Data.TestConfigs ?? new List<LabelPrinterTemplateTestConfig>());
+            return new BaseResponse();
+        }
+
+        /// <summary>
+        /// The templates of one label type written for the given driver; null before the label
+        /// templates have been loaded.
+        /// </summary>
+        public IEnumerable<BaseLabelPrinterTemplateConfig> GetLabelTemplateConfigs(XamarinForms.Printing.LabelPrintDrivers driver, LabelTypes labelType)
+        {
+            return _labelConfigs?.Where(x => x.LabelType == labelType && string.Equals(x.Driver, driver.ToString(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Fills the job's template (each {n} in it takes the value of slot n) and sends it nrCopy
+        /// times to the saved label printer.
+        /// </summary>
+        public async Task<XamarinForms.Printing.PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy)
+        {
+            try
+            {
+                var label = new StringBuilder(printJob.Config.RawData ?? string.Empty);
+                foreach (var parameter in printJob.Parameters)
+                    label.Replace("{" + parameter.Key + "}", parameter.Value);
+
+                var text = label.ToString();
+                var document = Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat(text, Math.Max(1, nrCopy))));
+                var printer = GetLabelPrinterConfiguration();
+
+                if (printer.ConnectionType == XamarinForms.Printing.ConnectionType.Network)
+                {
+                    using (var client = new TcpClient())
+                    {
+                        await client.ConnectAsync(printer.IPAddress, printer.Port);
+                        using (var stream = client.GetStream())
+                            await stream.WriteAsync(document, 0, document.Length);
+                    }
+                }
+                else
+                {
+                    var bluetooth = Xamarin.Forms.DependencyService.Get<XamarinForms.Printing.IBluetoothPrinterConnection>();
+                    if (bluetooth == null)
+                        return new XamarinForms.Printing.PrintingResult() { Success = false, ErrorMessage = "Bluetooth indisponibil" };
+                    await bluetooth.Send(printer.DeviceName, document);
+                }
+
+                return new XamarinForms.Printing.PrintingResult() { Success = true };
+            }
+            catch (Exception ex)
+            {
+                return new XamarinForms.Printing.PrintingResult() { Success = false, ErrorMessage = ex.Message };
+            }
+        }
+
         public string PrinterName
         {
             get { return Preferences.Get("PrinterName", string.Empty); }
@@ -82,8 +232,8 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
 
         private XamarinForms.Printing.PageWidth PageWidth
         {
-            // Every type other than A4 prints at 80 mm width.
-            get { return PrinterPageTemplateType == PageTemplateType.A4 ? XamarinForms.Printing.PageWidth.A4 : XamarinForms.Printing.PageWidth.M80mm; }
+            // The saved thermal printer's paper width, in characters.
+            get { return (XamarinForms.Printing.PageWidth)GetThermalPrinterConfiguration().PageWidth; }
         }
 
         public XamarinForms.Printing.ConnectionType PrinterConnectionType

@@ -1,7 +1,6 @@
 using RenteRio.InventoryMobile.Core.Contracts.Orders;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.Network;
-using RenteRio.MVVM.Commands;
 using RenteRio.MVVM.ViewModels;
 using System.Threading.Tasks;
 
@@ -40,7 +39,7 @@ namespace RenteRio.InventoryMobile.Core.ViewModels.Orders
             ResponseMessage responseMessage = await MobileRestApi.Instance.GetArticolOrder(codComanda, codArticol, codFirma, codSubunitate, codClient, codIntern, codExtern);
             // Sets Success and shows the error message itself, so the method only needs to stop on
             // failure.
-            ParseResponse(responseMessage, showErrorMessage: true);
+            ParseResponse(responseMessage);
 
             if (!Success)
                 return false;

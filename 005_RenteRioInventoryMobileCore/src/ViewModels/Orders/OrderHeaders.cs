@@ -2,7 +2,6 @@ using RenteRio.InventoryMobile.Core.Contracts.Orders;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.Network;
 using RenteRio.MVVM.Base;
-using RenteRio.MVVM.Commands;
 using RenteRio.MVVM.Models;
 using RenteRio.MVVM.ViewModels;
 using RenteRio.XamarinForms;
@@ -69,7 +68,7 @@ namespace RenteRio.InventoryMobile.Core.ViewModels.Orders
             };
 
             ResponseMessage responseMessage = await MobileRestApi.Instance.GetOrdersHeaders(_codFirma, _codSubunitate);
-            ParseResponse(responseMessage, showErrorMessage: true);
+            ParseResponse(responseMessage);
 
             if (!Success)
                 return false;

@@ -1,7 +1,5 @@
 using RenteRio.Essentials;
 using RenteRio.InventoryMobile.Core.BusinessLogicLayer;
-using RenteRio.InventoryMobile.Core.Helpers;
-using RenteRio.InventoryMobile.Core.Models;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.Network;
 using RenteRio.Network.Models;
@@ -24,7 +22,7 @@ namespace RenteRio.InventoryMobile.Core.Services.CustomServices.TALNORIO
         /// Relative path; the actions below are appended to it.
         /// </summary>
         private const string baseURL = "RenteRio.WinMentor.WebService/TalnorioService";
-        public HttpTalnorioSolnonorService(TimeSpan? timeout) : base(timeout)
+        public HttpTalnorioSolnonorService(TimeSpan? timeout = null) : base(timeout)
         {
         }
 
@@ -36,11 +34,11 @@ namespace RenteRio.InventoryMobile.Core.Services.CustomServices.TALNORIO
         {
             get
             {
-                return new HTTPRequestHeader(databaseConnectionIdentifier: MobileRestApi.Instance.DatabaseConnectionIdentifier,
-                    deviceId: SecurityBLL.DeviceId,
-                    userId: SecurityBLL.CurrentUser?.User?.ID,
-                    userPassword: SecurityBLL.CurrentUser?.UserPassword,
-                    employeeId: SecurityBLL.CurrentUser?.User?.ID.ToString());
+                return new HTTPRequestHeader(databaseConnectionId: MobileRestApi.Instance.DatabaseConnectionIdentifier,
+                    deviceID: SecurityBLL.DeviceId,
+                    userID: SecurityBLL.CurrentUser?.User?.ID,
+                    password: SecurityBLL.CurrentUser?.UserPassword,
+                    salt: SecurityBLL.CurrentUser?.User?.ID.ToString());
             }
         }
 

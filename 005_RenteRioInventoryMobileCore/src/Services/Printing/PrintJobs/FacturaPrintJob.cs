@@ -1,7 +1,5 @@
-using RenteRio.InventoryMobile.Core.Helpers;
 using RenteRio.InventoryMobile.Core.Services.Printing;
 using RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs;
-using RenteRio.WinMENTOR.API.Helpers;
 using RenteRio.WinMENTOR.API.Models.Printing;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri.Adrese;
 using RenteRio.WinMENTOR.Sdk.Entities.Iesiri;

@@ -1,6 +1,5 @@
 using RenteRio.Essentials;
 using RenteRio.InventoryMobile.Core.DataManager;
-using RenteRio.InventoryMobile.Core.ModelViews;
 using RenteRio.WinMENTOR.API.Models.Printing;
 using RenteRio.XamarinForms.Printing;
 using System;
@@ -37,7 +36,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs
         /// Prints two copies by default and uses text rather than bitmap output.
         /// </summary>
         public POSPrintJob(ThermalPrinterTemplateConfig printerTemplate, int nrCopy = 2)
-            : base(printerTemplate, nrCopy, isBMPPrinting: false)
+            : base(printerTemplate, nrCopy)
         {
 
         }

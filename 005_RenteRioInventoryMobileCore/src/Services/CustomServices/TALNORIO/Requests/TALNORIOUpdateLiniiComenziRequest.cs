@@ -1,6 +1,5 @@
-using RenteRio.InventoryMobile.Core.Models;
-using RenteRio.InventoryMobile.Core.Services.Requests.Deliveries;
 
+using RenteRio.InventoryMobile.Core.Services.Requests.Deliveries;
 using Newtonsoft.Json;
 
 

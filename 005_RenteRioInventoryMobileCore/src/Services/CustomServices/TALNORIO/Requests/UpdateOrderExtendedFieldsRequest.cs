@@ -1,4 +1,3 @@
-using RenteRio.InventoryMobile.Core.Models;
 
 using Newtonsoft.Json;
 

@@ -1,0 +1,2 @@
+CREATE TABLE SYS_MainSettings (SettingName TEXT NOT NULL PRIMARY KEY, StringValue TEXT, NumericValue REAL);
+CREATE TABLE InventoryLinesSyncSequence (RecordGuid TEXT NOT NULL PRIMARY KEY, FKeyInventory INTEGER, BarCode TEXT, Note TEXT, Valid INTEGER, FKeyArticle INTEGER, FKeyArticleAdministration INTEGER, FKeyAccountingType INTEGER, ArticleName TEXT, AccountingTypeName TEXT, ArticleAdministrationName TEXT, ScanDateTime TEXT, Quantity REAL, ConnectionIdentifier TEXT, FKFirmaWM INTEGER, OperationType INTEGER);
