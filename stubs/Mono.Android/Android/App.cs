@@ -80,6 +80,9 @@ namespace Android.App
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
 
+        /// <summary>Back with nothing to go back to closes the activity.</summary>
+        public virtual void OnBackPressed() => Finish();
+
         public virtual void Finish() => IsFinishing = true;
     }
 
