@@ -4,6 +4,7 @@ using Android.OS;
 using Android.Text;
 using Android.Text.Method;
 using Android.Views;
+using RenteRio.XamarinForms;
 using RenteRio.XamarinForms.MultiTarget;
 using RenteRio.XamarinForms.MultiTarget.CustomRenderers;
 using System.ComponentModel;
