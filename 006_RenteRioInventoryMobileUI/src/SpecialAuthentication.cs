@@ -6,6 +6,7 @@ using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.Mobitools.Services.Abstractions.Authentication;
 using RenteRio.WinMENTOR.API.Models.Security;
 using RenteRio.XamarinForms;
+using Permission = RenteRio.Mobitools.Services.Abstractions.Authentication.Permission;
 using Xamarin.Forms;
 
 

@@ -13,6 +13,11 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AdjustmentMotivationPage : BasePickerDialog
     {
+        /// <summary>
+        /// The picked item, typed.
+        /// </summary>
+        public new AdjustmentMotivation SelectedItem { get => (AdjustmentMotivation)base.SelectedItem; set => base.SelectedItem = value; }
+
         private List<AdjustmentMotivation>? source;
 
         public AdjustmentMotivationPage() : base(

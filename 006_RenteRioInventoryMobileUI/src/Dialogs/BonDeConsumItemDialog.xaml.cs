@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using RenteRio.InventoryMobile.Core.Services;
+using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Items;
 using RenteRio.XamarinForms;
 using Xamarin.Forms;

@@ -9,6 +9,11 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ClaseArticoleDialog : BasePickerDialog
     {
+        /// <summary>
+        /// The picked item, typed.
+        /// </summary>
+        public new WMClasaArticol SelectedItem { get => (WMClasaArticol)base.SelectedItem; set => base.SelectedItem = value; }
+
         List<WMClasaArticol> Source;
 
         public ClaseArticoleDialog(List<WMClasaArticol> itemsSource, string denClasa)

@@ -10,6 +10,11 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ClaseStatisticeArticoleDialog
 	{
+		/// <summary>
+		/// The picked item, typed.
+		/// </summary>
+		public new WMClasaStatistica SelectedItem { get => (WMClasaStatistica)base.SelectedItem; set => base.SelectedItem = value; }
+
 		List<WMClasaStatistica> Source;
 		public ClaseStatisticeArticoleDialog(List<WMClasaStatistica> itemsSource, string denClasa) : base(XamarinForms.DialogIcon.Select, "Selectați Clasa Statistica")
 		{

@@ -9,6 +9,11 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class DatabaseConnectionsDialog
 	{
+		/// <summary>
+		/// The picked item, typed.
+		/// </summary>
+		public new Core.Contracts.Connection SelectedItem { get => (Core.Contracts.Connection)base.SelectedItem; set => base.SelectedItem = value; }
+
 		public DatabaseConnectionsDialog() : base(XamarinForms.DialogIcon.Select, "Selectați o conexiune")
 		{
 			InitializeComponent();

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma;
 using RenteRio.XamarinForms;
 using System.Threading.Tasks;
-using RenteRio.InventoryMobile.UI.Extensions;
 using System.Linq;
 
 namespace RenteRio.InventoryMobile.UI.Dialogs

@@ -11,7 +11,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
     public partial class GestiuniDialog : BasePickerDialog
     {
         List<WinMENTOR.Sdk.Entities.Firma.WMGestiune> Source { get; set; }
-        public GestiuniDialog(List<WinMENTOR.Sdk.Entities.Firma.WMGestiune> itemsSource, int? id, string title = "Selectați Gestiunea") : base(DialogIcon.Boxes, title)
+        public GestiuniDialog(List<WinMENTOR.Sdk.Entities.Firma.WMGestiune> itemsSource, int? id = null, string title = "Selectați Gestiunea") : base(DialogIcon.Boxes, title)
         {
             InitializeComponent();
 

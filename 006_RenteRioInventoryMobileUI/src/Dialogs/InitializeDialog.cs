@@ -136,7 +136,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 
                         var lastDatabaseConnectionIdentifier = Preferences.Get("LastDatabaseConnection", string.Empty);
 
-                        DatabaseConnection currentDatabaseConnection =
+                        Core.Contracts.Connection currentDatabaseConnection =
                             DataSource.Instance.DatabaseConnections.Where(x => x.ConnectionIdentifier == lastDatabaseConnectionIdentifier).FirstOrDefault()
                             ?? DataSource.Instance.DatabaseConnections.FirstOrDefault();
 
@@ -149,7 +149,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 
                         Text = "Înregistrare dispositiv";
 
-                        BaseResponse registerDeviceResponse = await MobileRestApi.Instance.RegisterDevice(App.TerminalName);
+                        var registerDeviceResponse = await MobileRestApi.Instance.RegisterDevice(App.TerminalName);
 
                         if (!registerDeviceResponse.Success)
                         {

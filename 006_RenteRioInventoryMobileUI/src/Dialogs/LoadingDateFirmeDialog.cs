@@ -5,11 +5,9 @@ using RenteRio.Essentials;
 using RenteRio.InventoryMobile.Core;
 using RenteRio.InventoryMobile.Core.DataAccessLayer;
 using RenteRio.InventoryMobile.Core.DataManager;
-using RenteRio.InventoryMobile.Core.Firme.DataAccessLayer;
 using RenteRio.InventoryMobile.UI.Views;
 using RenteRio.Network;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.Graphics;
 using Xamarin.Essentials;
 
 namespace RenteRio.InventoryMobile.UI.Dialogs

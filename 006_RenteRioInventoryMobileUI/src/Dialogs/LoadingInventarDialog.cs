@@ -8,7 +8,6 @@ using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.InventoryMobile.Core.Services.Requests.Inventories;
 using RenteRio.Network.Models;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.Graphics;
 
 namespace RenteRio.InventoryMobile.UI.Dialogs
 {

@@ -4,7 +4,6 @@ using RenteRio.Essentials;
 using RenteRio.InventoryMobile.Core;
 using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.Graphics;
 
 namespace RenteRio.InventoryMobile.UI.Dialogs
 {

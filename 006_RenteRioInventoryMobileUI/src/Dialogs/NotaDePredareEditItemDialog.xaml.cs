@@ -83,7 +83,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 							// separated by spaces.
 							var comDesc = $"{comanda.SerieDocument} {comanda.NumarDocument} din {comanda.DataDocument.ToString("dd MM yyyy")}";
 							// Line search is limited to the chosen order's CodGestiune.
-							var searchInternalOrderItemDialog = new SearchInternalProdOrderItemWithHeaderDialog("Articole comenzi productie deschise", MobileRestApi.Instance.HttpInternalService(), comanda.CodGestiune);
+							var searchInternalOrderItemDialog = new SearchInternalProdOrderItemWithHeaderDialog("Articole comenzi productie deschise", MobileRestApi.Instance.HttpInternalService(), comanda.CodGestiune, true);
 							if (await searchInternalOrderItemDialog.Show(this.Navigation) == DialogButtonType.OK)
 							{
 								if (searchInternalOrderItemDialog.SelectedItem != null)

@@ -1,4 +1,3 @@
-using RenteRio.InventoryMobile.UI.Extensions;
 using RenteRio.Mobitools.Services.Abstractions.Authentication;
 using RenteRio.WinMENTOR.API.Models.Security;
 using RenteRio.XamarinForms;

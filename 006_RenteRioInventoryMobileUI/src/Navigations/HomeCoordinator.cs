@@ -40,7 +40,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using RenteRio.WinMENTOR.API.Models.Iesiri.Responses.InfoFacturiClientiResponse;
+using static RenteRio.WinMENTOR.API.Models.Iesiri.Responses.InfoFacturiClientiResponse;
 using RenteRio.WinMENTOR.Sdk.Models.Interne.Transferuri;
 using RenteRio.WinMENTOR.Sdk.Entities.Iesiri;
 using RenteRio.WinMENTOR.Sdk.Entities.Intrari;

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RenteRio.InventoryMobile.UI.Pages
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ArticolDetaliatPage : BaseContentPage
     {
         #region Layout

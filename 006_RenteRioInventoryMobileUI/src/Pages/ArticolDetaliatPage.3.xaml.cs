@@ -2,13 +2,11 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RenteRio.XamarinForms;
 using RenteRio.InventoryMobile.Core.Contracts;
-using RenteRio.InventoryMobile.UI.Models;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.Mobitools.Services.Abstractions;
 
 namespace RenteRio.InventoryMobile.UI.Pages;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ArticolDetaliatPage : BaseContentPage
 {
   public ArticolDetaliatPage()

@@ -1,5 +1,4 @@
 using RenteRio.InventoryMobile.Core.Contracts;
-using RenteRio.InventoryMobile.UI.Helpers;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.XamarinForms;
 using System;
@@ -48,8 +47,8 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 SelectionMode = SelectionMode.None,
                 ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical) { ItemSpacing = 10 },
                 EmptyView = emptyView,
-                GroupHeaderTemplate = new DataTemplate(CreateGroupHeader),
-                ItemTemplate = new DataTemplate(CreateItem)
+                GroupHeaderTemplate = new DataTemplate(CreateArticolDetaliatLayout),
+                ItemTemplate = new DataTemplate(new ArticolDetaliatTemplate().LoadDataTemplate)
             };
             Grid.SetRow(cvData, 0);
             grid.Children.Add(cvData);

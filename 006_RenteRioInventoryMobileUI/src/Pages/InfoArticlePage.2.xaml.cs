@@ -1,24 +1,6 @@
-using RenteRio.InventoryMobile.Core.Abstractions.ApiClient;
 using RenteRio.InventoryMobile.Core.Contracts;
-using RenteRio.InventoryMobile.Core.Contracts.WinMENTOR.Costuri;
-using RenteRio.InventoryMobile.UI.Enums;
-using RenteRio.InventoryMobile.UI.Helpers;
-using RenteRio.InventoryMobile.UI.ViewModels.Stocks;
 using RenteRio.Mobitools.Services;
-using RenteRio.Mobitools.Services.Abstractions.ApiClient;
-using RenteRio.Mobitools.Services.Abstractions.Auth;
-using RenteRio.Mobitools.Services.Abstractions.Dialogs;
-using RenteRio.Mobitools.Services.Abstractions.Navigation;
-using RenteRio.Mobitools.Services.Abstractions.Storage;
-using RenteRio.Mobitools.Services.Abstractions.UI;
-using RenteRio.Mobitools.Services.Abstractions.Utils;
-using RenteRio.Mobitools.Services.Abstractions.Vibration;
-using RenteRio.Mobitools.Services.Auth;
-using RenteRio.Mobitools.Services.UI;
 using RenteRio.WinMENTOR.API.Models;
-using RenteRio.WinMENTOR.API.Models.Requests;
-using RenteRio.WinMENTOR.API.Models.Requests.Articles;
-using RenteRio.WinMENTOR.API.Models.Requests.Stocks;
 using RenteRio.XamarinForms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -32,13 +14,13 @@ using Xamarin.Forms.Xaml;
 
 namespace RenteRio.InventoryMobile.UI.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class InfoArticlePage : BaseContentPage, IBarcodeScanner
     {
-        public InfoArticlePage()
-        {
-            InitializeComponent();
-        }
+        private InfoArticlePage self;
+        private BarCodeReader editEAN;
+        private ButtonEx btnGestiune;
+        private CollectionView cvData;
+        private StatusBarView statusBar;
 
         private void InitializeComponent()
         {
@@ -73,7 +55,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 HeightRequest = 40
             };
             Grid.SetRow(btnGestiune, 1);
-            btnGestiune.SetValue(Layout.PaddingProperty, new Thickness(0));
+            btnGestiune.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0));
             btnGestiune.SetValue(ButtonEx.FontSizeProperty, 15m);
             btnGestiune.OnClick += btnGestiune_Clicked;
             grid.Children.Add(btnGestiune);
@@ -87,7 +69,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 Margin = new Thickness(10, 2, 10, 2),
                 SelectionMode = SelectionMode.None,
                 EmptyView = emptyView,
-                ItemTemplate = new DataTemplate(LoadDataTemplate)
+                ItemTemplate = CreateArticleTemplate()
             };
             Grid.SetRow(cvData, 2);
             grid.Children.Add(cvData);
@@ -108,71 +90,6 @@ namespace RenteRio.InventoryMobile.UI.Pages
             // Focus goes to the entry on every appearance so a scan can be typed straight in.
             editEAN.FocusEntry();
             base.OnAppearing();
-        }
-
-        private async void editEAN_BarcodeScanned(object sender, string e)
-        {
-            VisualStateManager.GoToState(editEAN, "Default");
-            await GetArticles(e);
-        }
-
-        private async void editEAN_OnSearchClick(object sender, EventArgs e)
-        {
-            await this.WrapAction(async delegate
-            {
-                // Prefixing with an empty string turns a null entry text into "", so the lookup
-                // never receives null.
-                await GetArticles(""+editEAN.Text);
-            });
-        }
-
-        /// <summary>
-        /// Loads the articles matching a scanned or typed EAN or code into the list and shows their
-        /// count. A failed lookup is logged and shown as an alert, and the previous list and count
-        /// stay as they were.
-        /// </summary>
-        private async Task GetArticles(string eanOrCode)
-        {
-            try
-            {
-                cvData.ItemsSource = await DataService.GetInfoArticleAsync(SqlSourceType.ALL, eanOrCode, "", "", "");
-                // ItemsSource is only typed as IEnumerable, so it is cast to object to count it.
-                // This enumerates the result a second time.
-                statusBar.RightText = "" + cvData.ItemsSource.Cast<object>().Count() + " înregistrări";
-            }
-            catch (Exception ex)
-            {
-                LogService.Error(ex);
-                await this.ShowAlert("" + ex.Message);
-            }
-        }
-
-        private async void btnGestiune_Clicked(object sender, EventArgs e)
-        {
-            await this.WrapAction(async delegate
-            {
-                List<GetStocksResponseItem> items = await DataService.GetStocksAsync();
-                // Stock rows repeat per article, so grouping by IdGest leaves each warehouse once,
-                // in first-seen order.
-                var itemsGrouped = items.GroupBy(item => item.IdGest);
-                var list = new List<string>();
-                foreach (var itemGrouped in itemsGrouped)
-                {
-                    list.Add(itemGrouped.Key);
-                }
-
-                string act = await this.DisplayActionSheet("", "Renunță", null, list.ToArray());
-
-                // The sheet returns null or the cancel text when dismissed. Only a real warehouse
-                // choice updates the button and the saved preference.
-                if (act != null && act != "Renunță")
-                {
-                    btnGestiune.Text = act;
-                    // This key persists the choice across sessions. Readers of the saved warehouse
-                    // must use the same key.
-                    Preferences.Set("InfoArticlePage.Gestiune", act);
-                }
-            });
         }
     }
 }

@@ -1,18 +1,14 @@
 using RenteRio.InventoryMobile.Core.Contracts;
-using RenteRio.InventoryMobile.ViewModels;
 using RenteRio.Mobitools.Services.Abstractions;
 using RenteRio.XamarinForms;
 using System;
 using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.Mobitools.Services;
-using RenteRio.MultiTarget;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace RenteRio.InventoryMobile.UI.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\Stocks\\InfoArticlePage.xaml")]
     public partial class InfoArticlePage : BaseContentPage, IBarcodeScanner
     {
         // Card template for one GroupedWMArticolDetaliat item.

@@ -72,7 +72,7 @@ namespace RenteRio.InventoryMobile.UI.Pages {
 				var inventoryHeader = (sender as Frame)?.BindingContext as InventoryHeader;
 				if (inventoryHeader is not null) {
 					var dlg = new LoadingInventarDialog(inventoryHeader.ID);
-					var res = await dlg.Show(Navigation, forceLayout: true);
+					var res = await dlg.Show(Navigation, true);
 					// Opens the inventory only when the dialog confirmed and actually loaded it.
 					if (res == DialogButtonType.OK && dlg.Inventory is not null) {
 						InventoryPage inventoryPage = new InventoryPage(MobileRestApi.Instance.HttpNomenclatoareService(), dlg.Inventory);

@@ -4,7 +4,6 @@ using RenteRio.InventoryMobile.Core;
 using RenteRio.InventoryMobile.Core.Contracts.Orders;
 using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.InventoryMobile.Core.RestAPI;
-using RenteRio.InventoryMobile.Core.Services.Configuration;
 using RenteRio.InventoryMobile.Core.ViewModels.Orders;
 using RenteRio.InventoryMobile.UI.CollectionViewItemsTemplates;
 using RenteRio.InventoryMobile.UI.Dialogs;

@@ -4,16 +4,8 @@ using Xamarin.Forms;
 
 namespace RenteRio.InventoryMobile.UI.Pages
 {
-    public class PartenerDetailPage : BaseContentPage
+    public partial class PartenerDetailPage : BaseContentPage
     {
-        public PartenerDetailPage(string? idPartener = null)
-        {
-            // Context is set before the layout is built, so every binding resolves against this
-            // view model from the start.
-            BindingContext = new PartenerDetailViewModel(idPartener);
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the whole page in code; all text and list bindings are relative to the page's
         /// BindingContext.

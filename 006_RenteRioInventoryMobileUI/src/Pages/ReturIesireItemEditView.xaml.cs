@@ -1,7 +1,6 @@
 using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma;
-using RenteRio.Mobitools.Services.Exceptions;
 using RenteRio.XamarinForms;
 using System;
 using System.Linq;

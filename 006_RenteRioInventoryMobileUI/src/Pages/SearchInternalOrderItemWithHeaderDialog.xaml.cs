@@ -50,7 +50,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
             }
         }
 
-        public SearchInternalOrderItemWithHeaderDialog(string description, IInternalService internalService, int? codGestiune, TipDocComandaInterna tipDocComandaInterna, bool deschise, IEnumerable<int> selectedItemsId = null) : base(RenteRio.XamarinForms.Fonts.Search, description, "Bine", false)
+        public SearchInternalOrderItemWithHeaderDialog(string description, IInternalService internalService, int? codGestiune, TipDocComandaInterna tipDocComandaInterna, bool deschise, IEnumerable<int> selectedItemsId = null) : base(RenteRio.XamarinForms.Fonts.Search, description, "Bine", false, false)
         {
             InitializeComponent();
             _internalService = internalService;

@@ -4,7 +4,6 @@ using RenteRio.Mobitools.Services.Abstractions.Authentication;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RenteRio.XamarinForms;
-using RenteRio.InventoryMobile.UI.Models;
 using RenteRio.XamarinForms.Printing;
 
 namespace RenteRio.InventoryMobile.UI.Pages

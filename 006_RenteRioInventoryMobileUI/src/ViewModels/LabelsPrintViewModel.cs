@@ -1,11 +1,11 @@
 using System.Windows.Input;
 using RenteRio.Essentials.Commands;
 using RenteRio.InventoryMobile.Core.DataAccessLayer;
-using RenteRio.MVVM.ViewModels;
+using RenteRio.Essentials.MVVM.Base;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-namespace RenteRio.InventoryMobile.UI.ViewModels
+namespace RenteRio.InventoryMobile.UI.ViewModels.Home
 {
     /// <summary>
     /// Label-printing menu whose two commands are enabled only by licensed features.

@@ -8,7 +8,7 @@ using System;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.XamarinForms;
 
-namespace RenteRio.InventoryMobile.UI.ViewModels
+namespace RenteRio.InventoryMobile.UI.ViewModels.Home
 {
     /// <summary>
     /// Options menu; logout and printer settings are handed to subscribers through MessagingCenter.

@@ -8,14 +8,13 @@ using RenteRio.InventoryMobile.Core.Services.Printing;
 using RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.InventoryMobile.UI.Pages;
-using RenteRio.InventoryMobile.UI.Pages.Printing;
 using RenteRio.WinMENTOR.API.Models.Printing;
 using RenteRio.XamarinForms;
 using RenteRio.XamarinForms.MultiTarget;
 using RenteRio.XamarinForms.Printing;
 using Xamarin.Forms;
 
-namespace RenteRio.InventoryMobile.UI.ViewModels
+namespace RenteRio.InventoryMobile.UI.ViewModels.Home
 {
     /// <summary>
     /// Edits the label printer configuration, saves it with a template refresh, and sends a test

@@ -1,5 +1,5 @@
 using RenteRio.WinMENTOR.Sdk.Entities.Trezorerie.Incasari;
-using RenteRio.WinMENTOR.Sdk.Entities.Trezorerie.Incasari.Incasare;
+using static RenteRio.WinMENTOR.Sdk.Entities.Trezorerie.Incasari.Incasare;
 using System;
 using System.Collections.ObjectModel;
 

@@ -1,10 +1,9 @@
+using RenteRio.Essentials.Commands;
 using RenteRio.Essentials.MVVM.Base;
-using RenteRio.Essentials.MVVM.Commands;
 using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.InventoryMobile.Core.Services.Printing;
 using RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs;
 using RenteRio.InventoryMobile.UI.Dialogs;
-using RenteRio.InventoryMobile.UI.Helpers;
 using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.Mobitools.Services.Abstractions;
 using RenteRio.WinMENTOR.API.Models;
@@ -13,7 +12,7 @@ using RenteRio.WinMENTOR.API.Models.Printing;
 using RenteRio.WinMENTOR.API.Models.Printing.Requests;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.BarCodeReader;
+using static RenteRio.XamarinForms.BarCodeReader;
 using RenteRio.XamarinForms.Models;
 using RenteRio.XamarinForms.Printing;
 using Newtonsoft.Json;
@@ -45,6 +44,30 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Deliveries
 		public ICommand OnSearchCommand { get;  set; }
 		public ICommand OnItemSelectedCommand { get;  set; }
 		public ICommand RefreshCommand { get;  set; }
+
+		/// <summary>
+		/// defaultCodExtern tells which code of a searched article is used as its barcode: the
+		/// external one when true, the internal one otherwise. The labels of the last day are
+		/// loaded when the page starts refreshing.
+		/// </summary>
+		public DeliveriesLabelPrintingViewModel(bool defaultCodExtern, IDeliveryService deliveryService, IPrintingService printingService,
+			RenteRio.Diagnostics.Abstraction.IDiagnosticsService diagnosticsService, ILocalPrintingService localPrintingService)
+		{
+			_defaultCodExtern = defaultCodExtern;
+			_deliveryService = deliveryService;
+			_printingService = printingService;
+			_diagnosticsService = diagnosticsService;
+			_localPrintServer = localPrintingService;
+			_labels = new ObservableCollection<DeliveryLabelItemViewModel>();
+			Labels = new ObservableCollection<DeliveryLabelItemViewModel>();
+			BarcodeScannedCommand = new BaseCommand(ExecuteBarcodeScannedCommand);
+			PrintCommand = new BaseCommand(ExecutePrintCommand);
+			OnSearchCommand = new BaseCommand(ExecuteOnSearchCommand);
+			OnItemSelectedCommand = new BaseCommand(ExecuteOnItemSelectedCommand);
+			RefreshCommand = new BaseCommand(ExecuteRefreshCommand);
+			ScanEnabled = true;
+			DateRange = new DateInterval { From = DateTime.Today.AddDays(-1), To = DateTime.Now };
+		}
 		public bool IsRefreshing { 
 			
 			get => _isRefreshing; 

@@ -115,18 +115,18 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
                 {
                     // The company must be set before the sub-unit and before settings load,
                     // because LoadSettings reads both current codes back from the data source.
-                    await DataManager.DataSource.Instance.SetWMFirma(dialog.Firma);
-                    DataManager.DataSource.Instance.SetWMSubunitate(dialog.Subunitatea);
-                    await App.SettingsFirmaService.LoadSettings(DataManager.DataSource.Instance.CurrentWMFirma.Cod,
-                        DataManager.DataSource.Instance.CurrentSubunitate.Cod);
+                    await Core.DataManager.DataSource.Instance.SetWMFirma(dialog.Firma);
+                    Core.DataManager.DataSource.Instance.SetWMSubunitate(dialog.Subunitatea);
+                    await App.SettingsFirmaService.LoadSettings(Core.DataManager.DataSource.Instance.CurrentWMFirma.Cod,
+                        Core.DataManager.DataSource.Instance.CurrentSubunitate.Cod);
                     // The title is refreshed only after settings load, so a failed load leaves the
                     // old title and the cached lists untouched.
                     RefreshTitleBar();
                     //Clear data
 
-                    DataManager.DataSource.Instance.Articles?.Clear();
-                    DataManager.DataSource.Instance.ArticleAdministrations?.Clear();
-                    DataManager.DataSource.Instance.AccountingTypes?.Clear();
+                    Core.DataManager.DataSource.Instance.Articles?.Clear();
+                    Core.DataManager.DataSource.Instance.ArticleAdministrations?.Clear();
+                    Core.DataManager.DataSource.Instance.AccountingTypes?.Clear();
 
 
                 }
@@ -140,8 +140,8 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
         #region Public Methods
         public void RefreshTitleBar()
         {
-            CompanyName = DataManager.DataSource.Instance.CurrentWMFirma?.Denumire ?? "Inventory Mobile";
-            SubTitle = DataManager.DataSource.Instance.CurrentSubunitate?.ToString();
+            CompanyName = Core.DataManager.DataSource.Instance.CurrentWMFirma?.Denumire ?? "Inventory Mobile";
+            SubTitle = Core.DataManager.DataSource.Instance.CurrentSubunitate?.ToString();
         }
         #endregion
     }

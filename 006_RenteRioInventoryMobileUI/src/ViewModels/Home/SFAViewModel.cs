@@ -62,7 +62,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
                 // The proxy is created with a one-minute timeout and reused for both the search
                 // page and the detail request.
                 var proxyNomenclatoare = MobileRestApi.Instance.HttpNomenclatoareService(new TimeSpan(0, 1, 0));
-                var dlPart = new SearchParteneriPage(proxyNomenclatoare, locatie: false);
+                var dlPart = new SearchParteneriPage(proxyNomenclatoare, false, showAddresses: false);
                 if (await dlPart.Show(Application.Current.MainPage.Navigation, true) == DialogButtonType.Action && dlPart.Partener != null)
                 {
                     var proxyRsponseMessage = await proxyNomenclatoare.GetPartener(DataSource.Instance.CurrentWMFirma.Cod, dlPart.Partener.Cod);

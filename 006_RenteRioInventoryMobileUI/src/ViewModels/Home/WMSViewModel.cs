@@ -3,7 +3,6 @@ using System.Windows.Input;
 using RenteRio.Essentials.Commands;
 using RenteRio.Essentials.MVVM.Base;
 using RenteRio.InventoryMobile.Core.DataAccessLayer;
-using RenteRio.InventoryMobile.UI.Messaging;
 using RenteRio.Mobitools.Services.Abstractions.Authentication;
 using Xamarin.Essentials;
 using Xamarin.Forms;

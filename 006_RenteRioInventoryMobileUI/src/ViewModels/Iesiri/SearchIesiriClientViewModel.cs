@@ -1,23 +1,23 @@
 using RenteRio.Essentials.Commands;
 using RenteRio.Essentials.MVVM.Base;
-using RenteRio.Essentials.Utils.Extensions;
 using RenteRio.Http;
 using RenteRio.InventoryMobile.Core;
 using RenteRio.InventoryMobile.Core.BusinessLogicLayer;
 using RenteRio.InventoryMobile.Core.Contracts;
 using RenteRio.InventoryMobile.Core.DataManager;
-using RenteRio.InventoryMobile.Core.Printing.Documents.Implementations;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs;
 using RenteRio.InventoryMobile.Core.Services.Requests.Outgoing;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.InventoryMobile.UI.Pages;
+using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Requests;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Responses;
 using RenteRio.WinMENTOR.API.Models.MainService.Parameters;
 using RenteRio.WinMENTOR.API.Models.Printing;
 using RenteRio.WinMENTOR.Sdk.Common;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri;
 using RenteRio.XamarinForms;
 using System;
 using System.Collections.Generic;
@@ -207,7 +207,7 @@ public class SearchIesiriClientViewModel : BaseViewModel
     {
         try
         {
-            var dlPart = new SearchParteneriPage(_nomenclatoareService, false);
+            var dlPart = new SearchParteneriPage(_nomenclatoareService, false, false);
             var dlgClient = await dlPart.Show(Application.Current.MainPage.Navigation, true);
             // The client is replaced only on OK with a chosen partner, and setting it starts the
             // search.

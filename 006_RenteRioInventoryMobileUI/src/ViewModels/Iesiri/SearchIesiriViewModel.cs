@@ -12,7 +12,6 @@ using RenteRio.Essentials;
 using RenteRio.Essentials.Commands;
 using RenteRio.InventoryMobile.Core;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Requests;
-using RenteRio.WinMENTOR.Sdk.Entities.Documents;
 using RenteRio.WinMENTOR.Sdk.Entities.Iesiri;
 using RenteRio.WinMENTOR.API.Models.Base;
 using static RenteRio.WinMENTOR.API.Models.Iesiri.Responses.InfoFacturiClientiResponse;

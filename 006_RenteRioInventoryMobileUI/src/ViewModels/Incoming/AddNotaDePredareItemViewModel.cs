@@ -1,8 +1,6 @@
 using System;
 using RenteRio.Essentials.Commands;
 using RenteRio.Essentials.MVVM.Base;
-using RenteRio.XamarinForms.Validation;
-using RenteRio.XamarinForms.Validation.Rules;
 using Xamarin.Forms;
 using RenteRio.InventoryMobile.UI.ViewModels.Deliveries;
 

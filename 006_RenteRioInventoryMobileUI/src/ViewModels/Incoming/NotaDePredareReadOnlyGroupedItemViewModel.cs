@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Collections.Specialized;
 using System.ComponentModel;
 
-using RenteRio.InventoryMobile.Core.Models;
 
 namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 {

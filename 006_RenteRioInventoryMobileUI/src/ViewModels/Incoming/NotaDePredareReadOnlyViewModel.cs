@@ -11,7 +11,7 @@ using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.WinMENTOR.Sdk.Entities.Intrari;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.BarCodeReader;
+using static RenteRio.XamarinForms.BarCodeReader;
 using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.XamarinForms.UI.Interfaces;

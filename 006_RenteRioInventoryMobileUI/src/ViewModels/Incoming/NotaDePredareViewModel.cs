@@ -1,7 +1,7 @@
 using RenteRio.InventoryMobile.Core.BusinessLogicLayer;
-using RenteRio.InventoryMobile.Core.Coordinators;
 using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.InventoryMobile.UI.Dialogs;
+using RenteRio.Mobitools.ApiClient.Abstractions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,18 +13,17 @@ using RenteRio.Essentials.Commands;
 using RenteRio.Essentials.MVVM;
 using RenteRio.Essentials.MVVM.Base;
 using RenteRio.WinMENTOR.Sdk;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
+using RenteRio.WinMENTOR.API.Models.Nomenclatoare.Parameteres;
 using RenteRio.WinMENTOR.API.Models.Intrari.Requests;
-using RenteRio.InventoryMobile.Core.Services.Responses.Nomenclatoare;
 using RenteRio.InventoryMobile.Core.Contracts;
 using RenteRio.InventoryMobile.Core.Services.Requests.Nomenclatoare;
 using RenteRio.InventoryMobile.Core.Services.Requests.Incoming;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.InventoryMobile.Core.DataManager;
-using RenteRio.InventoryMobile.UI.Services;
-using RenteRio.InventoryMobile.UI.Connection;
 using RenteRio.XamarinForms;
-using RenteRio.InventoryMobile.UI.Network;
-using RenteRio.XamarinForms.BarCodeReader;
+using static RenteRio.XamarinForms.BarCodeReader;
 using RenteRio.XamarinForms.UI.Interfaces;
 using RenteRio.WinMENTOR.Sdk.Entities.Intrari;
 using RenteRio.WinMENTOR.API.Models.MainService.Parameters;
@@ -42,7 +41,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
         private string _simbolGestiune;
         private string _UserName;
         private string _RecordsNumber;
-        private ObservableCollection<NotaDePredareGroupedItemViewModel> _items = new ObservableCollection<NotaDePredareGroupedItemViewModel>();
+        private ObservableCollection<NotaDePredareReadOnlyGroupedItemViewModel> _items = new ObservableCollection<NotaDePredareReadOnlyGroupedItemViewModel>();
         IIncomingService _service;
         INomenclatoareService _nomenclatoareService;
         NotaDePredare _notaDePredare;
@@ -114,7 +113,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
             }
         }
 
-        public ObservableCollection<NotaDePredareGroupedItemViewModel> Items
+        public ObservableCollection<NotaDePredareReadOnlyGroupedItemViewModel> Items
         {
             get { return _items; }
             private set
@@ -139,7 +138,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
             Writable = notaDePredare == null;
             _articleIdentifierType = articleIdentifierType;
 
-            var items = new List<NotaDePredareGroupedItemViewModel>();
+            var items = new List<NotaDePredareReadOnlyGroupedItemViewModel>();
 
             if (notaDePredare != null)
             {
@@ -154,7 +153,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                         .FirstOrDefault();
                     if (groupedItemsViewModel == null)
                     {
-                        groupedItemsViewModel = new NotaDePredareGroupedItemViewModel(new List<NotaDePredareItemViewModel>())
+                        groupedItemsViewModel = new NotaDePredareReadOnlyGroupedItemViewModel(new List<NotaDePredareReadOnlyItemViewModel>())
                         {
                             ArticleName = item.Articol,
                             Um = item.UM,
@@ -167,7 +166,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                         items.Add(groupedItemsViewModel);
                     }
 
-                    groupedItemsViewModel.Add(new NotaDePredareItemViewModel()
+                    groupedItemsViewModel.Add(new NotaDePredareReadOnlyItemViewModel()
                     {
                         Cantitate = item.Cantitate.GetValueOrDefault(),
                         ArticolCmd = item.ArticolCmd,
@@ -252,7 +251,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
         /// </summary>
         private async Task<WMGestiune> GetGestiune(string title)
         {
-            var response = await _nomenclatoareService.Gestiuni(new GestiuniRequest() { Cod = DataSource.Instance.CurrentWMFirma.Cod });
+            var response = await _nomenclatoareService.Gestiuni(DataSource.Instance.CurrentWMFirma.Cod);
 
             if (!response.IsSuccessStatusCode)
             {
@@ -324,11 +323,11 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 IsBusy = true;
                 // The command parameter must be the group itself, otherwise the cast throws and
                 // the shared handler reports it.
-                var group = (NotaDePredareGroupedItemViewModel)obj;
+                var group = (NotaDePredareReadOnlyGroupedItemViewModel)obj;
 
                 // The dialog gets copies of the sub-lines, so cancelling or editing inside it
                 // leaves the group unchanged until the user confirms.
-                var dlg = new NotaDePredareItemDialog(_nomenclatoareService, group.CodArticol, group.CodInternArticol, group.CodExternArticol, group.ArticleName, group.Um, group.Pret, group.TVA, group.Select(x => new NotaDePredareItemViewModel()
+                var dlg = new NotaDePredareItemDialog(group.CodArticol, group.CodInternArticol, group.CodExternArticol, group.ArticleName, group.Um, group.Pret, group.TVA, group.Select(x => new NotaDePredareReadOnlyItemViewModel()
                 {
                     ArticolCmd = x.ArticolCmd,
                     Cantitate = x.Cantitate,
@@ -488,7 +487,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 // sub-line, never replacing it.
                 var args = (BarcodeScannedArgs)obj;
 
-                var response = await _nomenclatoareService.InfoCodBareArticol(new InfoCodBareArticolRequest() { CodFirma = DataSource.Instance.CurrentWMFirma.Cod, BarCode = args.Barcode });
+                var response = await _nomenclatoareService.InfoCodBareArticol(DataSource.Instance.CurrentWMFirma.Cod, args.Barcode);
 
                 if (!response.IsSuccessStatusCode)
                 {
@@ -526,7 +525,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
         {
             if (Writable)
             {
-                var response = await MobileRestApi.Instance.InfoArticole(new Core.Services.Requests.Nomenclatoare.InfoArticoleRequest(DataSource.Instance.CurrentWMFirma.Cod, DataSource.Instance.CurrentSubunitate.Cod, string.Empty, string.Empty, string.Empty, codArticol));
+                var response = await MobileRestApi.Instance.InfoArticole(new InfoArticleParam { CodFirma = DataSource.Instance.CurrentWMFirma.Cod, CodSubunitate = DataSource.Instance.CurrentSubunitate.Cod, CodIntern = string.Empty, CodExtern = string.Empty, Denumire = string.Empty, CodArticol = codArticol });
 
                 if (!response.Success)
                 {
@@ -536,18 +535,18 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 
                 // Zero matches and several matches are both rejected, so a line is only added when
                 // exactly one article comes back for the code.
-                if ((response.Items?.Count() ?? 0) == 0)
+                if ((response.InfoArticole?.Count() ?? 0) == 0)
                 {
                     await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", $"Articolul  nu a fost găsit", "Bine");
                     return;
                 }
-                else if ((response.Items?.Count() ?? 0) > 1)
+                else if ((response.InfoArticole?.Count() ?? 0) > 1)
                 {
-                    await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", $"Articolul a fost găsit de {response.Items.Count()} ori", "Bine");
+                    await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", $"Articolul a fost găsit de {response.InfoArticole.Count()} ori", "Bine");
                     return;
                 }
 
-                var data = response.Items.First();
+                var data = response.InfoArticole.First();
 
                 // New lines are matched to a group by article code alone, unlike the grouping used
                 // for an existing note. A repeated scan of the same article always lands in the
@@ -555,7 +554,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 var groupedItemVM = Items.Where(x => x.CodArticol == codArticol).FirstOrDefault();
                 if (groupedItemVM == null)
                 {
-                    groupedItemVM = new NotaDePredareGroupedItemViewModel(new List<NotaDePredareItemViewModel>())
+                    groupedItemVM = new NotaDePredareReadOnlyGroupedItemViewModel(new List<NotaDePredareReadOnlyItemViewModel>())
                     {
                         ArticleName = data.Articol.Denumire,
                         Um = data.Articol.UM,
@@ -575,7 +574,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 var itemVM = groupedItemVM.Where(x => x.DataComanda == null).FirstOrDefault();
                 if (itemVM == null)
                 {
-                    itemVM = new NotaDePredareItemViewModel()
+                    itemVM = new NotaDePredareReadOnlyItemViewModel()
                     {
                         Cantitate = quantity,
                     };

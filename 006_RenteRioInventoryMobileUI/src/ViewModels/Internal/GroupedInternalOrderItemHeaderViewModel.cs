@@ -1,11 +1,8 @@
 using RenteRio.InventoryMobile.Core.Contracts;
-using RenteRio.InventoryMobile.Core.Printing.Documents.Implementations;
 using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Requests;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Responses;
 using RenteRio.WinMENTOR.API.Models.Printing;
-using RenteRio.WinMENTOR.API.Models.Stoc.Requests;
-using RenteRio.WinMENTOR.Sdk.Entities.Stoc.Miscari;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;

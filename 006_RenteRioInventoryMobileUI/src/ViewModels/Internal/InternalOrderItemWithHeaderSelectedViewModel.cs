@@ -1,8 +1,6 @@
 using RenteRio.Essentials.MVVM.Base;
-using RenteRio.Essentials.Utils.Extensions;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.Commands;
 using System;
 using Xamarin.Forms;
 

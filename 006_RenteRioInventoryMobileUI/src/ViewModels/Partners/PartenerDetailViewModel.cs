@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Input;
-using RenteRio.MVVM.ViewModels;
+using RenteRio.Essentials.MVVM.Base;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri.Adrese;
 using Xamarin.Essentials;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
-using RenteRio.XamarinForms.BarCodeReader;
+using static RenteRio.XamarinForms.BarCodeReader;
 using RenteRio.InventoryMobile.UI.Views.Receptions;
 using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.InventoryMobile.Core.Services.Responses.Receptions;
@@ -218,7 +218,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
         {
             // The editor is reached through the same product lookup as a scan, with no barcode and
             // quantity 0, so the dialog always opens instead of adding to the count.
-            await GetInfoArticol(string.Empty, model.CodObiect, 0);
+            await GetInfoArticol(string.Empty, (int)model.CodObiect, 0);
         }
 
 
@@ -249,7 +249,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
 
                 if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.None && quantity > 0)
                 {
-                    item.Quantity += quantity;
+                    item.Quantity += (decimal)quantity;
                     return;
                 }
 

@@ -10,9 +10,13 @@ using Xamarin.Forms.Xaml;
 
 namespace RenteRio.InventoryMobile.UI.Views.Cashing
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CashingsView : BaseContentPage, IHasCollectionView
 	{
+		private CashingsView self;
+		private Expander exp;
+		private CollectionView cvItems;
+		private StatusBarView statusBar;
+
 		/// <summary>
 		/// Builds the page in code: a filter expander row, then the grouped refreshable list, then
 		/// totals, then the status bar.

@@ -1,4 +1,3 @@
-using RenteRio.InventoryMobile.Core.Core.Cashing; 
 using RenteRio.InventoryMobile.UI.ViewModels.Cashing; 
 using RenteRio.InventoryMobile.UI.ViewModels; 
 using Xamarin.Forms; 
@@ -6,8 +5,6 @@ using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.Effects;
 using RenteRio.XamarinForms; 
 using RenteRio.XamarinForms.UI.Interfaces;
-using RenteRio.XamarinForms.EventsArgs;
-using RenteRio.InventoryMobile.Core.Core.Generic;
 
 namespace RenteRio.InventoryMobile.UI.Views.Cashing
 {

@@ -9,16 +9,11 @@ using Xamarin.Forms.Xaml;
 
 namespace RenteRio.InventoryMobile.UI.Views.Deliveries
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DeliveryOutDocumentView : BaseContentPage, IBarcodeScanner, IHasCollectionView
     {
-        public DeliveryOutDocumentView()
-        {
-            // Builds the page in code and registers editEAN, cvItems and statusBar by name, so
-            // lookups by those names resolve after construction.
-            InitializeComponent();
-        }
-
+        private BarCodeReader editEAN;
+        private CollectionView cvItems;
+        private StatusBarView statusBar;
         /// <summary>
         /// Converters go into Resources before any child is built, so item templates can find them
         /// by key.
@@ -166,7 +161,7 @@ namespace RenteRio.InventoryMobile.UI.Views.Deliveries
             cvItems.SetBinding(ItemsView.ItemsSourceProperty, "Items");
             cvItems.ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical) { ItemSpacing = 4 };
 
-            var itemTemplateLoader = new ItemTemplateLoader();
+            var itemTemplateLoader = new DeliveryLineTemplate();
             var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
             itemTemplateLoader.parentValues = new object[] { itemTemplate, cvItems, refreshView, layoutGrid, this };
             itemTemplateLoader.root = this;

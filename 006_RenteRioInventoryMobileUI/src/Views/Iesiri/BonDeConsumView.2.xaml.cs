@@ -1,6 +1,4 @@
-using RenteRio.DependencyInjection;
 using RenteRio.InventoryMobile.Core;
-using RenteRio.InventoryMobile.Core.Services.Cloud;
 using RenteRio.InventoryMobile.UI.Converters;
 using RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum;
 using RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Baza;
@@ -17,7 +15,6 @@ using Expander = Xamarin.CommunityToolkit.UI.Views.Expander;
 
 namespace RenteRio.InventoryMobile.UI.Views.Iesiri
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class BonDeConsumView : BaseContentPage, IBarcodeScanner, IHasCollectionView
     {
         private Expander exp;
@@ -31,10 +28,8 @@ namespace RenteRio.InventoryMobile.UI.Views.Iesiri
         /// </summary>
         private BonDeConsumNewBazaViewModel? viewModel => BindingContext as BonDeConsumNewBazaViewModel;
         /// <summary>
-        /// Exposed so the page can be reached through IHasCollectionView and IBarcodeScanner
-        /// without knowing its field names.
+        /// Exposed so the barcode reader can be reached without knowing its field name.
         /// </summary>
-        public CollectionView CollectionView => cvItems;
         public BarCodeReader BarCodeReader => editEANSupliment;
 
         /// <summary>

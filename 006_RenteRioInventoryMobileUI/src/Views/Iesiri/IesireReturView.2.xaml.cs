@@ -11,9 +11,12 @@ namespace RenteRio.InventoryMobile.UI.Views.Iesiri
 {
     // MARK: IesireReturView 
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class IesireReturView : BaseContentPage, IBarcodeScanner, IHasCollectionView
     {
+        private BarCodeReader editEAN;
+        private CollectionView cvItems;
+        private StatusBarView statusBar;
+
         /// <summary>
         /// Builds the page in code; the header's Serie, Numar and Data bindings rely on the page's
         /// BindingContext exposing those properties.
@@ -124,9 +127,9 @@ namespace RenteRio.InventoryMobile.UI.Views.Iesiri
             };
             Grid.SetRow(cvItems, 2);
             cvItems.SetBinding(ItemsView.ItemsSourceProperty, nameof(IesiriReturViewModel.Items));
-            cvItems.GroupHeaderTemplate = new DataTemplate(LoadGroupHeaderTemplate);
-            cvItems.GroupFooterTemplate = new DataTemplate(LoadGroupFooterTemplate);
-            cvItems.ItemTemplate = new DataTemplate(LoadItemTemplate);
+            cvItems.GroupHeaderTemplate = CreateGroupedItemTemplate();
+            cvItems.GroupFooterTemplate = SeparatorTemplate;
+            cvItems.ItemTemplate = CreateReturItemTemplate();
             mainGrid.Children.Add(cvItems);
 
             // Status bar

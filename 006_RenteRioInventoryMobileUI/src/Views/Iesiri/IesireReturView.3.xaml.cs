@@ -1,11 +1,6 @@
-using System.Net.Http;
-using RenteRio.InventoryMobile.Core.Models;
-using RenteRio.InventoryMobile.UI.Objects;
 using RenteRio.InventoryMobile.UI.ViewModels.Iesiri;
 using RenteRio.Mobitools.Services.Abstractions;
-using RenteRio.WinMENTOR.API.Models.Reports;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.ViewModels.Documents;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -13,15 +8,6 @@ namespace RenteRio.InventoryMobile.UI.Views.Iesiri;
 
 public partial class IesireReturView : BaseContentPage, IBarcodeScanner, RenteRio.XamarinForms.UI.Interfaces.IHasCollectionView
 {
-    public CollectionView CollectionView { get; set; }
-
-    public IesireReturView()
-    {
-        InitializeComponent();
-        // Exposes the XAML-named collection view through IHasCollectionView.
-        CollectionView = CollectionViewControl;
-    }
-
     /// <summary>
     /// Builds one row per group: a 3x3 grid whose background and label colours switch on
     /// IsLastEditedGroup, so the last edited group stands out.

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RenteRio.InventoryMobile.UI.Views.Iesiri
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class IesireReturView : BaseContentPage, IBarcodeScanner, IHasCollectionView
     {
         /// <summary>

@@ -1,4 +1,3 @@
-using RenteRio.InventoryMobile.Core.Interfaces.Handers;
 using RenteRio.InventoryMobile.UI.ViewModels.Iesiri;
 using RenteRio.XamarinForms;
 using RenteRio.XamarinForms.UI.Interfaces;

@@ -1,7 +1,5 @@
 using RenteRio.InventoryMobile.Core;
-using RenteRio.InventoryMobile.Core.Abstractions;
 using RenteRio.Mobitools.Services.Abstractions;
-using RenteRio.InventoryMobile.Core.Models.Incoming;
 using RenteRio.InventoryMobile.UI.ViewModels.Incoming;
 using RenteRio.WinMENTOR.API.Models;
 using RenteRio.XamarinForms;

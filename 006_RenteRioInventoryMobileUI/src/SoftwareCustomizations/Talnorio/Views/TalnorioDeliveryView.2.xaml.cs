@@ -9,11 +9,8 @@ namespace RenteRio.InventoryMobile.UI.SoftwareCustomizations.Talnorio.Views
 {
     public partial class TalnorioDeliveryView : BaseContentPage, IHasCollectionView
     {
-        /// <summary>
-        /// Exposes the delivery-lines list through IHasCollectionView, so it returns null until
-        /// InitializeComponent has assigned cvItems.
-        /// </summary>
-        public CollectionView CollectionView => cvItems;
+        private CollectionView cvItems;
+        private StatusBarView statusBar;
 
         /// <summary>
         /// Builds the whole page in code: header expander in row 0, delivery lines in row 1, status

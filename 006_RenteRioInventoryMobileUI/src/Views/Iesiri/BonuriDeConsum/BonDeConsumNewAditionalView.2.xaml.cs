@@ -1,8 +1,6 @@
-using RenteRio.InventoryMobile.Core.Entities;
 using RenteRio.InventoryMobile.UI.CollectionViewItemsTemplates;
 using RenteRio.InventoryMobile.UI.Converters;
 using RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional;
-using RenteRio.WinMENTOR.API.Models.DocumenteBonuriConsum;
 using RenteRio.WinMENTOR.Sdk.Common;
 using RenteRio.WinMENTOR.Sdk.Models;
 using RenteRio.XamarinForms;
@@ -18,7 +16,6 @@ using Expander = Xamarin.CommunityToolkit.UI.Views.Expander;
 
 namespace RenteRio.InventoryMobile.UI.Views.Iesiri.BonuriDeConsum
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class BonDeConsumNewAditionalView : BaseContentPage, IBarcodeScanner, IHasCollectionView
     {
         /// <summary>
@@ -28,11 +25,6 @@ namespace RenteRio.InventoryMobile.UI.Views.Iesiri.BonuriDeConsum
         private BarCodeReader editEANAditional;
         private CollectionView cvItemsAditional;
         private StatusBarView statusBar;
-
-        public BonDeConsumNewAditionalView()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Back press is intercepted only when the view model reports unsaved changes; ExitCommand

@@ -9,6 +9,7 @@ using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.InventoryMobile.UI.Pages;
 using RenteRio.InventoryMobile.UI.ViewModels.Internal;
+using RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Items;
 using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.Mobitools.Services.Abstractions.Authentication;
 using RenteRio.WinMENTOR.API.Models.Iesiri.Requests;
@@ -19,7 +20,7 @@ using RenteRio.WinMENTOR.Sdk.Entities.Firma;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.WinMENTOR.Sdk.Models.Iesiri.BonuriDeConsum;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.BarCodeReader;
+using static RenteRio.XamarinForms.BarCodeReader;
 using RenteRio.XamarinForms.UI.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -134,6 +135,20 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
         public ICommand OnArticleSearchCommand { get; set; }
         public ICommand BarcodeScannedCommand { get; set; }
         public ICommand SelectOrderItemsCommand { get; private set; }
+
+        /// <summary>
+        /// True while the voucher holds lines not yet sent to WinMENTOR.
+        /// </summary>
+        public bool IsDirty => AditionalItems.Count > 0 || OrderAditionalItems.Count > 0;
+
+        /// <summary>
+        /// Leaves the voucher after the user agrees to drop its unsent lines.
+        /// </summary>
+        public ICommand ExitCommand => new BaseCommand(async obj =>
+        {
+            if (await QuestionDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Liniile nesalvate se vor pierde. Ieșiți?") == DialogButtonType.Yes)
+                await App.HomeCoordinator.NavigationExtra.Navigation.PopAsync();
+        });
 
         public bool ScanEnabled
         {

@@ -1,4 +1,3 @@
-using RenteRio.XamarinForms.UI.ViewModels;
 using System;
 using Xamarin.Forms;
 

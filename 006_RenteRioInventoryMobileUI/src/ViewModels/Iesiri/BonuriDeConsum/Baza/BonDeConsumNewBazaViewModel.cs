@@ -11,7 +11,6 @@ using RenteRio.WinMENTOR.Sdk.Common;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma;
 using RenteRio.WinMENTOR.Sdk.Models;
 using RenteRio.WinMENTOR.Sdk.Models.Iesiri.BonuriDeConsum;
-using RenteRio.WinMENTOR.Sdk.Models.Internal;
 using RenteRio.Essentials.Commands;
 using RenteRio.Essentials.MVVM.Base;
 using RenteRio.XamarinForms;
@@ -364,7 +363,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Baza
             string title = "Articole comenzi productie deschise";
             // Codes of the lines already chosen are passed in so the dialog shows them as
             // selected. On the first run this is null.
-            var dlg = new SearchInternalProdOrderItemWithHeaderDialog(title, _internalService, selectedItemsCount: null, clearPreviousSelections: true, _selectedOrdersGroups?.SelectMany(x=>x.Select(e=>e.CodItem)).ToArray());
+            var dlg = new SearchInternalProdOrderItemWithHeaderDialog(title, _internalService, null, true, _selectedOrdersGroups?.SelectMany(x=>x.Select(e=>e.CodItem)).ToArray());
             var res = await dlg.Show(Application.Current.MainPage.Navigation);
             if (res == DialogButtonType.Ok)
             {
@@ -461,7 +460,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Baza
                     label.SetBinding(Label.TextProperty, ".");
                     return label;
                 });
-                var dlg = new BasePickerDialog(Icon: DialogIcon.Info, Title: "Selectați Tipul de Consum", useXF: true, needPortrait: false)
+                var dlg = new BasePickerDialog(DialogIcon.Info, "Selectați Tipul de Consum")
                 {
                     ItemsSource = descriptions, // interfața va afișa aceste texte
                     SelectedItem = selectedIndex >= 0 ? descriptions[selectedIndex] : null,

@@ -14,7 +14,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.General
     using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
     using RenteRio.WinMENTOR.Sdk.Models.Iesiri.BonuriDeConsum;
     using RenteRio.XamarinForms;
-    using RenteRio.XamarinForms.BarCodeReader;
+    using static RenteRio.XamarinForms.BarCodeReader;
     using RenteRio.XamarinForms.UI;
     using RenteRio.XamarinForms.UI.Interfaces;
     using RenteRio.InventoryMobile.Core.DataManager;

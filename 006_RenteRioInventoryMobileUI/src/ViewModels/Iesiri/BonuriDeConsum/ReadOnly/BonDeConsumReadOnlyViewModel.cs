@@ -4,9 +4,8 @@ using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.XamarinForms;
-using RenteRio.XamarinForms.BarCodeReader;
+using static RenteRio.XamarinForms.BarCodeReader;
 using RenteRio.XamarinForms.UI.Interfaces;
-using RenteRio.XamarinForms.UI.ViewModels;
 
 using System;
 using System.Collections.Generic;
