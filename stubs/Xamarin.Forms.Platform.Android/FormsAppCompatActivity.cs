@@ -56,6 +56,13 @@ namespace Xamarin.Forms.Platform.Android
             application?.SendSleep();
         }
 
+        protected override void OnDestroy()
+        {
+            platform?.Dispose();
+            platform = null;
+            base.OnDestroy();
+        }
+
         public override void OnBackPressed()
         {
             if (platform != null && platform.SendBackButtonPressed())
@@ -76,10 +83,16 @@ namespace Xamarin.Forms.Platform.Android
             this.app = app;
             app.NavigationProxy.Inner = this;
             app.PropertyChanged += OnAppPropertyChanged;
-            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (s, a) => Platform.Open(a, a.Result.Task, $"{a.Title}: {a.Message} [{a.Accept}|{a.Cancel}]"));
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (s, a) => Platform.Open(a, a.Result.Task, $"{a.Title}: [{string.Join("|", a.Buttons)}|{a.Cancel}]"));
-            MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (s, a) => Platform.Open(a, a.Result.Task, $"{a.Title}: {a.Message}"));
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: {a.Message} [{a.Accept}|{a.Cancel}]"));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: [{string.Join("|", a.Buttons)}|{a.Cancel}]"));
+            MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: {a.Message}"));
             SetRoot(app.MainPage);
+        }
+
+        void Open(object dialog, Task answered, string text)
+        {
+            if (Application.Current == app)
+                Platform.Open(dialog, answered, text);
         }
 
         Page Current => modals.Count > 0 ? modals[modals.Count - 1] : root;
