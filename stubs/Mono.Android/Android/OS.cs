@@ -23,14 +23,14 @@ namespace Android.OS
     /// <summary>The device this stand-in plays: a handheld scanner on Android 11.</summary>
     public static class Build
     {
-        public const string Manufacturer = "Zebra Technologies";
-        public const string Model = "TC52";
-        public const string Fingerprint = "Zebra/TC52/TC52:11/RKQ1.200903.002/11-49-09.00-RG-U00-STD:user/release-keys";
+        public static string Manufacturer => "Zebra Technologies";
+        public static string Model => "TC52";
+        public static string Fingerprint => "Zebra/TC52/TC52:11/RKQ1.200903.002/11-49-09.00-RG-U00-STD:user/release-keys";
 
         public static class VERSION
         {
-            public const BuildVersionCodes SdkInt = BuildVersionCodes.R;
-            public const string Release = "11";
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.R;
+            public static string Release => "11";
         }
     }
 
