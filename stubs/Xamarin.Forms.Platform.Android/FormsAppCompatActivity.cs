@@ -84,7 +84,7 @@ namespace Xamarin.Forms.Platform.Android
             app.NavigationProxy.Inner = this;
             app.PropertyChanged += OnAppPropertyChanged;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: {a.Message} [{a.Accept}|{a.Cancel}]"));
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: [{string.Join("|", a.Buttons)}|{a.Cancel}]"));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: [{string.Join("|", a.Buttons ?? Array.Empty<string>())}|{a.Cancel}]"));
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (s, a) => Open(a, a.Result.Task, $"{a.Title}: {a.Message}"));
             SetRoot(app.MainPage);
         }
