@@ -7,6 +7,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using RenteRio.BarcodeDecoder;
+using RenteRio.InventoryMobile.Core.Contracts;
+using RenteRio.InventoryMobile.Core.DataAccessLayer.LocalDatabase.Entities;
+using RenteRio.InventoryMobile.Core.DataManager;
+using RenteRio.InventoryMobile.Core.RestAPI;
+using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.Encryption;
 using RenteRio.Mobitools.ApiClient;
 using RenteRio.Mobitools.Services;
@@ -157,6 +162,46 @@ namespace InventoryMobile.Tests
             Assert.True(right.Can(RenteRio.Mobitools.Services.Abstractions.Authentication.Permission.WMS));
             Assert.Equal(5, session.UserId);
             Assert.Equal(stored, session.Password);
+        }
+    
+        [Fact]
+        public async Task A_queued_scan_stays_until_the_server_accepts_it_and_error_minus_10_registers_the_device()
+        {
+            Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_PREFERENCES_DIR", Directory.CreateTempSubdirectory().FullName);
+            if (!Xamarin.Forms.Forms.IsInitialized)
+                Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
+            var registered = false;
+            InventoryLinesSyncSequenceEntity queuedAtRegistration = null;
+            var scan = new InventoryLinesSyncSequenceEntity { ConnectionIdentifier = Guid.NewGuid().ToString(), FKFirmaWM = 1, FKInventory = 9, BarCode = "5941234567890", Note = "", ArticleName = "Ceai", AccountingTypeName = "", ArticleAdministrationName = "", ScanDateTime = DateTime.Now, Quantity = 2, Valid = true };
+            using var server = new LoopbackServer((r, b) =>
+            {
+                if (r.Url.AbsolutePath.EndsWith("/RegisterDevice"))
+                {
+                    queuedAtRegistration = InventoryLinesSyncSequenceEntity.GetInventoryLineEntity(scan.RecordGuid);
+                    registered = true;
+                }
+                if (r.Url.AbsolutePath.EndsWith("/SaveInventoryLine") && !registered)
+                    return (200, new { Success = false, ErrorCode = -10, ErrorMessage = "Dispozitiv neînregistrat" });
+                return (200, new { Success = true });
+            });
+            var preferences = new PreferencesService { HostAddress = "127.0.0.1", HostPort = server.Port };
+            MobileRestApi.Instance.SetServices(preferences, new SessionContext { DeviceId = "dev-1" });
+            Assert.True(DataSource.Instance.InizializeLocalDB(null).IsSuccessStatusCode);
+            DataSource.Instance.SetDatabaseConnection(new Connection { ConnectionIdentifier = scan.ConnectionIdentifier });
+
+            DataSource.Instance.AddRecordToSync(scan);
+            DataSource.Instance.StartDataSync();
+            for (var i = 0; i < 100 && InventoryLinesSyncSequenceEntity.GetInventoryLineEntity(scan.RecordGuid) != null; i++)
+                await Task.Delay(100);
+            DataSource.Instance.StopDataSync();
+
+            Assert.Null(InventoryLinesSyncSequenceEntity.GetInventoryLineEntity(scan.RecordGuid));
+            Assert.NotNull(queuedAtRegistration);
+            List<string> sent;
+            lock (server.Calls) sent = server.Calls.ConvertAll(c => c.Request.Url.AbsolutePath.Substring(c.Request.Url.AbsolutePath.LastIndexOf('/') + 1));
+            Assert.Equal(new[] { "SaveInventoryLine", "RegisterDevice", "SaveInventoryLine" }, sent.FindAll(x => x != "Test"));
+            var line = server.Calls.FindLast(c => c.Request.Url.AbsolutePath.EndsWith("/SaveInventoryLine")).Body["p"];
+            Assert.Equal("5941234567890", (string)line["BarCode"]);
         }
     }
 }
