@@ -263,7 +263,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
         {
             // A direct cast, so a sender or binding context of another type throws. There is no
             // try/catch in this handler.
-            await new ArticolDetaliatPage((GroupedWMArticolDetaliat)((Button)sender).BindingContext).Show(false);
+            await Navigation.PushAsync(new ArticolDetaliatPage((GroupedWMArticolDetaliat)((Button)sender).BindingContext), false);
         }
 
         private async void btnGestiune_Clicked(object sender, EventArgs e)

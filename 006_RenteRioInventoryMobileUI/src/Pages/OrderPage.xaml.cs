@@ -46,7 +46,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
             // Whether quantity can be changed while scanning depends on the user's permission.
             // Unlike the status bar line above, CurrentUser is not null-checked here, so it must
             // be set before this page is built.
-            editEAN.CanChangeQuantity = App.AuthenticationService.CurrentUser.Can((int) API.Authentication.Permission.CantitateVandareComanda);
+            editEAN.CanChangeQuantity = App.AuthenticationService.CurrentUser.Can(API.Authentication.Permission.CantitateVandareComanda);
 
             RefreshInfo();
         }
@@ -65,7 +65,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 if (_order.Items.Count == 0)
                 {
                     //stergem comanda
-                    await MobileRestApi.Instance.DeleteOrder(_order.ID);
+                    await MobileRestApi.Instance.DeleteOrder(_order.ID, null);
                 }
 
                 await MobileRestApi.Instance.UnlockOrder(_order.ID);
@@ -261,7 +261,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
                     // within an order.
                     var dlPart = new SearchParteneriPage(
                         _nomenclatoareService,
-                        App.AuthenticationService.CurrentUser?.Can((int)API.Authentication.Permission.PartenerNouDinComanda) ?? false,
+                        App.AuthenticationService.CurrentUser?.Can(API.Authentication.Permission.PartenerNouDinComanda) ?? false,
                         false);
 
                     var res = await dlPart.Show(Navigation, true);
@@ -518,7 +518,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
         async Task<OrderArticle> ReadArt(string barcode, int? codArticol = null)
         {
             IsBusy = true;
-            var articol = new OrderArticles(_order.ID, codArticol, DataSource.Instance.CurrentWMFirma.Cod, DataSource.Instance.CurrentSubunitate.Cod, _order.IdClient, barcode: barcode);
+            var articol = new OrderArticles(_order.ID, codArticol, DataSource.Instance.CurrentWMFirma.Cod, DataSource.Instance.CurrentSubunitate.Cod, _order.IdClient, null, barcode);
             await articol.RefreshData();
             IsBusy = false;
             if (!articol.Success)

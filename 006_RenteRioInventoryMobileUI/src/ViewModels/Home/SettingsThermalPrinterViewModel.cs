@@ -23,7 +23,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
         /// Rebuilt on every read, so each binding refresh lists the devices paired at that moment;
         /// only names are kept, and the saved printer is matched by name.
         /// </summary>
-        public string[] BluetoothPairedDevices => MultiTarget.API.BluetoothPairedDevices.ToArray().Select(x => x.Name).ToArray();
+        public string[] BluetoothPairedDevices => XamarinForms.MultiTarget.API.BluetoothPairedDevices.ToArray().Select(x => x.Name).ToArray();
         /// <summary>
         /// The pickers offer every value of each enum, so a new enum member appears in the list
         /// without any other change.

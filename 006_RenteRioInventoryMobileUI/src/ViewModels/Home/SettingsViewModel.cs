@@ -26,7 +26,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
         /// Rebuilt on each read, so the list reflects devices paired after the screen opened only
         /// when the binding reads it again.
         /// </summary>
-        public string[] BluetoothPairedDevices { get => API.BluetoothPairedDevices.ToArray(); }
+        public string[] BluetoothPairedDevices { get => API.BluetoothPairedDevices.Select(x => x.Name).ToArray(); }
 
         /// <summary>
         /// Lists every enum value, in declaration order.
