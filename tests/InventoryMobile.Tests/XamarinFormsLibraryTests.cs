@@ -4,47 +4,21 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using RenteRio.XamarinForms;
 using RenteRio.XamarinForms.DependencyService;
 using RenteRio.XamarinForms.Printing;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace InventoryMobile.Tests
 {
     public class XamarinFormsLibraryTests
     {
-        /// <summary>
-        /// Headless platform for Xamarin.Forms in these tests: main-thread work runs inline.
-        /// </summary>
-        class HeadlessPlatform : IPlatformServices
+        public XamarinFormsLibraryTests()
         {
-            public bool IsInvokeRequired => false;
-            public string RuntimePlatform => Device.Android;
-            public OSAppTheme RequestedTheme => OSAppTheme.Light;
-            public void BeginInvokeOnMainThread(Action action) => action();
-            public Ticker CreateTicker() => null;
-            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
-            public string GetHash(string input) => input;
-            public string GetMD5Hash(string input) => input;
-            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
-            public Color GetNamedColor(string name) => Color.Default;
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(null);
-            public IIsolatedStorageFile GetUserStoreForApplication() => null;
-            public void OpenUriAction(Uri uri) { }
-            public void StartTimer(TimeSpan interval, Func<bool> callback) { }
-            public void QuitApplication() { }
-            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
-        }
-
-        static XamarinFormsLibraryTests()
-        {
-            try { _ = Device.PlatformServices; }
-            catch (InvalidOperationException) { Device.PlatformServices = new HeadlessPlatform(); }
+            if (!Forms.IsInitialized)
+                Forms.Init(new Android.App.Activity(), null);
         }
 
         [Fact]
