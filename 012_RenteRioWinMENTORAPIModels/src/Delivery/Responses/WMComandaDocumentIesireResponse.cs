@@ -5,14 +5,15 @@ using System.Runtime.Serialization;
 namespace RenteRio.WinMENTOR.API.Models.Delivery.Responses
 {
     /// <summary>
-    /// This type has no parameterless constructor; it is built either with a document or with an
-    /// error.
+    /// Built either with a document or with an error; the parameterless constructor is for JSON.
     /// </summary>
     [DataContract]
     public class WMComandaDocumentIesireResponse : BaseResponse
     {
         [DataMember]
         public OutDocumentContract Document { get; set; }
+
+        public WMComandaDocumentIesireResponse() { }
 
         public WMComandaDocumentIesireResponse(OutDocumentContract document) : base()
         {

@@ -10,6 +10,8 @@ namespace RenteRio.WinMENTOR.API.Models.Inventory.Responses
     {
         [DataMember]
         public List<InventoryHeader> Inventories;
+        public InventoriesResponse() { }
+
         public InventoriesResponse(List<InventoryHeader> inventories)
         {
             // Stored as given. An empty list means no inventories, while the error reply leaves it

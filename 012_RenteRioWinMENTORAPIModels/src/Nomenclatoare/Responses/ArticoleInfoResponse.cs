@@ -6,14 +6,15 @@ using System.Runtime.Serialization;
 namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
 {
     /// <summary>
-    /// There is no parameterless constructor, and InfoArticole is null in replies built by the
-    /// error constructor.
+    /// InfoArticole is null in replies built by the error constructor.
     /// </summary>
     [DataContract]
     public class ArticoleInfoResponse : BaseResponse
     {
         [DataMember]
         public List<WMInfoArticol> InfoArticole;
+
+        public ArticoleInfoResponse() { }
 
         public ArticoleInfoResponse(List<WMInfoArticol> infoArticole)
         {

@@ -15,6 +15,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
         [DataMember]
         public List<WMCasaBanca> Items;
 
+        public CaseBanciResponse() { }
+
         public CaseBanciResponse(List<WMCasaBanca> items)
         {
             Items = items;

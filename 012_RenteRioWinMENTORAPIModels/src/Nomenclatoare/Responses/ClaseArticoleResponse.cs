@@ -6,14 +6,15 @@ using System.Runtime.Serialization;
 namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
 {
     /// <summary>
-    /// Holds WMClasaArticol entries. There is no parameterless constructor, and the error
-    /// constructor leaves ClaseArticole null.
+    /// Holds WMClasaArticol entries. The error constructor leaves ClaseArticole null.
     /// </summary>
     [DataContract]
     public class ClaseArticoleResponse : BaseResponse
     {
         [DataMember]
         public List<WMClasaArticol> ClaseArticole;
+
+        public ClaseArticoleResponse() { }
 
         public ClaseArticoleResponse(List<WMClasaArticol> claseArticole)
         {

@@ -15,6 +15,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
         [DataMember]
         public List<WMClasaPartener> Items { get; set; }
 
+        public ClaseParteneriResponse() { }
+
         public ClaseParteneriResponse(List<WMClasaPartener> items)
         {
             Items = items;

@@ -15,6 +15,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
         [DataMember]
         public List<WMClasaStatistica> ClaseArticole;
 
+        public ClaseStatisticeArticoleResponse() { }
+
         public ClaseStatisticeArticoleResponse(List<WMClasaStatistica> claseArticole)
         {
             ClaseArticole = claseArticole;

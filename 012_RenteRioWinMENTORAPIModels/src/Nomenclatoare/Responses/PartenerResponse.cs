@@ -10,6 +10,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
     {
         [DataMember]
         public WMPartener Partener;
+        public PartenerResponse() { }
+
         public PartenerResponse(WMPartener partener)
         {
             Partener = partener;

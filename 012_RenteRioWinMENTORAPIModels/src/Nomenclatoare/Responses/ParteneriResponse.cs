@@ -15,6 +15,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
     {
         [DataMember]
         public List<WMPartener> Parteneri;
+        public ParteneriResponse() { }
+
         public ParteneriResponse(List<WMPartener> parteneri)
         {
             Parteneri = parteneri;

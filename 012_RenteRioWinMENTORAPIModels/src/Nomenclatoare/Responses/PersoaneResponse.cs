@@ -6,8 +6,7 @@ using System.Runtime.Serialization;
 namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
 {
     /// <summary>
-    /// Response carrying a list of persons. It has no parameterless constructor, so code must pick
-    /// the success or the error form.
+    /// Response carrying a list of persons.
     /// </summary>
     [DataContract]
     public class PersoaneResponse : BaseResponse
@@ -18,6 +17,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
         /// <summary>
         /// Success result. The list is stored as given, even if empty or null.
         /// </summary>
+        public PersoaneResponse() { }
+
         public PersoaneResponse(List<WMPersoana> items)
         {
             Items = items;

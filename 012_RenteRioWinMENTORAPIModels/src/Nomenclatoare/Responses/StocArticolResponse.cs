@@ -12,6 +12,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
         /// <summary>
         /// Nothing checks stocArticol, so a null argument gives a reply that carries no stock data.
         /// </summary>
+        public StocArticolResponse() { }
+
         public StocArticolResponse(WMStocTot stocArticol)
         {
             StocArticol = stocArticol;

@@ -11,6 +11,8 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
     {
         [DataMember]
         public List<WMUm> ListaUM;
+        public UMsResponse() { }
+
         public UMsResponse(List<WMUm> listaUM)
         {
             ListaUM = listaUM;

@@ -5,14 +5,15 @@ using RenteRio.WinMENTOR.API.Models.Base;
 namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
 {
     /// <summary>
-    /// There is no parameterless constructor, and DataContractSerializer does not need one. The
-    /// error constructor leaves Items null.
+    /// The error constructor leaves Items null.
     /// </summary>
     [DataContract]
     public class AdjustmentMotivationsResponse : BaseResponse
     {
         [DataMember]
         public List<AdjustmentMotivation> Items { get; set; }
+
+        public AdjustmentMotivationsResponse() { }
 
         public AdjustmentMotivationsResponse(List<AdjustmentMotivation> items)
         {

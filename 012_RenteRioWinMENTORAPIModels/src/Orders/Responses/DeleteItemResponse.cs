@@ -12,6 +12,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         /// <summary>
         /// The count goes in RecordsToSend. A reply built by the error constructor leaves it at 0.
         /// </summary>
+        public DeleteItemResponse() { }
+
         public DeleteItemResponse(int recordsToSend)
         {
             RecordsToSend = recordsToSend;

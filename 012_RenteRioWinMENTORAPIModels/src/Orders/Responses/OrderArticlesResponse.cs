@@ -14,6 +14,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public List<OrderArticle> Articles;
 
+        public OrderArticlesResponse() { }
+
         public OrderArticlesResponse(List<OrderArticle> articles)
         {
             Articles = articles;

@@ -9,6 +9,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public Order Order;
 
+        public OrderResponse() { }
+
         public OrderResponse(Order order)
         {
             this.Order = order;

@@ -14,6 +14,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public List<OrderHeader> Orders;
 
+        public OrdersHeadersResponse() { }
+
         public OrdersHeadersResponse(List<OrderHeader> orders)
         {
             this.Orders = orders;

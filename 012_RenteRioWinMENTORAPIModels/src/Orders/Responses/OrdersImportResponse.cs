@@ -13,6 +13,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public List<OrderImport> Orders;
 
+        public OrdersImportResponse() { }
+
         public OrdersImportResponse(List<OrderImport> orders)
         {
             this.Orders = orders;

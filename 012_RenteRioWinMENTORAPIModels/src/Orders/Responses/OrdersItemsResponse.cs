@@ -14,6 +14,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public List<OrderItemDetail> Items;
 
+        public OrdersItemsResponse() { }
+
         public OrdersItemsResponse(List<OrderItemDetail> items)
         {
             Items = items;

@@ -9,6 +9,8 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public OrderHeader.OrderStatus Status { get; set; }
 
+        public ProcessOrderResponse() { }
+
         public ProcessOrderResponse(OrderHeader.OrderStatus status)
         {
             Status = status;
