@@ -4,6 +4,22 @@ using System.Globalization;
 using System.Reflection;
 using Xamarin.Forms;
 
+namespace RenteRio.XamarinForms
+{
+    public static class EnumExtensions
+    {
+        /// <summary>
+        /// The text of the value's [Description] attribute, or its name when it has none.
+        /// </summary>
+        public static string Description(this Enum value)
+        {
+            var type = value.GetType();
+            var field = type.GetField(Enum.GetName(type, value) ?? string.Empty);
+            return field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
+        }
+    }
+}
+
 namespace RenteRio.XamarinForms.Converters
 {
     /// <summary>
@@ -16,13 +32,7 @@ namespace RenteRio.XamarinForms.Converters
             if (value == null)
                 return string.Empty;
 
-            var type = value.GetType();
-            if (!type.IsEnum)
-                return value.ToString();
-
-            var field = type.GetField(Enum.GetName(type, value) ?? string.Empty);
-            var description = field?.GetCustomAttribute<DescriptionAttribute>();
-            return description?.Description ?? value.ToString();
+            return value is Enum e ? e.Description() : value.ToString();
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
