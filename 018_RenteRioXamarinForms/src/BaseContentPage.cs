@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
@@ -5,7 +6,8 @@ namespace RenteRio.XamarinForms
 {
     /// <summary>
     /// Base of every page: a subtitle, OnLoaded once on the first appearing, OnViewModelSet when the
-    /// binding context changes, and Close, which pops the page (modal or not) once CanClose agrees.
+    /// binding context changes, and Close (also on back), which pops the page (modal or not) once
+    /// CanClose agrees.
     /// </summary>
     public class BaseContentPage : ContentPage
     {
@@ -81,6 +83,21 @@ namespace RenteRio.XamarinForms
                 return;
 
             await RemoveFromNavigation();
+        }
+
+        /// <summary>
+        /// Back leaves a pushed page through Close, so CanClose runs first; on a root page it does
+        /// what the platform does.
+        /// </summary>
+        protected override bool OnBackButtonPressed()
+        {
+            var navigation = Navigation;
+            bool pushed = navigation.ModalStack.Contains(this) || (navigation.NavigationStack.Count > 1 && navigation.NavigationStack[navigation.NavigationStack.Count - 1] == this);
+            if (!pushed)
+                return base.OnBackButtonPressed();
+
+            _ = Close();
+            return true;
         }
 
         internal async Task RemoveFromNavigation()
