@@ -63,7 +63,16 @@ namespace RenteRio.XamarinForms
             if (Navigation is Xamarin.Forms.Internals.NavigationProxy proxy && proxy.Inner == null && proxy != navigation)
                 proxy.Inner = navigation;
 
+            OnShown();
+
             return await _result.Task;
+        }
+
+        /// <summary>
+        /// Called once the dialog is on the navigation stack.
+        /// </summary>
+        protected virtual void OnShown()
+        {
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using Xamarin.Forms;
 namespace RenteRio.XamarinForms
 {
     /// <summary>
-    /// A dialog that runs Do when it appears, showing Text and Progress while it works. Do's
+    /// A dialog that runs Do once it is shown, showing Text and Progress while it works. Do's
     /// DoResult closes the dialog with its result (First on success); a null result leaves it open
     /// on the message or error Do raised, until the user picks a button. An exception from Do shows
     /// ErrorTitleText with the message and Retry (runs Do again) and Abort (closes with Abort).
@@ -18,7 +18,6 @@ namespace RenteRio.XamarinForms
         readonly Label _text = new Label { Margin = new Thickness(10, 0), FontSize = 16 };
         readonly ProgressBar _progress = new ProgressBar { Margin = new Thickness(10) };
         DialogIcon _icon;
-        bool _started;
 
         public BaseProgressDialog(DialogIcon icon) : base(icon)
         {
@@ -80,15 +79,10 @@ namespace RenteRio.XamarinForms
                     .Concat(buttons ?? new DialogButton[0]).ToArray());
         }
 
-        protected override void OnAppearing()
+        protected override void OnShown()
         {
-            base.OnAppearing();
-
-            if (!_started)
-            {
-                _started = true;
-                Run();
-            }
+            base.OnShown();
+            Run();
         }
 
         protected override Task<bool> OnClosing(DialogButtonType result)
