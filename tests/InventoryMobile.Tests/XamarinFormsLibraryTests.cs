@@ -53,6 +53,28 @@ namespace InventoryMobile.Tests
             Assert.Equal(7.5, input.Value);
         }
 
+        class FlakyLoad : BaseProgressDialog
+        {
+            public int Runs;
+            public FlakyLoad() : base(Fonts.Download) { }
+            protected override Task<DoResult> Do() => ++Runs == 1 ? throw new Exception("Server indisponibil") : Task.FromResult(new DoResult());
+        }
+
+        [Fact]
+        public async Task ProgressDialogShowsTheErrorAndRetryRunsTheWorkAgain()
+        {
+            var page = new ContentPage();
+            var load = new FlakyLoad();
+            var shown = load.Show(page.Navigation);
+
+            Assert.Equal("Server indisponibil", load.Text);
+            Assert.Equal(new[] { "Reîncearcă", "Renunță" }, load.Buttons.Select(b => b.Text));
+            load.Buttons[0].Command.Execute(null);
+
+            Assert.Equal(DialogButtonType.OK, await shown);
+            Assert.Equal(2, load.Runs);
+        }
+
         class NamesDialog : BasePickerDialog
         {
             readonly List<string> _names = new List<string> { "Depozit", "Magazin", "Depozit central" };
