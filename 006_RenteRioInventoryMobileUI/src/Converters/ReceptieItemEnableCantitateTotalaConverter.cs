@@ -12,7 +12,7 @@ namespace RenteRio.InventoryMobile.UI.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value == null || value.ToString() == "None";
+            return value == null || value.ToString() == "FaraSerie";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -64,7 +64,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 // The ComboBox shows DescMetodaDePlata, so the label is refreshed on every
                 // assignment through this property. Any value other than Numerar is labelled
                 // "POS". A change made through the bindable property directly bypasses this.
-                DescMetodaDePlata = value == MetodaDePlata.Numerar ? "Numerar" : "POS";
+                DescMetodaDePlata = value == MetodaDePlata.Cash ? "Numerar" : "POS";
             }
         }
 
@@ -109,7 +109,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
         {
             if (MetodaDePlata == MetodaDePlata.POS)
             {
-                MetodaDePlata = MetodaDePlata.Numerar;
+                MetodaDePlata = MetodaDePlata.Cash;
             }
             else
             {

@@ -173,7 +173,7 @@ public partial class OrdersPage : BaseContentPage, IBarcodeScanner
                 string clientExternalCode = string.Empty;
                 string clientInternalCode = string.Empty;
 
-                SearchParteneriPage dl = new SearchParteneriPage(_nomenclatoareService,App.AuthenticationService.CurrentUser?.Can(Permission.PartenerBusinessMode.UI_Partner.READ_List) ?? false, false);
+                SearchParteneriPage dl = new SearchParteneriPage(_nomenclatoareService,App.AuthenticationService.CurrentUser?.Can(Permission.PartenerNouDinComanda) ?? false, false);
                 DialogButtonType result = await dl.Show(Navigation, true);
                 // Option2 also proceeds; if no partner was selected the order is still created
                 // with a null client id and empty client strings.

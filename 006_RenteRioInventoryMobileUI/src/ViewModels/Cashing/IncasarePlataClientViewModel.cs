@@ -186,7 +186,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                 // when returns outweigh invoices. An advance is offered only when the user holds
                 // the AvansFactura permission, and cash in RON is the preselected method.
                 var dlgSuma = new MetodaDePlataIncasareView("Introduceți suma încasată", facturi.Sum(x => x.Rest), 
-                    App.AuthenticationService.CurrentUser?.Can(Permission.AvansFactura) ?? false, MetodaDePlata.Numerar, "RON");
+                    App.AuthenticationService.CurrentUser?.Can(Permission.AvansFactura) ?? false, MetodaDePlata.Cash, "RON");
 
                 // Any answer other than Confirm leaves without sending anything, but the finally
                 // block still reloads the list.
@@ -197,7 +197,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                 var metoda = dlgSuma.MetodaDePlata;
                 var dataIncasare = dlgSuma.DataIncasare;
 
-                if (metoda == MetodaDePlata.Numerar)
+                if (metoda == MetodaDePlata.Cash)
                 {
                     // These two sums keep their signs, so totalPlata is zero or negative and
                     // totalIncasare zero or positive.
@@ -228,7 +228,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                         CodInternPartener = CurrentClient.CodIntern,
                         DataIncasare = dataIncasare,
                         TotalIncasat = valoare,
-                        TipPlata = metoda == MetodaDePlata.Numerar ? IncasareNouaRequest.TipPlataEnum.Numerar : IncasareNouaRequest.TipPlataEnum.LaBanca,
+                        TipPlata = metoda == MetodaDePlata.Cash ? IncasareNouaRequest.TipPlataEnum.Numerar : IncasareNouaRequest.TipPlataEnum.LaBanca,
                         Facturi = facturi
                     });
 

@@ -257,10 +257,10 @@ public class SearchIesiriClientViewModel : BaseViewModel
                 Items = null;
                 return;
             }
-            var clientId = CurrentClient.ID;
+            var clientId = CurrentClient.Cod;
             // Asks only for unpaid invoices of the chosen client, for the month folder derived
             // from today's date.
-            var response = await _service.HeadersFacturiIesiriClient(new HeadersFacturiIesiriClientRequestWCF() { Request = new HeadersFacturiIesiriClientRequest() { Cod = DataSource.Instance.CurrentWMFirma.Cod, CodSubunitate = DataSource.Instance.CurrentSubunitate.Cod, IdClient = clientId, Luna = WinMENTOR.Sdk.Utils.GetWinMENTORDirectoryFromDate(DateTime.Now), Neincasate = true, Prescurtat = DataSource.Instance.CurrentWMFirma.Prescurtat } });
+            var response = await _service.HeadersFacturiIesiriClient(new HeadersFacturiIesiriClientRequest() { Cod = DataSource.Instance.CurrentWMFirma.Cod, CodSubunitate = DataSource.Instance.CurrentSubunitate.Cod, IdClient = clientId, Luna = WinMENTOR.Sdk.Utils.GetWinMENTORDirectoryFromDate(DateTime.Now), Neincasate = true, Prescurtat = DataSource.Instance.CurrentWMFirma.Prescurtat });
             // A transport failure and a business failure are reported separately; both go to the
             // shared handler.
             if (!response.IsSuccessStatusCode)

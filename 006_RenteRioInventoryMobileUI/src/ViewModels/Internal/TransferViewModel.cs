@@ -800,7 +800,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Internal
                         Articol = infArticol.Articol.Denumire,
                         UM = infArticol.Articol.UM,
                         Cantitate = quantity,
-                        Pret = infArticol.Articol.PretImplicitCuTva,
+                        Pret = infArticol.Articol.PretImplicitCuTVA?.PretVanzare ?? 0,
                         ShowValues = App.AuthenticationService.CurrentUser?.Can(Permission.AfisareValoareDocumente_ModuleInterne) ?? false,
                         GestiuneComanda = GestiuneComanda,
                         CodUm = infArticol.Articol.CodUM

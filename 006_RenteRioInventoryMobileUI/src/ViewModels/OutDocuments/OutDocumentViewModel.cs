@@ -270,10 +270,10 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.OutDocuments
                 if (barcodeDecodeResult?.IsSuccess == true)
                 {
                     //se proceseaza codul de bare ca si GS1
-                    args.Barcode = barcodeDecodeResult.GetValue<string>(BarcodeAttributeTypes.GTIN);
-                    args.Quantity = barcodeDecodeResult.GetValue<double>(BarcodeAttributeTypes.Quantity);
-                    string serie = barcodeDecodeResult.GetValue<string>(BarcodeAttributeTypes.Batch);
-                    DateTime? dataExpirare = barcodeDecodeResult.GetValue<DateTime?>(BarcodeAttributeTypes.ExpirationDate);
+                    args.Barcode = barcodeDecodeResult.GetValue<string>(BarcodeAttributeTypes.ItemCode);
+                    args.Quantity = barcodeDecodeResult.GetValue<double>(BarcodeAttributeTypes.Weight);
+                    string serie = barcodeDecodeResult.GetValue<string>(BarcodeAttributeTypes.LotNumber);
+                    DateTime? dataExpirare = barcodeDecodeResult.GetValue<DateTime?>(BarcodeAttributeTypes.ExpiryDate);
                     DateTime? dataProductie = barcodeDecodeResult.GetValue<DateTime?>(BarcodeAttributeTypes.ProductionDate);
                     series.Add(new SaveOutDocumentLineSerieDto()
                     {
@@ -315,7 +315,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.OutDocuments
                 if (items.Count() == 1)
                 {
                     DeliveryOutDocumentItemViewModel item = items.FirstOrDefault();
-                    if (data.Tip == WMInfoCodBareArticol.TipCodDeBare.UM && item.MeasureUnit != data.UM)
+                    if (data.Tip == WMInfoCodBareArticol.TipCodDeBare.Ambalare && item.MeasureUnit != data.UM)
                     {
                         await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", $"Articolul:\n\"{data.Denumire}\"\n cu unitatea de masură:\n\"{data.UM}\"\nnu a fost găsit pe document", "Bine");
                         return;
@@ -339,7 +339,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.OutDocuments
                 if (matches.Count() == 0)
                 {
                     //avand in vedere ca articolul a fost gasit mai sus, asta presupune ca avem mai multe unitati de masura pe acest EAN
-                    if (data.Tip == WMInfoCodBareArticol.TipCodDeBare.UM)
+                    if (data.Tip == WMInfoCodBareArticol.TipCodDeBare.Ambalare)
                     {
                         await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", $"Articolul:\n\"{data.Denumire}\"\n cu unitatea de masură:\n\"{data.UM}\"\nnu a fost găsit pe document", "Bine");
                         return;

@@ -65,7 +65,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
         {
             get
             {
-                if (TipSerie != ReceptionItemContract.SerialTypeEnum.None)
+                if (TipSerie != ReceptionItemContract.SerialTypeEnum.FaraSerie)
                     return Serials.Sum(x => x.Quantity);
 
                 return decimal.TryParse(QuantityString, NumberStyles.Number, CultureInfo.CurrentCulture, out var quantity) ? quantity : 0;
@@ -94,7 +94,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
 
         private async void ExecuteSaveCommand(object obj)
         {
-            if (TipSerie == ReceptionItemContract.SerialTypeEnum.None && !decimal.TryParse(QuantityString, NumberStyles.Number, CultureInfo.CurrentCulture, out _))
+            if (TipSerie == ReceptionItemContract.SerialTypeEnum.FaraSerie && !decimal.TryParse(QuantityString, NumberStyles.Number, CultureInfo.CurrentCulture, out _))
             {
                 await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Cantitate incorectă", "Bine");
                 return;

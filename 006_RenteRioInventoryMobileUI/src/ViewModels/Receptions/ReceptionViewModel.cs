@@ -247,7 +247,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
 
                 var item = itemsList.FirstOrDefault();
 
-                if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.None && quantity > 0)
+                if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.FaraSerie && quantity > 0)
                 {
                     item.Quantity += (decimal)quantity;
                     return;
@@ -263,7 +263,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
                 vm.TipSerie = item.TipSerie;
                 vm.UseDataExpirare = useDataExpirare;
 
-                if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.None)
+                if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.FaraSerie)
                 {
                     vm.QuantityString = item.Quantity.ToString();
                 }
@@ -471,7 +471,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
                         item.Serials = new List<ReceptionItemSerialViewModel>();
                     }
 
-                    if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.None)
+                    if (item.TipSerie == ReceptionItemContract.SerialTypeEnum.FaraSerie)
                     {
                         items.Add(new UpdateReceptiiPartialeIntrareContract()
                         {

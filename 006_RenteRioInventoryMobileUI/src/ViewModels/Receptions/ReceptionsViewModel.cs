@@ -125,7 +125,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
                                 new UpdateStadiuWMSIntrariContract
                                 {
                                     CodIntr = codIntrare,
-                                    Stadiu = DocumentReceptionsContract.StadiiWMSIntrari.Final
+                                    Stadiu = DocumentReceptionsContract.StadiiWMSIntrari.PrelucrareFinalizata
                                 }
                             }
                         }

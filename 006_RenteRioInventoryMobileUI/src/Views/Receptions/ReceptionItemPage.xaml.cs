@@ -23,7 +23,7 @@ namespace RenteRio.InventoryMobile.UI.Views.Receptions
 			base.OnAppearing();
 			var vm = BindingContext as ReceptionItemEditViewModel;
 			// Items without serials only take a quantity: focus its entry and seed no serial.
-			if (vm.TipSerie == Core.Services.Responses.Receptions.ReceptionItemContract.SerialTypeEnum.None)
+			if (vm.TipSerie == Core.Services.Responses.Receptions.ReceptionItemContract.SerialTypeEnum.FaraSerie)
 			{
 				entryQuantity.FocusNumericEntry();
 				return;

@@ -734,7 +734,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
                     CodArticol = codArticol,
                     CodExternArticol = art.Articol.CodExtern,
                     CodInternArticol = art.Articol.CodIntern,
-                    Pret = art.Articol.PretImplicitCuTva,
+                    Pret = art.Articol.PretImplicitCuTVA?.PretVanzare ?? 0,
                     TVA = art.Articol.TVA,
                     ShowValues = App.AuthenticationService.CurrentUser?.Can(Permission.MOB_VIZUALIZARE_PRETURI) ?? false,
                     Cantitate = quantity,

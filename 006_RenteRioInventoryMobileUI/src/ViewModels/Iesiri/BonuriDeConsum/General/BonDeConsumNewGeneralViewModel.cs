@@ -690,7 +690,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.General
                         CodArticol = codArticol,
                         CodExternArticol = art.Articol.CodExtern,
                         CodInternArticol = art.Articol.CodIntern,
-                        Pret = art.Articol.PretImplicitCuTva,
+                        Pret = art.Articol.PretImplicitCuTVA?.PretVanzare ?? 0,
                         TVA = art.Articol.TVA,
                         ShowValues = App.AuthenticationService.CurrentUser?.Can(Permission.BonConsumShowValues) ?? false,
                         Cantitate = quantity,
