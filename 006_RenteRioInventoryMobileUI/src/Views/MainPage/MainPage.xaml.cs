@@ -14,6 +14,7 @@ namespace RenteRio.InventoryMobile.UI.Views.MainPage
         public MainPageView()
         {
             InitializeComponent();
+            BindingContext = new HomeViewModel();
         }
 
         protected override void OnBindingContextChanged()
