@@ -289,11 +289,11 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                 IsBusy = true;
 
                 BasePrintJob basePrintJob = null;
-                // Cash receipts print as ChitantaPrintJob and bank receipts as POSPrintJob; both
-                // use the same field mapping and a copy count of 2.
+                // Cash receipts print with the receipt template and bank receipts with the POS
+                // template, both as POSPrintJob with the same field mapping and a copy count of 2.
                 if (!chitanta.PlataPrinBanca)
                 {
-                    basePrintJob = new ChitantaPrintJob(App.LocalPrintingService.GetThermalTemplateConfig(ThermalPrinterTemplateConfig.DocumentType.Chitanta), 2)
+                    basePrintJob = new POSPrintJob(App.LocalPrintingService.GetThermalTemplateConfig(ThermalPrinterTemplateConfig.DocumentType.Chitanta), 2)
                     {
                         Delegat = (App.AuthenticationService.CurrentUser.User.FirstName + " " + App.AuthenticationService.CurrentUser.User.LastName),
                         SerieChitanta = chitanta.SerieDoc,
@@ -305,7 +305,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                         AdresaClient = chitanta.Adresa,
                         CFClient = string.IsNullOrWhiteSpace(chitanta.CFAdresa) ? chitanta.CFPrincipal : chitanta.CFAdresa,
                         RegComClient = chitanta.RegCom,
-                        Operatie = chitanta.TipTranzactie == TipTranzactieEnum.Incasare ? ChitantaPrintJob.TipOperatie.Incasare : ChitantaPrintJob.TipOperatie.Plata,
+                        Operatie = chitanta.TipTranzactie == TipTranzactieEnum.Incasare ? POSPrintJob.TipOperatie.Incasare : POSPrintJob.TipOperatie.Plata,
                         Moneda = "RON"
                     };
 
@@ -313,12 +313,12 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                     // is printed as Avans with number 0; otherwise it is printed as Factura.
                     foreach (var item in chitanta)
                     {
-                        (basePrintJob as ChitantaPrintJob).Facturi.Add(new ChitantaPrintJob.ChitantaPrintJobFacturaData()
+                        (basePrintJob as POSPrintJob).Facturi.Add(new POSPrintJob.POSPrintJobFacturaData()
                         {
                             Numar = (long)(item.NumarFactura ?? 0),
                             Serie = item.SerieFactura,
-                            TipDocument = item.NumarFactura == null ? ChitantaPrintJob.ChitantaPrintJobFacturaData.Tip.Avans :
-                                ChitantaPrintJob.ChitantaPrintJobFacturaData.Tip.Factura,
+                            TipDocument = item.NumarFactura == null ? POSPrintJob.POSPrintJobFacturaData.Tip.Avans :
+                                POSPrintJob.POSPrintJobFacturaData.Tip.Factura,
                             Total = item.Valoare,
                         });
                     }

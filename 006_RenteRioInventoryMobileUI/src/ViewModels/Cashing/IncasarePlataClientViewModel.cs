@@ -256,7 +256,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                     if (incasareDoc.TipDocument == IncasareDocumentConfirmareDto.TipDocumentEnum.Chitanta)
                     {
                         var cfgChitanta = App.LocalPrintingService.GetThermalTemplateConfig(ThermalPrinterTemplateConfig.DocumentType.Chitanta);
-                        var thermalChitanta = new ChitantaPrintJob(cfgChitanta);
+                        var thermalChitanta = new POSPrintJob(cfgChitanta);
 
                         thermalChitanta.Delegat = App.AuthenticationService.CurrentUser.User.FirstName + " " + App.AuthenticationService.CurrentUser.User.LastName;
                         thermalChitanta.SerieChitanta = incasareDoc.Serie;
@@ -270,17 +270,17 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                         thermalChitanta.CFClient = CurrentClient.CodFiscal ?? string.Empty;
                         thermalChitanta.RegComClient = CurrentClient.RegCom ?? string.Empty;
                         thermalChitanta.Operatie = incasareDoc.TipOperatiune == IncasareDocumentConfirmareDto.TipOperatiuneEnum.Incasare ? 
-                            ChitantaPrintJob.TipOperatie.Incasare : ChitantaPrintJob.TipOperatie.Plata;
+                            POSPrintJob.TipOperatie.Incasare : POSPrintJob.TipOperatie.Plata;
                         thermalChitanta.Moneda = incasareDoc.Moneda;
 
                         foreach (var incFact in incasareDoc.Facturi)
-                            thermalChitanta.Facturi.Add(new ChitantaPrintJob.ChitantaPrintJobFacturaData()
+                            thermalChitanta.Facturi.Add(new POSPrintJob.POSPrintJobFacturaData()
                             {
                                 Numar = incFact.Numar,
                                 Serie = incFact.Serie,
-                                TipDocument = incFact.TipDocument == IncasareDocumentConfirmareFacturaDto.Tip.Avans ? ChitantaPrintJob.ChitantaPrintJobFacturaData.Tip.Avans :
-                                    (incFact.TipDocument == IncasareDocumentConfirmareFacturaDto.Tip.Aviz ? ChitantaPrintJob.ChitantaPrintJobFacturaData.Tip.Aviz :
-                                        ChitantaPrintJob.ChitantaPrintJobFacturaData.Tip.Factura),
+                                TipDocument = incFact.TipDocument == IncasareDocumentConfirmareFacturaDto.Tip.Avans ? POSPrintJob.POSPrintJobFacturaData.Tip.Avans :
+                                    (incFact.TipDocument == IncasareDocumentConfirmareFacturaDto.Tip.Aviz ? POSPrintJob.POSPrintJobFacturaData.Tip.Aviz :
+                                        POSPrintJob.POSPrintJobFacturaData.Tip.Factura),
                                 Total = (double)incFact.Total
                             });
 
