@@ -5,9 +5,8 @@ using Xamarin.Forms;
 namespace RenteRio.XamarinForms
 {
     /// <summary>
-    /// Base of every page: a subtitle, OnLoaded once on the first appearing, OnViewModelSet when the
-    /// binding context changes, and Close (also on back), which pops the page (modal or not) once
-    /// CanClose agrees.
+    /// Base of every page: a subtitle, OnLoaded once on the first appearing, and Close (also on
+    /// back), which pops the page (modal or not) once CanClose agrees.
     /// </summary>
     public class BaseContentPage : ContentPage
     {
@@ -37,26 +36,6 @@ namespace RenteRio.XamarinForms
         /// Runs once, the first time the page appears.
         /// </summary>
         protected virtual void OnLoaded()
-        {
-        }
-
-        protected override void OnBindingContextChanged()
-        {
-            base.OnBindingContextChanged();
-            OnViewModelSet(BindingContext);
-        }
-
-        protected virtual void OnViewModelSet(object viewModel)
-        {
-        }
-
-        protected override void OnSizeAllocated(double width, double height)
-        {
-            base.OnSizeAllocated(width, height);
-            OnResized();
-        }
-
-        protected virtual void OnResized()
         {
         }
 

@@ -104,11 +104,6 @@ namespace RenteRio.XamarinForms
                 BarcodeScannedCommand.Execute(args);
         }
 
-        /// <summary>
-        /// The field the code is typed in.
-        /// </summary>
-        public Entry InternalEntry => _code;
-
         public void FocusEntry()
         {
             _code.Focus();

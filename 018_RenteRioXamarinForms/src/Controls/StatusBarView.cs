@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace RenteRio.XamarinForms
 {
     /// <summary>
-    /// A bar with a text on the left, a text in the middle (CenterText, also bound as Title) and a text on the right, e.g. the record
+    /// A bar with a text on the left, a text in the middle and a text on the right, e.g. the record
     /// count under a list.
     /// </summary>
     public class StatusBarView : ContentView, IUpdatable
@@ -11,7 +11,6 @@ namespace RenteRio.XamarinForms
         public static readonly BindableProperty LeftTextProperty = Bp.Create<StatusBarView, string>(nameof(LeftText));
         public static readonly BindableProperty RightTextProperty = Bp.Create<StatusBarView, string>(nameof(RightText));
         public static readonly BindableProperty CenterTextProperty = Bp.Create<StatusBarView, string>(nameof(CenterText));
-        public static readonly BindableProperty TitleProperty = CenterTextProperty;
         public static readonly BindableProperty LeftTextColorProperty = Bp.Create<StatusBarView, Color>(nameof(LeftTextColor), Color.Default);
         public static readonly BindableProperty RightTextColorProperty = Bp.Create<StatusBarView, Color>(nameof(RightTextColor), Color.Default);
         public static readonly BindableProperty CenterTextColorProperty = Bp.Create<StatusBarView, Color>(nameof(CenterTextColor), Color.Default);
