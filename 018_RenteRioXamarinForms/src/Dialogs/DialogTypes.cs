@@ -19,7 +19,7 @@ namespace RenteRio.XamarinForms
         Custom = First, Custom1 = First,
 
         Second = 2,
-        No = Second, Negative = Second, Secondary = Second, Right = Second, Button2 = Second, Option2 = Second,
+        No = Second, Negative = Second, Secondary = Second, Right = Second, Option2 = Second,
         Delete = Second, Ștergere = Second, Destructive = Second, Add = Second, New = Second, Abort = Second,
 
         Third = 3,
