@@ -239,8 +239,8 @@ namespace ApiServer
                 var q = P(r.B, "request");
                 var c = One("Comenzi", Fc(r), "Cod", I(q, "CodComanda"), "Order");
                 var x = string.IsNullOrEmpty((string)c["DataExtensions"]) ? new JObject() : JObject.Parse((string)c["DataExtensions"]);
-                x["Paleti"] = P(q, "Paleti")?.DeepClone();
-                x["Obs"] = S(q, "Obs");
+                x["paleti"] = P(q, "Paleti")?.DeepClone();
+                x["obs"] = S(q, "Obs");
                 c["DataExtensions"] = x.ToString(Formatting.None);
                 return Ok();
             });
