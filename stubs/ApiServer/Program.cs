@@ -42,8 +42,9 @@ namespace ApiServer
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
             builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
-            var app = builder.Build();
             var server = new Server(JObject.Parse(File.ReadAllText(dataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json"))));
+            builder.Services.AddSingleton(server);
+            var app = builder.Build();
             app.MapPost("/RenteRio.WinMentor.WebService/{service}/{op}", async (HttpContext ctx, string service, string op) =>
             {
                 string body;
@@ -97,6 +98,8 @@ namespace ApiServer
         const StringComparison OIC = StringComparison.OrdinalIgnoreCase;
 
         readonly JObject D;
+        /// <summary>The data as the requests so far left it (for tests to read).</summary>
+        public JObject Data => D;
         readonly AuthenticationManager Auth;
         readonly Dictionary<string, string> Devices = new Dictionary<string, string>();
         readonly Dictionary<string, Func<Rq, JObject>> Ops = new Dictionary<string, Func<Rq, JObject>>();
