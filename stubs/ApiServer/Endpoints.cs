@@ -384,20 +384,22 @@ namespace ApiServer
                     var (doc, line) = Of("Receptii", f).SelectMany(d => d["Receptions"].SelectMany(x => x["Items"]).Select(l => (d, l: (JObject)l)))
                         .FirstOrDefault(x => (int)x.l["CodIntr1"] == I(it, "CodIntr1"));
                     if (line == null) throw new Fail(1, $"Reception line {I(it, "CodIntr1")} not found");
-                    decimal q = N(it, "Cant");
-                    line["Quantity"] = (decimal)line["Quantity"] + q;
+                    // Cant is the count so far of the line (or serial): the reception screen starts from the Quantity it was given.
+                    decimal q = N(it, "Cant"), delta = q - (decimal)line["Quantity"];
                     var serie = S(it, "Serie");
                     if (!string.IsNullOrEmpty(serie))
                     {
                         var ss = (JArray)line["Serials"];
                         var s = ss.FirstOrDefault(x => (string)x["Serial"] == serie);
                         if (s == null) ss.Add(s = new JObject { ["Serial"] = serie, ["DocumentQuantity"] = 0m, ["Quantity"] = 0m });
-                        s["Quantity"] = (decimal)s["Quantity"] + q;
+                        delta = q - (decimal)s["Quantity"];
+                        s["Quantity"] = q;
                         s["ExpirationDate"] = Dt(it, "DataExpirare");
                         s["ProductionDate"] = Dt(it, "DataProd");
                         s["LocationId"] = I(it, "CodLocatie");
                     }
-                    if (Art(f, (string)line["IDArticol"]) is JObject a) Stock(a, GestS(f, S(it, "SimbolGestiune") ?? (string)doc["SimbolGestiune"]), q);
+                    line["Quantity"] = (decimal)line["Quantity"] + delta;
+                    if (Art(f, (string)line["IDArticol"]) is JObject a) Stock(a, GestS(f, S(it, "SimbolGestiune") ?? (string)doc["SimbolGestiune"]), delta);
                 }
                 return Ok();
             });
@@ -407,7 +409,7 @@ namespace ApiServer
                 var f = F(I(q, "Cod"));
                 var dest = GestS(f, S(q, "GestiuneProd")) ?? throw new Fail(1, $"Unknown warehouse {S(q, "GestiuneProd")}");
                 var d = AddDoc("NoteDePredare", "NP", false, f, I(q, "CodSubunitate") ?? 1, Dt(q, "Data") ?? DateTime.Today, dest, S(q, "Observatii"), P(q, "Items") as JArray,
-                    (a, qty, it) => { Stock(a, GestS(f, S(it, "SimbolGestiune")) ?? dest, qty); return OrderLine("ComenziProductie", f, I(it, "CodLinieCmd"), qty); });
+                    (a, qty, it) => { Stock(a, GestS(f, S(it, "SimbolGestiune")) ?? dest, qty); return OrderLine("ComenziProductie", f, I(it, "CodLinieCmd"), qty, B(it, "Suplimentare") == true ? "CodItem" : "CodProdMat"); });
                 return Ok("Numar", d["NrDoc"], "Serie", d["SeriaDoc"], "Operat", true, "CodIntr", d["Cod"]);
             });
             On("WMIntrari/NotaDepredare", r => Ok("Item", One("NoteDePredare", F(I(r.B, "request.Cod")), "Cod", I(r.B, "request.CodNP"), "Handover note")));
@@ -584,24 +586,37 @@ namespace ApiServer
             {
                 var f = F(I(r.B, "fkFirma"));
                 var q = P(r.B, "request");
-                int cf = I(q, "CodFactura") ?? 0;
-                var fa = Of("Facturi", f).FirstOrDefault(x => cf > 0 ? (int)x["Cod"] == cf : EqS(x, "Serie", S(q, "SerieFactura") ?? "\0") && (int)x["Numar"] == (I(q, "NumarFactura") ?? 0))
-                    ?? throw new Fail(1, "Invoice not found");
-                decimal v = N(q, "ValoareaIncasata");
+                // Several invoices (Facturi, settled in turn from TotalIncasat) or the one the older form names.
+                var fs = (P(q, "Facturi") as JArray)?.Cast<JToken>().ToList() ?? new List<JToken> { q };
+                var facturi = fs.Select(x => Of("Facturi", f).FirstOrDefault(fa => I(x, "CodFactura") is int cf && cf > 0 ? (int)fa["Cod"] == cf
+                    : EqS(fa, "Serie", S(x, "SerieFactura") ?? "\0") && (int)fa["Numar"] == (I(x, "NumarFactura") ?? 0)) ?? throw new Fail(1, "Invoice not found")).ToList();
+                decimal v = P(q, "Facturi") != null ? N(q, "TotalIncasat") : N(q, "ValoareaIncasata");
                 if (v <= 0) throw new Fail(2, "The amount must be positive");
-                if (v > (decimal)fa["Sold"]) throw new Fail(3, $"The amount exceeds the invoice balance of {fa["Sold"]}");
-                fa["Sold"] = (decimal)fa["Sold"] - v;
-                var p = Partner(f, (int)fa["FKPartener"]);
+                if (v > facturi.Sum(x => (decimal)x["Sold"])) throw new Fail(3, $"The amount exceeds the invoices' balance of {facturi.Sum(x => (decimal)x["Sold"])}");
+                var p = Partner(f, (int)facturi[0]["FKPartener"]);
                 var marca = (int?)Config(r.U, f)?["Marca"];
                 var pers = Of("Persoane", f).FirstOrDefault(x => (int?)x["Marca"] == marca);
-                int nr = Next("CH");
-                Arr("Incasari").Add(new JObject
+                bool banca = I(q, "TipPlata") == 1;
+                int nr = Next("CH"), trezor = NextId("Incasari", "CODTrezor1");
+                var lines = new JArray();
+                decimal left = v;
+                foreach (var fa in facturi.Where(x => (decimal)x["Sold"] > 0))
                 {
-                    ["CodFirma"] = f, ["CodSubunitate"] = I(r.B, "fkSubunitate"), ["DataDoc"] = Dt(q, "DataIncasare") ?? DateTime.Now, ["SerieDoc"] = "CH", ["NrDoc"] = nr.ToString(),
-                    ["ValDoc"] = v, ["Valoare"] = v, ["CodPers"] = marca, ["Nume"] = pers?["Nume"], ["Prenume"] = pers?["Prenume"], ["CodPart"] = p["Cod"], ["DenumireClient"] = p["Denumire"],
-                    ["CFPrincipal"] = p["CodFiscal"], ["RegCom"] = p["RegCom"], ["CodFactura"] = fa["Cod"], ["SerieFactura"] = fa["Serie"], ["NumarFactura"] = fa["Numar"], ["DataFactura"] = fa["Data"],
-                });
-                return Ok("Serie", "CH", "Numar", nr);
+                    decimal pay = Math.Min(left, (decimal)fa["Sold"]);
+                    if (pay <= 0) break;
+                    left -= pay;
+                    fa["Sold"] = (decimal)fa["Sold"] - pay;
+                    lines.Add(new JObject { ["TipDocument"] = (bool)fa["Aviz"] ? 2 : 0, ["Serie"] = fa["Serie"], ["Numar"] = fa["Numar"], ["Total"] = pay });
+                    Arr("Incasari").Add(new JObject
+                    {
+                        ["CodFirma"] = f, ["CodSubunitate"] = I(r.B, "fkSubunitate"), ["DataDoc"] = Dt(q, "DataIncasare") ?? DateTime.Now, ["SerieDoc"] = "CH", ["NrDoc"] = nr.ToString(),
+                        ["TipDocument"] = banca ? 30 : 29, ["TipTranzactie"] = 1, ["Semnificatie"] = 400, ["CODTrezor1"] = trezor, ["CODTrezor"] = trezor,
+                        ["ValDoc"] = v, ["Valoare"] = pay, ["CodPers"] = marca, ["Nume"] = pers?["Nume"], ["Prenume"] = pers?["Prenume"], ["CodPart"] = p["Cod"], ["DenumireClient"] = p["Denumire"],
+                        ["CFPrincipal"] = p["CodFiscal"], ["RegCom"] = p["RegCom"], ["CodFactura"] = fa["Cod"], ["SerieFactura"] = fa["Serie"], ["NumarFactura"] = fa["Numar"], ["DataFactura"] = fa["Data"],
+                    });
+                }
+                var doc = new JObject { ["TipDocument"] = banca ? 1 : 0, ["TipOperatiune"] = 0, ["Serie"] = "CH", ["Numar"] = nr.ToString(), ["Moneda"] = "RON", ["Facturi"] = lines };
+                return Ok("Serie", "CH", "Numar", nr, "IncasareDocuments", new JArray(doc));
             });
             On("Incasari/IncasariAgent", r =>
             {
@@ -887,12 +902,13 @@ namespace ApiServer
             return d;
         }
 
-        /// <summary>Adds a delivered quantity to the internal/production order line a document line answers; returns that order.</summary>
-        JObject OrderLine(string coll, int f, int? line, decimal q)
+        /// <summary>Adds a delivered quantity to the internal/production order line a document line answers; returns that order.
+        /// A handover note names a production order's line by its CodProdMat, a supplementary one by CodItem.</summary>
+        JObject OrderLine(string coll, int f, int? line, decimal q, string key = "CodItem")
         {
             if (line == null || line <= 0) return null;
-            var c = Of(coll, f).FirstOrDefault(x => x["Linii"].Any(l => (int)l["CodItem"] == line)) ?? throw new Fail(1, $"Order line {line} not found");
-            var l = c["Linii"].First(x => (int)x["CodItem"] == line);
+            var c = Of(coll, f).FirstOrDefault(x => x["Linii"].Any(l => (int)l[key] == line)) ?? throw new Fail(1, $"Order line {line} not found");
+            var l = c["Linii"].First(x => (int)x[key] == line);
             l["QuantityAccepted"] = (decimal)l["QuantityAccepted"] + q;
             return c;
         }

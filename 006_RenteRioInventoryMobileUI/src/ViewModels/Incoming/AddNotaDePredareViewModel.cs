@@ -319,9 +319,8 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 
                 var resDlg = await QuestionDialog.Show(Application.Current.MainPage.Navigation, "Atenție", "Generez nota de predare în WinMentor?",
                     false, "Da", "Nu", "Renunță");
-                // The dialog's first button, "Da", is checked here as Negative; the other buttons
-                // leave the note unsent.
-                if (resDlg == DialogButtonType.Negative)
+                // Only the first button, "Da", sends the note; the other buttons leave it unsent.
+                if (resDlg == DialogButtonType.Yes)
                 {
                     if (string.IsNullOrWhiteSpace(SimbolGestiune))
                     {
