@@ -147,14 +147,14 @@ namespace RenteRio.InventoryMobile.UI.Navigations
                 {
                     // The article data load is forced when no articles are cached (null or empty
                     // list). When articles exist, the user is asked, and the load runs only if the
-                    // dialog returns its third button.
+                    // answer is "Da".
                     bool decision = (DataSource.Instance.Articles == null || DataSource.Instance.Articles.Count == 0);
 
                     if (!decision)
                     {
                         var result = await QuestionDialog.Show(NavigationExtra.Navigation, "Actualizare date", "Actualizez datele privind articolele din WinMentor?\n(Necesar dacă sau efectuat modificări la nivel de articole)", false,
                             "Da", "Nu", "Renunță");
-                        decision = result == DialogButtonType.Button3;
+                        decision = result == DialogButtonType.Yes;
                     }
 
                     if (decision)
