@@ -183,7 +183,7 @@ namespace ApiServer
             On("WMNomenclatoare/GetListaCaracterizariContabile", r => Ok("CaracterizariContabile", Ja(Of("CaracterizariContabile", Fc(r)))));
             On("WMNomenclatoare/GetClaseArticole", r => Ok("ClaseArticole", Ja(Of("ClaseArticole", Fc(r)))));
             On("WMNomenclatoare/GetClaseStatisticeArticole", r => Ok("ClaseArticole", Ja(Of("ClaseStatistice", Fc(r)))));
-            // Both the class and the statistical class change post here; the key present tells them apart.
+            // The class and the statistical class change share one handler; the key present tells them apart.
             On("WMNomenclatoare/ModificaClasaArticol", r =>
             {
                 var f = Fc(r);
@@ -194,6 +194,7 @@ namespace ApiServer
                 a[stat ? "CodClasaStatistica" : "CodClasa"] = c;
                 return Ok();
             });
+            Ops["WMNomenclatoare/ModificaClasaStatisticaArticol"] = Ops["WMNomenclatoare/ModificaClasaArticol"];
             On("WMNomenclatoare/ClaseParteneri", r => Ok("Items", Ja(Of("ClaseParteneri", Fc(r)))));
             On("WMNomenclatoare/Persoane", r => Ok("Items", Ja(Of("Persoane", Fc(r))
                 .Where(p => (B(r.B, "agent") != true || (bool)p["Agent"]) && (B(r.B, "delegat") != true || (bool)p["Delegat"])))));

@@ -134,6 +134,11 @@ namespace RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri.Adrese {
         public string Tara { get; set; }
 
         /// <summary>
+        /// The address as the partner detail page shows it (the ToString form); not sent.
+        /// </summary>
+        public string AdresaFormatata => ToString();
+
+        /// <summary>
         /// Adresa de tipul adresa, localitate
         /// </summary>
         /// <returns></returns>
