@@ -497,7 +497,7 @@ namespace ApiServer
                 var f = F(I(q, "Cod"));
                 var cons = GestS(f, S(q, "SimbolGestiuneConsum")) ?? throw new Fail(1, $"Unknown warehouse {S(q, "SimbolGestiuneConsum")}");
                 var d = AddDoc("BonuriDeConsum", "BC", true, f, I(q, "CodSubunitate") ?? 1, Dt(q, "DataDocument") ?? DateTime.Today, cons, S(q, "Observatii"), P(q, "Items") as JArray,
-                    (a, qty, it) => { Stock(a, GestS(f, S(it, "SimbolGestiune")) ?? cons, -qty); return OrderLine("ComenziInterne", f, I(it, "CodLinieCmd"), qty); });
+                    (a, qty, it) => { Stock(a, GestS(f, S(it, "SimbolGestiune")) ?? cons, -qty); bool extra = B(it, "Suplimentare") == true; return OrderLine("ComenziProductie", f, I(it, "CodLinieCmd"), extra ? 0 : qty, extra ? "CodItem" : "CodProdMat"); });
                 return Ok("Numar", d["Numar"], "Serie", d["Serie"], "Operat", true, "CodIes", d["Cod"]);
             });
             On("WMIesiri/BonDeConsum", r => Ok("Item", One("BonuriDeConsum", F(I(r.B, "request.Cod")), "Cod", I(r.B, "request.CodBC"), "Consumption voucher")));
@@ -523,7 +523,9 @@ namespace ApiServer
                 var q = P(r.B, "request");
                 var f = F(I(q, "Cod"));
                 var dest = GestS(f, S(q, "SimbolGestiuneReceptie")) ?? throw new Fail(1, $"Unknown warehouse {S(q, "SimbolGestiuneReceptie")}");
-                var d = AddDoc("Transferuri", "TR", false, f, I(q, "CodSubunitate") ?? 1, Dt(q, "Data") ?? DateTime.Today, dest, S(q, "Observatii"), P(q, "Items") as JArray, (a, qty, it) =>
+                // The transfer is listed under its delivery warehouse, as the transfer page reads it back.
+                var src0 = GestS(f, S((P(q, "Items") as JArray)?.FirstOrDefault(), "SimbolGestiuneLivrare"));
+                var d = AddDoc("Transferuri", "TR", false, f, I(q, "CodSubunitate") ?? 1, Dt(q, "Data") ?? DateTime.Today, src0 ?? dest, S(q, "Observatii"), P(q, "Items") as JArray, (a, qty, it) =>
                 {
                     var src = GestS(f, S(it, "SimbolGestiuneLivrare")) ?? GestC(f, (int)a["CodGestiuneImplicita"]);
                     if (src != null && (int)src["Cod"] == (int)dest["Cod"]) throw new Fail(2, "The source and destination warehouses are the same");
@@ -777,7 +779,7 @@ namespace ApiServer
                     decimal pf = Price(a, client), tva = (decimal)a["TVA"];
                     return new JObject
                     {
-                        ["ID"] = a["Cod"], ["Denumire"] = a["Denumire"], ["CodIntern"] = a["CodIntern"], ["CodExtern"] = a["CodExtern"], ["UM"] = a["UM"],
+                        ["Articol"] = Pick(a, "Cod", "Denumire", "CodIntern", "CodExtern", "CodUM", "UM", "TVA"),
                         ["DiscountName"] = disc > 0 ? $"Discount {disc}%" : "", ["Discount"] = disc, ["PretVanzare"] = a["Pret"], ["PretFinal"] = pf,
                         ["Tva"] = Math.Round(pf * tva / (100 + tva), 2), ["PretFinalFaraTva"] = Math.Round(pf * 100 / (100 + tva), 2),
                         ["CantitateComandata"] = o?["Items"].Where(i => (int)i["IdArticle"] == (int)a["Cod"]).Sum(i => (decimal)i["QuantityOrdered"]) ?? 0,
