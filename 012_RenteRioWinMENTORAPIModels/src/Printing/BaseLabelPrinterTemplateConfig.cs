@@ -18,6 +18,8 @@ namespace RenteRio.WinMENTOR.API.Models.Printing
         public string Driver { get; set; }
         [DataMember]
         public string RawData { get; set; }
+        [DataMember]
+        public int NrCopies { get; set; }
     }
 
     /// <summary>

@@ -32,7 +32,7 @@ namespace RenteRio.WinMENTOR.API.Models.Incasari.Requests
         public string CodFiscal { get; set; }
 
         [DataMember]
-        public DateTime DataIncasare { get; set; }
+        public DateTime? DataIncasare { get; set; }
 
         /// <summary>
         /// The collected amount is a decimal, so it is exact in base 10.

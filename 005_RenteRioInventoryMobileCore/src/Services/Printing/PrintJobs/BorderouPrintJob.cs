@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs;
 using RenteRio.WinMENTOR.API.Models.Printing;
+using RenteRio.WinMENTOR.Sdk.Entities.Trezorerie.Incasari;
 
 namespace RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs
 {
@@ -30,7 +31,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs
         {
             public DateTime DataIncasare { get; set; }
             public string SerieChitanta { get; set; }
-            public int NumarChitanta { get; set; }
+            public string NumarChitanta { get; set; }
 
             public decimal Total { get; set; }
 
@@ -38,6 +39,8 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs
             public int NumarFactura { get; set; }
             public string DenumireClient { get; set; }
             public string Adresa { get; set; }
+            public bool IncasarePrinBanca { get; set; }
+            public Incasare.TipTranzactieEnum TipTranzactie { get; set; }
         }
         public BorderouPrintJob(string userName, DateTime from, DateTime to, List<BorderouIncasare> incasari, PrinterTemplateConfig printerTemplate, int nrCopy = 1) : base(printerTemplate, nrCopy)
         {

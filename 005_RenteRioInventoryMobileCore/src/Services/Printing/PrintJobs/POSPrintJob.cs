@@ -182,7 +182,8 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing.PrintJobs
             {
                 Factura,
                 Retur,
-                Avans
+                Avans,
+                Aviz
             }
         }
     }
