@@ -51,7 +51,8 @@ namespace Android.OS
 
         public Thread Thread { get; private set; }
 
-        public static Looper MainLooper => mainLooper;
+        /// <summary>The main thread's looper; none once it has quit (the host's main loop has ended).</summary>
+        public static Looper MainLooper => mainLooper != null && !mainLooper.quitting ? mainLooper : null;
 
         public static Looper MyLooper() => current;
 
