@@ -5,10 +5,11 @@ using System.Globalization;
 namespace RenteRio.DatabaseHelpers {
    public static class Extensions {
       /// <summary>
-      /// The text made safe inside a SQL string literal: each single quote doubled.
+      /// The text made safe inside a SQL string literal: each single quote doubled. Null stays null
+      /// (an inventory line may have no article, account or warehouse name), an empty literal.
       /// </summary>
       public static string FormatForSQL(this string text) {
-         return text.Replace("'", "''");
+         return text?.Replace("'", "''");
       }
 
       /// <summary>
