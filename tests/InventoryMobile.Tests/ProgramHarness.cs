@@ -147,6 +147,14 @@ namespace InventoryMobile.Tests
             return true;
         }, $"button '{text}'");
 
+        /// <summary>A keyboard-wedge scan: the barcode's digits and Enter, as key presses on the activity.</summary>
+        public Task Scan(string code) => OnMain(() =>
+        {
+            foreach (var c in code + "\n")
+                Activity.DispatchKeyEvent(new Android.Views.KeyEvent(Android.Views.KeyEventActions.Up,
+                    c == '\n' ? Android.Views.Keycode.Enter : Android.Views.Keycode.Num0 + (c - '0')));
+        });
+
         /// <summary>Picks the first item matching in the picker dialog shown and confirms it.</summary>
         public async Task Pick<TItem>(Func<TItem, bool> match)
         {
