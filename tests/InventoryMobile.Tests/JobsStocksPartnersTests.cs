@@ -35,6 +35,21 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
+        public async Task An_article_found_by_name_shows_its_info_and_an_unknown_barcode_says_so()
+        {
+            await using var app = await Start("Info articole");
+            var page = await app.WaitForPage<InfoArticleLitePage>();
+            await app.Press(Fonts.Search);
+            var search = await app.WaitForPage<ArticoleLiteDialog>();
+            await app.OnMain(() => search.SearchText = "lapte");
+            await app.Pick<RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole.WMArticolBaseInfo>(a => a.CodIntern == "LAP1");
+            Assert.Equal(58m, (await Items(app, page)).Cast<WMInfoArticolViewModel>().Single().Stoc.Stocreal);
+
+            await Scan(app, "123");
+            Assert.Equal("Articolul 123 nu a fost găsit", (await app.WaitForPage<MessageDialog>()).Message);
+        }
+
+        [Fact]
         public async Task Advanced_info_shows_stock_of_the_picked_warehouse_and_changes_the_statistical_class()
         {
             await using var app = await Start("Info articol avansat", d => d["Settings"].First(s => (string)s["SettingName"] == "MobileUseInfoArticleExtra")["NumericValue"] = 1);
@@ -72,6 +87,21 @@ namespace InventoryMobile.Tests
             var page = await app.WaitForPage<PartenerDetailPage>();
             Assert.Equal("RO3000001", ((PartenerDetailViewModel)page.BindingContext).Partener.CodFiscal);
             await app.WaitFor(() => ((IElementController)page).Descendants().OfType<Label>().Any(l => l.Text == "Str. Memorandumului 3, Cluj-Napoca"), "address");
+        }
+
+        [Fact]
+        public async Task A_blocked_partner_is_taken_only_when_the_user_confirms()
+        {
+            await using var app = await Start("Info client", d => d["Parteneri"][1]["Blocat"] = true);
+            var search = await app.WaitForPage<SearchParteneriPage>();
+            await app.OnMain(() => search.SearchText = "market");
+            foreach (var answer in new[] { "Nu", "Da" })
+            {
+                await app.Pick<WMPartener>(p => p.Cod == 2);
+                Assert.Equal("Partener blocat!", (await app.WaitForPage<MessageDialog>()).Title);
+                await app.Press(answer);
+            }
+            Assert.Equal("Market Turda SRL", ((PartenerDetailViewModel)(await app.WaitForPage<PartenerDetailPage>()).BindingContext).Partener.Denumire);
         }
 
         [Fact]
