@@ -195,6 +195,31 @@ namespace InventoryMobile.Tests
             }, "home page", 60);
         }
 
+        /// <summary>A network printer on a free loopback port: it keeps what each connection sends, one document per connection.</summary>
+        public sealed class Printer : IDisposable
+        {
+            readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+            readonly System.Collections.Generic.List<byte[]> _documents = new System.Collections.Generic.List<byte[]>();
+            public Printer() { _listener.Start(); _ = Accept(); }
+            public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
+            public string[] Documents { get { lock (_documents) return _documents.Select(d => System.Text.Encoding.Latin1.GetString(d)).ToArray(); } }
+            async Task Accept()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using var client = await _listener.AcceptTcpClientAsync();
+                        using var ms = new MemoryStream();
+                        await client.GetStream().CopyToAsync(ms);
+                        lock (_documents) _documents.Add(ms.ToArray());
+                    }
+                }
+                catch (Exception e) when (e is SocketException || e is ObjectDisposedException) { }
+            }
+            public void Dispose() => _listener.Stop();
+        }
+
         public async ValueTask DisposeAsync()
         {
             if (Activity != null)

@@ -1,0 +1,127 @@
+// Printing and cashing jobs from the program's start (shared/jobs.md J7 printer settings, J18 labels,
+// J20 cashing), printing to a network printer on a loopback port (no Bluetooth printer is paired).
+using System.Linq;
+using System.Threading.Tasks;
+using RenteRio.InventoryMobile.UI;
+using RenteRio.InventoryMobile.UI.Pages;
+using RenteRio.InventoryMobile.UI.ViewModels.Cashing;
+using RenteRio.InventoryMobile.UI.Views.Cashing;
+using RenteRio.InventoryMobile.UI.Views.Deliveries;
+using RenteRio.InventoryMobile.UI.Views.Iesiri;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri;
+using RenteRio.InventoryMobile.UI.Views.MainPage;
+using RenteRio.XamarinForms;
+using RenteRio.XamarinForms.Printing;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+
+namespace InventoryMobile.Tests
+{
+    [Collection("Android activity")]
+    public class JobsPrintingCashingTests
+    {
+        /// <summary>Opens a printer's settings page from the Options tab and points it at the printer listener.</summary>
+        static async Task<Page> SetNetworkPrinter<TPage>(ProgramHarness app, string tile, ProgramHarness.Printer printer) where TPage : Page
+        {
+            await app.Press("Imprimante");
+            await app.WaitForPage<PrintersSettingsMenuView>();
+            await app.Press(tile);
+            var page = await app.WaitForPage<TPage>();
+            await app.OnMain(() =>
+            {
+                var views = ((IElementController)page).Descendants().ToList();
+                views.OfType<Picker>().ElementAt(2).SelectedItem = ConnectionType.Network;
+                var entries = views.OfType<Entry>().ToList();
+                entries[0].Text = "127.0.0.1";
+                entries[1].Text = printer.Port.ToString();
+            });
+            return page;
+        }
+
+        /// <summary>The one document the printer received (the printing side may report before the printer has read it all).</summary>
+        static Task<string> Printed(ProgramHarness app, ProgramHarness.Printer printer)
+            => app.WaitFor(() => printer.Documents.SingleOrDefault(), "printed document");
+
+        [Fact]
+        public async Task The_thermal_printer_set_to_a_network_printer_prints_its_test_page_and_is_kept()
+        {
+            using var printer = new ProgramHarness.Printer();
+            await using var app = await ProgramHarness.StartAsync();
+            await app.LoginAsync("admin", "1234");
+            await SetNetworkPrinter<SettingThermalPrinterPage>(app, "Imprimantă termică", printer);
+
+            await app.Press("Imprimă pagină de test");
+            await app.WaitFor(() => App.GetDisplayedPage() is MessageDialog m && m.Title == "Imprimare pagină de test", "test page sent");
+            Assert.Contains("Hello World I am a printing sample", await Printed(app, printer));
+            await app.Press("Bine");
+            await app.Press("Salvează");
+            await app.WaitFor(() => Preferences.Get("Port", 0) == printer.Port, "saved port");
+            Assert.Equal((int)ConnectionType.Network, Preferences.Get("PrinterConnectionType", -1));
+        }
+
+        [Fact]
+        public async Task The_label_printer_saved_as_a_network_printer_prints_the_servers_test_label()
+        {
+            using var printer = new ProgramHarness.Printer();
+            await using var app = await ProgramHarness.StartAsync();
+            await app.LoginAsync("admin", "1234");
+            await SetNetworkPrinter<SettingLabePrinterPage>(app, "Imprimantă etichete", printer);
+
+            await app.Press("Salvează");
+            await app.WaitFor(() => Preferences.Get("LabelPrinterPort", 0) == printer.Port, "saved port");
+            await app.Press("Imprimă pagină de test");
+            await app.WaitFor(() => App.GetDisplayedPage() is MessageDialog m && m.Title == "Imprimare pagină de test", "test label sent");
+            Assert.Equal("PP 20,20:PT \"Pagina de test\"\nPF\n", await Printed(app, printer));
+        }
+
+        [Fact]
+        public async Task A_scanned_article_gets_its_shipping_label_printed_and_marked_printed_on_the_server()
+        {
+            using var printer = new ProgramHarness.Printer();
+            await using var app = await ProgramHarness.StartAsync();
+            Preferences.Set("LabelPrinterDriver", (int)LabelPrintDrivers.Zpl);
+            Preferences.Set("LabelPrinterConnectionType", (int)ConnectionType.Network);
+            Preferences.Set("LabelPrinterIPAddress", "127.0.0.1");
+            Preferences.Set("LabelPrinterPort", printer.Port);
+            await app.LoginAsync("admin", "1234");
+            await app.Press("Listare etichete");
+            await app.Press("Etichete livrare");
+            await app.WaitForPage<DeliveriesLabelPrintingView>();
+
+            await app.Scan("5940000000011");
+            var label = await app.WaitFor(() => app.Data["Etichete"].FirstOrDefault(e => (string)e["PrinterInfo"] != null), "label marked printed");
+            Assert.StartsWith("^XA^FO20,20^A0N,30,30^FDBistro Central SRL^FS^FO20,60^FD5940000000011 Apa plata 2L^FS^FO20,100^FDColet 1/", await Printed(app, printer));
+            Assert.Equal(1, (int)label["LabelType"]);
+        }
+        [Fact]
+        public async Task Cashing_a_clients_invoices_settles_them_on_the_server_prints_the_receipt_and_lists_it()
+        {
+            using var printer = new ProgramHarness.Printer();
+            await using var app = await ProgramHarness.StartAsync();
+            Preferences.Set("PrinterConnectionType", (int)ConnectionType.Network);
+            Preferences.Set("IPAddress", "127.0.0.1");
+            Preferences.Set("Port", printer.Port);
+            await app.LoginAsync("admin", "1234");
+            await app.Press("Incasari");
+            var cashings = (CashingsViewModel)(await app.WaitForPage<CashingsView>()).BindingContext;
+            await app.OnMain(() => cashings.AddNewRecordCommand.Execute(null));
+            var search = await app.WaitForPage<SearchParteneriPage>();
+            await app.OnMain(() => search.SearchText = "bistro");
+            await app.Pick<WMPartener>(p => p.Cod == 1);
+            var client = (IncasarePlataClientViewModel)(await app.WaitForPage<IncasarePlataClientView>()).BindingContext;
+            await app.WaitFor(() => client.TotalIncasare == 133.42m, "the client's unpaid invoices");
+
+            await app.Press("Incasează");
+            await app.WaitForPage<MetodaDePlataIncasareView>();
+            await app.Press("Salvează");
+            var receipt = await Printed(app, printer);
+            Assert.Contains("CHITANTA CH 2", receipt);
+            Assert.Contains("Bistro Central SRL", receipt);
+            Assert.Contains("Factura:  FCT 1001, valoare:76.3000", receipt);
+            Assert.All(app.Data["Facturi"].Where(f => (int)f["FKPartener"] == 1), f => Assert.Equal(0m, (decimal)f["Sold"]));
+            await app.WaitFor(() => cashings.TotalCashings == 133.42, "the receipt in the cashings list");
+            Assert.Equal(2, cashings.Items.Single().Count());
+        }
+    }
+}
