@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using RenteRio.InventoryMobile.Core.Contracts.Inventar;
 using RenteRio.InventoryMobile.UI;
+using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.InventoryMobile.UI.Pages;
 using RenteRio.InventoryMobile.UI.ViewModels.Incoming;
 using RenteRio.InventoryMobile.UI.ViewModels.Receptions;
@@ -12,6 +13,7 @@ using RenteRio.InventoryMobile.UI.Views.Incoming;
 using RenteRio.InventoryMobile.UI.Views.Receptions;
 using RenteRio.WinMENTOR.Sdk.Entities.Comenzi;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole;
 using RenteRio.XamarinForms;
 using Xamarin.Forms;
 using Xunit;
@@ -34,10 +36,8 @@ namespace InventoryMobile.Tests
                 .Invoke(target.GestureRecognizers.OfType<TapGestureRecognizer>().First(), new object[] { target });
         }
 
-        [Fact]
-        public async Task InventoryScanIsQueuedLocallyAndSyncedToTheServer()
+        static async Task<InventoryPage> OpenInventory7(ProgramHarness app)
         {
-            await using var app = await ProgramHarness.StartAsync();
             await app.LoginAsync("admin", "1234");
             await app.Press("Inventare");
             // Asked only when articles are already cached: "Da" reloads them.
@@ -49,7 +49,14 @@ namespace InventoryMobile.Tests
             }, "inventories page", 60);
             var header = await app.WaitFor(() => Items(list)?.OfType<InventoryHeader>().FirstOrDefault(h => h.Number == 7), "inventory 7");
             await app.OnMain(() => Tap(list.FindByName<CollectionView>("cvData"), header));
-            var page = await app.WaitForPage<InventoryPage>();
+            return await app.WaitForPage<InventoryPage>();
+        }
+
+        [Fact]
+        public async Task InventoryScanIsQueuedLocallyAndSyncedToTheServer()
+        {
+            await using var app = await ProgramHarness.StartAsync();
+            var page = await OpenInventory7(app);
 
             await app.Scan("5940000000042");
 
@@ -64,6 +71,22 @@ namespace InventoryMobile.Tests
             await app.OnMain(() => input.Value = 8);
             await app.Press("Bine");
             await app.WaitFor(() => (decimal)app.Data["Inventare"][0]["Lines"][0]["Quantity"] == 8, "the edited count on the server");
+        }
+
+        [Fact]
+        public async Task UnknownInventoryBarcodeIsLinkedToThePickedArticle()
+        {
+            await using var app = await ProgramHarness.StartAsync();
+            await OpenInventory7(app);
+            await app.Scan("5949999999999");
+            var picker = await app.WaitForPage<ArticoleLiteDialog>();
+            await app.OnMain(() => picker.SearchText = "Transport");
+            await app.Pick<WMArticolBaseInfo>(a => a.Cod == 5);
+
+            var line = await app.WaitFor(() => app.Data["Inventare"][0]["Lines"].FirstOrDefault(l => (string)l["BarCode"] == "5949999999999"), "the scan on the server");
+            Assert.Equal(5, (int)line["FKeyArticle"]);
+            Assert.False((bool)line["Valid"]);
+            Assert.Equal("5949999999999", (string)app.Data["Articole"][4]["CodExtern"]);
         }
 
         [Fact]
