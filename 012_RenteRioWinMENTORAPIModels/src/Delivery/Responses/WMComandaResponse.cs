@@ -9,6 +9,8 @@ namespace RenteRio.WinMENTOR.API.Models.Delivery.Responses
     /// </summary>
     public class WMComandaResponse : BaseResponse
     {
+        // The base is a [DataContract], so only marked members are read from the JSON.
+        [JsonProperty]
         public WMComandaItem[] Items { get; set; }
     }
 }

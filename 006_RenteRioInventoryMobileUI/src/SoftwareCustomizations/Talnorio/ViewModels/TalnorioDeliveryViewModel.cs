@@ -222,7 +222,7 @@ namespace RenteRio.InventoryMobile.UI.SoftwareCustomizations.Talnorio.ViewModels
                             var confirmed = await EditOrderExtendedFields();
                             if (confirmed)
                             {
-                                var response = await _deliveryService.UpdateStadiuComanda(CodComanda, _codFirma, WinMENTOR.Sdk.Common.StadiiWMSComenzi.Cules);
+                                var response = await _deliveryService.UpdateStadiuComanda(_codFirma, CodComanda, WinMENTOR.Sdk.Common.StadiiWMSComenzi.Cules);
                                 // A transport failure and a server-side rejection are both turned
                                 // into exceptions, so the page is popped only when both checks
                                 // pass.
