@@ -104,6 +104,14 @@ namespace InventoryMobile.Tests
 
             await app.Scan("5940000000035");
             await app.WaitFor(() => Items(page).OfType<ReceptionItemViewModel>().First(i => i.CodIntr1 == 1).Quantity == 1, "the scanned line counted");
+            // A lot-tracked article: its lot is scanned in the serial editor.
+            await app.Scan("5940000000059");
+            await app.WaitForPage<ReceptionItemSerialPage>();
+            await app.Scan("7001");
+            await app.Press("Salveaza");
+            await app.WaitForPage<ReceptionItemPage>();
+            await app.Press("Salveaza");
+            await app.WaitFor(() => Items(page).OfType<ReceptionItemViewModel>().First(i => i.CodIntr1 == 2).Quantity == 1, "the lot counted");
             await app.Press("Trimite in Mentor");
             await app.Press("Bine");
             await app.WaitForPage<ReceptionsPage>();
@@ -111,6 +119,7 @@ namespace InventoryMobile.Tests
             var line = app.Data["Receptii"][0]["Receptions"][0]["Items"][0];
             Assert.Equal(1m, (decimal)line["Quantity"]);
             Assert.Equal(49m, (decimal)app.Data["Articole"][1]["Stoc"]["1"]);
+            Assert.Equal("7001", (string)app.Data["Receptii"][0]["Receptions"][0]["Items"][1]["Serials"].Single()["Serial"]);
 
             doc = await app.WaitFor(() => Items(list)?.OfType<DocumentReceptionViewModel>().FirstOrDefault(d => d.CodIntrare == 1), "reception 1 again");
             await app.OnMain(() => doc.FinalizeCommand.Execute(null));
