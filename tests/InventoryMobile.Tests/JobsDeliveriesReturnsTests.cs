@@ -44,6 +44,17 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
+        public async Task A_warehouse_holding_none_of_the_order_lines_closes_the_document()
+        {
+            await using var app = await OpenOrder(1, null);
+            await app.Pick<WMGestiune>(g => g.Simbol == "MAG");
+            var notice = await app.WaitForPage<MessageDialog>();
+            Assert.Equal("Nu există linii de document pentru gestiunea selectată", notice.Message);
+            await app.Press("Bine");
+            await app.WaitForPage<DeliveriesView>();
+        }
+
+        [Fact]
         public async Task In_line_edit_mode_the_accepted_quantity_is_saved_on_the_order_line()
         {
             await using var app = await OpenOrder(1, d => d["SettingsFirma"].First(s => (int)s["Setting"] == 25)["NumericValue"] = 1);
