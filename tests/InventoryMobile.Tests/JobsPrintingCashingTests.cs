@@ -5,9 +5,12 @@ using System.Threading.Tasks;
 using RenteRio.InventoryMobile.UI;
 using RenteRio.InventoryMobile.UI.Pages;
 using RenteRio.InventoryMobile.UI.ViewModels.Cashing;
+using RenteRio.InventoryMobile.UI.ViewModels.ListareEtichete;
+using RenteRio.InventoryMobile.UI.Views.Articles;
 using RenteRio.InventoryMobile.UI.Views.Cashing;
 using RenteRio.InventoryMobile.UI.Views.Deliveries;
 using RenteRio.InventoryMobile.UI.Views.Iesiri;
+using RenteRio.InventoryMobile.UI.Views.ListareEtichete;
 using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri;
 using RenteRio.InventoryMobile.UI.Views.MainPage;
 using RenteRio.XamarinForms;
@@ -95,13 +98,33 @@ namespace InventoryMobile.Tests
             Assert.Equal(1, (int)label["LabelType"]);
         }
         [Fact]
-        public async Task Cashing_a_clients_invoices_settles_them_on_the_server_prints_the_receipt_and_lists_it()
+        public async Task A_scanned_articles_codes_are_listed_its_label_prints_and_another_code_becomes_the_implicit_one()
         {
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
-            Preferences.Set("PrinterConnectionType", (int)ConnectionType.Network);
-            Preferences.Set("IPAddress", "127.0.0.1");
-            Preferences.Set("Port", printer.Port);
+            Preferences.Set("LabelPrinterConnectionType", (int)ConnectionType.Network);
+            Preferences.Set("LabelPrinterIPAddress", "127.0.0.1");
+            Preferences.Set("LabelPrinterPort", printer.Port);
+            await app.LoginAsync("admin", "1234");
+            await app.Press("Listare etichete");
+            await app.Press("Etichete articole");
+            await app.WaitForPage<SearchArticleView>();
+            await app.Press("Extern");
+            await app.Scan("5940000000011");
+            var codes = (ListareEticheteViewModel)(await app.WaitForPage<ListareEticheteView>()).BindingContext;
+            await app.WaitFor(() => codes.Coduri.Count == 2, "the article's external codes");
+
+            await app.OnMain(() => codes.PrintCommand.Execute(codes.Coduri[0]));
+            var label = await Printed(app, printer);
+            Assert.Contains("Apa plata 2L", label);
+            Assert.Contains("5940000000011", label);
+            await app.OnMain(() => codes.SetPrimaryCodeCommand.Execute(codes.Coduri[1]));
+            await app.WaitFor(() => (string)app.Data["Articole"][0]["CodExtern"] == "5940000000028", "the new implicit code on the server");
+        }
+
+        /// <summary>Incasari on the SFA tab, a new cashing for Bistro Central (partner 1) with its unpaid invoices, then Incasează: the amount dialog.</summary>
+        static async Task<(CashingsViewModel, MetodaDePlataIncasareView)> CashBistro(ProgramHarness app, decimal owed)
+        {
             await app.LoginAsync("admin", "1234");
             await app.Press("Incasari");
             var cashings = (CashingsViewModel)(await app.WaitForPage<CashingsView>()).BindingContext;
@@ -110,10 +133,21 @@ namespace InventoryMobile.Tests
             await app.OnMain(() => search.SearchText = "bistro");
             await app.Pick<WMPartener>(p => p.Cod == 1);
             var client = (IncasarePlataClientViewModel)(await app.WaitForPage<IncasarePlataClientView>()).BindingContext;
-            await app.WaitFor(() => client.TotalIncasare == 133.42m, "the client's unpaid invoices");
-
+            await app.WaitFor(() => client.TotalIncasare == owed, "the client's unpaid invoices");
             await app.Press("Incasează");
-            await app.WaitForPage<MetodaDePlataIncasareView>();
+            return (cashings, await app.WaitForPage<MetodaDePlataIncasareView>());
+        }
+
+        [Fact]
+        public async Task Cashing_a_clients_invoices_settles_them_on_the_server_prints_the_receipt_and_lists_it()
+        {
+            using var printer = new ProgramHarness.Printer();
+            await using var app = await ProgramHarness.StartAsync();
+            Preferences.Set("PrinterConnectionType", (int)ConnectionType.Network);
+            Preferences.Set("IPAddress", "127.0.0.1");
+            Preferences.Set("Port", printer.Port);
+            var (cashings, _) = await CashBistro(app, 133.42m);
+
             await app.Press("Salvează");
             var receipt = await Printed(app, printer);
             Assert.Contains("CHITANTA CH 2", receipt);
@@ -122,6 +156,19 @@ namespace InventoryMobile.Tests
             Assert.All(app.Data["Facturi"].Where(f => (int)f["FKPartener"] == 1), f => Assert.Equal(0m, (decimal)f["Sold"]));
             await app.WaitFor(() => cashings.TotalCashings == 133.42, "the receipt in the cashings list");
             Assert.Equal(2, cashings.Items.Single().Count());
+        }
+
+        [Fact]
+        public async Task Cash_that_would_leave_a_company_owing_over_5000_RON_is_refused_and_nothing_is_sent()
+        {
+            await using var app = await ProgramHarness.StartAsync(data: d => d["Facturi"][0]["Sold"] = 7000);
+            var (_, amount) = await CashBistro(app, 7057.12m);
+            await app.OnMain(() => amount.Valoare = 1000);
+            await app.Press("Salvează");
+
+            var error = await app.WaitFor(() => App.GetDisplayedPage() as MessageDialog, "error dialog");
+            Assert.Equal("Nu puteți încasa / plătii sume mai mari de 5000 RON", error.Message);
+            Assert.Single(app.Data["Incasari"]);
         }
     }
 }
