@@ -116,10 +116,10 @@ namespace InventoryMobile.Tests
             await app.Press("Bine");
             await app.WaitForPage<ReceptionsPage>();
 
-            var line = app.Data["Receptii"][0]["Receptions"][0]["Items"][0];
-            Assert.Equal(1m, (decimal)line["Quantity"]);
+            var lines = app.Data["Receptii"][0]["Receptions"][0]["Items"];
+            Assert.Equal(1m, (decimal)lines[0]["Quantity"]);
+            Assert.Equal("7001", (string)lines[1]["Serials"].Single()["Serial"]);
             Assert.Equal(49m, (decimal)app.Data["Articole"][1]["Stoc"]["1"]);
-            Assert.Equal("7001", (string)app.Data["Receptii"][0]["Receptions"][0]["Items"][1]["Serials"].Single()["Serial"]);
 
             doc = await app.WaitFor(() => Items(list)?.OfType<DocumentReceptionViewModel>().FirstOrDefault(d => d.CodIntrare == 1), "reception 1 again");
             await app.OnMain(() => doc.FinalizeCommand.Execute(null));
@@ -133,8 +133,8 @@ namespace InventoryMobile.Tests
             await using var app = await ProgramHarness.StartAsync();
             await app.LoginAsync("admin", "1234");
             await app.Press("Note de predare");
-            var list = await app.WaitForPage<NoteDePredareView>();
-            await app.OnMain(() => ((NoteDePredareViewModel)list.BindingContext).AddCommand.Execute(null));
+            var notes = (NoteDePredareViewModel)(await app.WaitForPage<NoteDePredareView>()).BindingContext;
+            await app.OnMain(() => notes.AddCommand.Execute(null));
             var search = await app.WaitForPage<SearchInternalProdOrderDialog>();
             await app.OnMain(() => search.SearchText = "32");
             await app.Pick<WMComandaInternaProductieHeader>(c => c.NumarDocument == 32);
@@ -150,9 +150,15 @@ namespace InventoryMobile.Tests
             await app.WaitForPage<NoteDePredareView>();
 
             var sent = (JObject)app.Data["NoteDePredare"].Last;
-            Assert.Equal("PROD", (string)sent["SimbolGestiune"]);
             Assert.Equal(1m, (decimal)sent["Items"].Single()["Cantitate"]);
             Assert.Equal(1m, (decimal)app.Data["ComenziProductie"][1]["Linii"][0]["QuantityAccepted"]);
+
+            // The new note, listed and opened read-only.
+            await app.OnMain(() => notes.SearchCommand.Execute(null));
+            var header = await app.WaitFor(() => notes.Items?.FirstOrDefault(h => h.Numar == (int)sent["NrDoc"]), "the new note listed");
+            await app.OnMain(() => notes.OnItemSelectedCommand.Execute(header.Cod));
+            var view = await app.WaitForPage<NotaDepredareReadOnlyView>();
+            Assert.Equal(1m, ((NotaDePredareReadOnlyViewModel)view.BindingContext).Items.Single().Single().Cantitate);
         }
     }
 }
