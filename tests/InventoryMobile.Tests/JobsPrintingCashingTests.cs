@@ -46,6 +46,14 @@ namespace InventoryMobile.Tests
         static Task<string> Printed(ProgramHarness app, ProgramHarness.Printer printer)
             => app.WaitFor(() => printer.Documents.SingleOrDefault(), "printed document");
 
+        /// <summary>The thermal ("") or label ("LabelPrinter") printer's saved settings: the printer listener.</summary>
+        static void SaveNetworkPrinter(string prefix, ProgramHarness.Printer printer)
+        {
+            Preferences.Set((prefix == "" ? "Printer" : prefix) + "ConnectionType", (int)ConnectionType.Network);
+            Preferences.Set(prefix + "IPAddress", "127.0.0.1");
+            Preferences.Set(prefix + "Port", printer.Port);
+        }
+
         [Fact]
         public async Task The_thermal_printer_set_to_a_network_printer_prints_its_test_page_and_is_kept()
         {
@@ -84,9 +92,7 @@ namespace InventoryMobile.Tests
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
             Preferences.Set("LabelPrinterDriver", (int)LabelPrintDrivers.Zpl);
-            Preferences.Set("LabelPrinterConnectionType", (int)ConnectionType.Network);
-            Preferences.Set("LabelPrinterIPAddress", "127.0.0.1");
-            Preferences.Set("LabelPrinterPort", printer.Port);
+            SaveNetworkPrinter("LabelPrinter", printer);
             await app.LoginAsync("admin", "1234");
             await app.Press("Listare etichete");
             await app.Press("Etichete livrare");
@@ -102,9 +108,7 @@ namespace InventoryMobile.Tests
         {
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
-            Preferences.Set("LabelPrinterConnectionType", (int)ConnectionType.Network);
-            Preferences.Set("LabelPrinterIPAddress", "127.0.0.1");
-            Preferences.Set("LabelPrinterPort", printer.Port);
+            SaveNetworkPrinter("LabelPrinter", printer);
             await app.LoginAsync("admin", "1234");
             await app.Press("Listare etichete");
             await app.Press("Etichete articole");
@@ -143,9 +147,7 @@ namespace InventoryMobile.Tests
         {
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
-            Preferences.Set("PrinterConnectionType", (int)ConnectionType.Network);
-            Preferences.Set("IPAddress", "127.0.0.1");
-            Preferences.Set("Port", printer.Port);
+            SaveNetworkPrinter("", printer);
             var (cashings, _) = await CashBistro(app, 133.42m);
 
             await app.Press("Salvează");
