@@ -11,8 +11,8 @@ using RenteRio.InventoryMobile.UI.Views.Cashing;
 using RenteRio.InventoryMobile.UI.Views.Deliveries;
 using RenteRio.InventoryMobile.UI.Views.Iesiri;
 using RenteRio.InventoryMobile.UI.Views.ListareEtichete;
-using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri;
 using RenteRio.InventoryMobile.UI.Views.MainPage;
+using RenteRio.WinMENTOR.Sdk.Entities.Firma.Parteneri;
 using RenteRio.XamarinForms;
 using RenteRio.XamarinForms.Printing;
 using Xamarin.Essentials;
@@ -25,7 +25,7 @@ namespace InventoryMobile.Tests
     public class JobsPrintingCashingTests
     {
         /// <summary>Opens a printer's settings page from the Options tab and points it at the printer listener.</summary>
-        static async Task<Page> SetNetworkPrinter<TPage>(ProgramHarness app, string tile, ProgramHarness.Printer printer) where TPage : Page
+        static async Task SetNetworkPrinter<TPage>(ProgramHarness app, string tile, ProgramHarness.Printer printer) where TPage : Page
         {
             await app.Press("Imprimante");
             await app.WaitForPage<PrintersSettingsMenuView>();
@@ -39,7 +39,6 @@ namespace InventoryMobile.Tests
                 entries[0].Text = "127.0.0.1";
                 entries[1].Text = printer.Port.ToString();
             });
-            return page;
         }
 
         /// <summary>The one document the printer received (the printing side may report before the printer has read it all).</summary>
