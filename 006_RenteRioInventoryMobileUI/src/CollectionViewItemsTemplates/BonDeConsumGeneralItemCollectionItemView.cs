@@ -1,31 +1,10 @@
-using System.Windows.Input;
-using RenteRio.XamarinForms;
-using Xamarin.Forms;
-using static RenteRio.InventoryMobile.UI.CollectionViewItemsTemplates.ItemViewParts;
-
 namespace RenteRio.InventoryMobile.UI.CollectionViewItemsTemplates
 {
     /// <summary>
-    /// An article of a general consumption voucher; swiping shows its delete button.
+    /// An article of a general consumption voucher: the same card as an additional voucher's
+    /// article, with its delete button on swipe.
     /// </summary>
-    public class BonDeConsumGeneralItemCollectionItemView : SwipeableCollectionItemView
+    public class BonDeConsumGeneralItemCollectionItemView : BonDeConsumAditionalItemCollectionItemView
     {
-        public static readonly BindableProperty DeleteCommandProperty = Command<BonDeConsumGeneralItemCollectionItemView>(nameof(DeleteCommand));
-        public static readonly BindableProperty DeleteCommandParameterProperty = Parameter<BonDeConsumGeneralItemCollectionItemView>(nameof(DeleteCommandParameter));
-
-        public ICommand DeleteCommand { get => (ICommand)GetValue(DeleteCommandProperty); set => SetValue(DeleteCommandProperty, value); }
-        public object DeleteCommandParameter { get => GetValue(DeleteCommandParameterProperty); set => SetValue(DeleteCommandParameterProperty, value); }
-
-        public BonDeConsumGeneralItemCollectionItemView()
-        {
-            CornerRadius = 10;
-            LeftChildren.Add(CommandButton(this, Fonts.CircleDelete, "SwipeButtonsDeleteForeground", DeleteCommandProperty, DeleteCommandParameterProperty));
-            LeftBackgroundColor = Color.IndianRed;
-            Content = Rows(
-                Text("ArticleName", bold: true),
-                Text("CodInternArticol", "Cod intern: {0}"),
-                Text("Cantitate", "Cantitate: {0:0.00}"),
-                Text("GestiuneDeLivrare", "Gestiune: {0}"));
-        }
     }
 }
