@@ -76,14 +76,14 @@ namespace RenteRio.InventoryMobile.Core.DataManager
         } 
 
         /// <summary>
-        /// Must succeed before any queue method runs, since those all use DB. Failures are returned
-        /// as a message, never thrown.
-        /// </summary>
-        /// <summary>
         /// The sign-in service the company selection loads the user's company configuration with.
         /// </summary>
         public IAuthenticationService AuthenticationService { get; private set; }
 
+        /// <summary>
+        /// Must succeed before any queue method runs, since those all use DB. Failures are returned
+        /// as a message, never thrown.
+        /// </summary>
         public ResponseMessage InizializeLocalDB(IAuthenticationService authenticationService)
         {
             AuthenticationService = authenticationService;
