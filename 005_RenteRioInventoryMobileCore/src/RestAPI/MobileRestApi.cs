@@ -129,8 +129,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 		public void SetCurrentConnection(string connectionIdentifier)
 		{
 			DatabaseConnectionIdentifier = connectionIdentifier;
-			if (_sessionContext != null)
-				_sessionContext.DatabaseConnectionIdentifier = connectionIdentifier;
+			_sessionContext.DatabaseConnectionIdentifier = connectionIdentifier;
 		}
 
 		private IPreferencesService _preferencesService;
