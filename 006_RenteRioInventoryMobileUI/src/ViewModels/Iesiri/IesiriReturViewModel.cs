@@ -115,9 +115,6 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri
         private void ExecuteAddNewRecordCommand(object obj)
         {
             var group = Items.FirstOrDefault(g => g.Id == (Guid)obj);
-            if (group == null)
-                return;
-
             var item = new IesiriReturItemViewModel();
             group.Add(item);
             EditItem((group, item));
@@ -125,9 +122,6 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri
 
         private async void EditItem((IesiriReturGroupViewModel group, IesiriReturItemViewModel item) line)
         {
-            if (line.group == null)
-                return;
-
             var dlg = new ReturIesireItemEditView(line.group.ArticleName, line.group.UM, line.group.CantitateDisponibila, line.item.QuantityStorno, line.item.SimbolGestiune);
             if (await dlg.Show(Application.Current.MainPage.Navigation, true) != DialogButtonType.Save)
                 return;
