@@ -34,6 +34,7 @@ namespace InventoryMobile.Tests
         public string Folder { get; private set; }
         public MainActivity Activity { get; private set; }
         Thread _main;
+        static ProgramHarness _running;
 
         /// <summary>
         /// Starts the program; data, when given, first edits the server's data. Without a server the
@@ -41,7 +42,10 @@ namespace InventoryMobile.Tests
         /// </summary>
         public static async Task<ProgramHarness> StartAsync(bool server = true, Action<JObject> data = null)
         {
-            var h = new ProgramHarness { Folder = Directory.CreateTempSubdirectory("inventorymobile-").FullName };
+            // A test that failed before it held the program (in its login, say) left it running: it ends here.
+            if (_running != null)
+                await _running.DisposeAsync();
+            var h = _running = new ProgramHarness { Folder = Directory.CreateTempSubdirectory("inventorymobile-").FullName };
             Environment.SetEnvironmentVariable(Xamarin.Essentials.Preferences.DirectoryVariable, h.Folder);
             Environment.SetEnvironmentVariable("SENTRY_XAMARIN_EVENTS_DIR", Path.Combine(h.Folder, "events"));
             var port = FreePort();
@@ -222,22 +226,29 @@ namespace InventoryMobile.Tests
 
         public async ValueTask DisposeAsync()
         {
-            if (Activity != null)
+            _running = null;
+            try
             {
-                await OnMain(async () =>
+                if (Activity != null)
                 {
-                    await App.HomeCoordinator.EndNavigation(false);
-                    var instrumentation = new Instrumentation();
-                    instrumentation.CallActivityOnPause(Activity);
-                    instrumentation.CallActivityOnStop(Activity);
-                    instrumentation.CallActivityOnDestroy(Activity);
-                });
+                    await OnMain(async () =>
+                    {
+                        await App.HomeCoordinator.EndNavigation(false);
+                        var instrumentation = new Instrumentation();
+                        instrumentation.CallActivityOnPause(Activity);
+                        instrumentation.CallActivityOnStop(Activity);
+                        instrumentation.CallActivityOnDestroy(Activity);
+                    });
+                }
             }
-            DataSource.Instance.StopDataSync();
-            Looper.MainLooper?.Quit();
-            _main?.Join(5000);
-            if (Server != null)
-                await Server.DisposeAsync();
+            finally
+            {
+                DataSource.Instance.StopDataSync();
+                Looper.MainLooper?.Quit();
+                _main?.Join(5000);
+                if (Server != null)
+                    await Server.DisposeAsync();
+            }
         }
     }
 }
