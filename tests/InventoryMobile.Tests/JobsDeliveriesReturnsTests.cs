@@ -31,7 +31,7 @@ namespace InventoryMobile.Tests
             await app.Pick<WMGestiune>(g => g.Simbol == "DEP");
             var vm = (OutDocumentViewModel)(await app.WaitForPage<DeliveryOutDocumentView>()).BindingContext;
             await app.WaitFor(() => vm.Items?.Any(), "document lines");
-            await Scan(app, Water);
+            await app.Scan(Water);
             await app.WaitFor(() => vm.Items.First(i => i.InternalCode == "APA2").Quantity == 1, "scanned quantity");
             await app.Press(Fonts.Burger);
             await app.Press("Generare factură");
@@ -98,7 +98,7 @@ namespace InventoryMobile.Tests
             await app.WaitFor(() => list.Items?.Any(), "invoices");
             await app.OnMain(() => list.OnItemSelectedCommand.Execute(list.Items.Single().Cod));
             var vm = (IesiriReturViewModel)(await app.WaitForPage<IesireReturView>()).BindingContext;
-            await Scan(app, Water);
+            await app.Scan(Water);
             await app.WaitFor(() => vm.Items[0][0].QuantityStorno == 1, "returned quantity");
             await app.Press(Fonts.Bill);
             await app.Press("Da");
@@ -122,12 +122,5 @@ namespace InventoryMobile.Tests
             await app.OnMain(() => list.OnItemSelectedCommand.Execute(order));
             return app;
         }
-
-        static Task Scan(ProgramHarness app, string code) => app.OnMain(() =>
-        {
-            foreach (var c in code + "\n")
-                app.Activity.DispatchKeyEvent(new Android.Views.KeyEvent(Android.Views.KeyEventActions.Up,
-                    c == '\n' ? Android.Views.Keycode.Enter : Android.Views.Keycode.Num0 + (c - '0')));
-        });
     }
 }

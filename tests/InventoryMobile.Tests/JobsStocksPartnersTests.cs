@@ -27,7 +27,7 @@ namespace InventoryMobile.Tests
         {
             await using var app = await Start("Info articole");
             var page = await app.WaitForPage<InfoArticleLitePage>();
-            await Scan(app, Water);
+            await app.Scan(Water);
 
             var info = (await Items(app, page)).Cast<WMInfoArticolViewModel>().Single();
             Assert.Equal(("Apa plata 2L", 144m, 6m), (info.Articol.Denumire, info.Stoc.Stocreal, info.Stoc.Rezervat));
@@ -45,7 +45,7 @@ namespace InventoryMobile.Tests
             await app.Pick<RenteRio.WinMENTOR.Sdk.Entities.Firma.Articole.WMArticolBaseInfo>(a => a.CodIntern == "LAP1");
             Assert.Equal(58m, (await Items(app, page)).Cast<WMInfoArticolViewModel>().Single().Stoc.Stocreal);
 
-            await Scan(app, "123");
+            await app.Scan("123");
             Assert.Equal("Articolul 123 nu a fost găsit", (await app.WaitForPage<MessageDialog>()).Message);
         }
 
@@ -54,14 +54,14 @@ namespace InventoryMobile.Tests
         {
             await using var app = await Start("Info articol avansat", d => d["Settings"].First(s => (string)s["SettingName"] == "MobileUseInfoArticleExtra")["NumericValue"] = 1);
             var page = await app.WaitForPage<InfoArticlePage>();
-            await Scan(app, Water);
+            await app.Scan(Water);
             var all = (await Items(app, page)).Cast<GroupedWMArticolDetaliat>().Single();
             Assert.Equal((144m, "Rulaj mare (A)"), (all.Stoc, all.DenumireClasaStatisticaExt));
 
             await app.Press("Gestiune: Toate");
             await app.Pick<WMGestiune>(g => g.Simbol == "MAG");
             await app.WaitFor(() => ((IElementController)page).Descendants().OfType<Button>().Any(b => b.Text == "Gestiune: Magazin Turda"), "warehouse filter");
-            await Scan(app, Water);
+            await app.Scan(Water);
             await app.WaitFor(() => (Cv(page).ItemsSource as IEnumerable)?.Cast<GroupedWMArticolDetaliat>().Single().Stoc == 24m, "stock of Magazin Turda");
 
             // The card as the list shows it; its statistical class edit button.
@@ -144,13 +144,5 @@ namespace InventoryMobile.Tests
 
         static Task<IEnumerable> Items(ProgramHarness app, Page page) =>
             app.WaitFor(() => Cv(page).ItemsSource is IEnumerable e && e.Cast<object>().Any() ? e : null, "items");
-
-        /// <summary>A keyboard-wedge scan: the barcode's digits and Enter as key presses on the activity.</summary>
-        static Task Scan(ProgramHarness app, string code) => app.OnMain(() =>
-        {
-            foreach (var c in code + "\n")
-                app.Activity.DispatchKeyEvent(new Android.Views.KeyEvent(Android.Views.KeyEventActions.Up,
-                    c == '\n' ? Android.Views.Keycode.Enter : Android.Views.Keycode.Num0 + (c - '0')));
-        });
     }
 }
