@@ -14,11 +14,11 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
         [DataMember]
         public List<WMPersoana> Items { get; set; }
 
+        public PersoaneResponse() { }
+
         /// <summary>
         /// Success result. The list is stored as given, even if empty or null.
         /// </summary>
-        public PersoaneResponse() { }
-
         public PersoaneResponse(List<WMPersoana> items)
         {
             Items = items;

@@ -9,11 +9,11 @@ namespace RenteRio.WinMENTOR.API.Models.Nomenclatoare.Responses
     {
         [DataMember]
         public WMStocTot StocArticol;
+        public StocArticolResponse() { }
+
         /// <summary>
         /// Nothing checks stocArticol, so a null argument gives a reply that carries no stock data.
         /// </summary>
-        public StocArticolResponse() { }
-
         public StocArticolResponse(WMStocTot stocArticol)
         {
             StocArticol = stocArticol;

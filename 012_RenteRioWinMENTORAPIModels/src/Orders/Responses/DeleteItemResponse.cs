@@ -9,11 +9,11 @@ namespace RenteRio.WinMENTOR.API.Models.Orders.Responses
         [DataMember]
         public int RecordsToSend { get; set; }
 
+        public DeleteItemResponse() { }
+
         /// <summary>
         /// The count goes in RecordsToSend. A reply built by the error constructor leaves it at 0.
         /// </summary>
-        public DeleteItemResponse() { }
-
         public DeleteItemResponse(int recordsToSend)
         {
             RecordsToSend = recordsToSend;
