@@ -47,7 +47,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Articles
 
         private async void ExecuteBarcodeScannedCommand(object obj)
         {
-            var code = (obj as BarCodeReader.BarcodeScannedArgs)?.Barcode ?? obj as string;
+            var code = ((BarCodeReader.BarcodeScannedArgs)obj).Barcode;
             if (string.IsNullOrWhiteSpace(code))
                 return;
 

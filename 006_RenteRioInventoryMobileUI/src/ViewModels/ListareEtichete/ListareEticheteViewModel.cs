@@ -37,7 +37,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.ListareEtichete
             _searchCodeType = searchCodeType;
             _codArticol = codArticol;
 
-            BarcodeScannedCommand = new BaseCommand(async obj => await LoadData((obj as BarCodeReader.BarcodeScannedArgs)?.Barcode ?? obj as string));
+            BarcodeScannedCommand = new BaseCommand(async obj => await LoadData(((BarCodeReader.BarcodeScannedArgs)obj).Barcode));
             SetPrimaryCodeCommand = new BaseCommand(ExecuteSetPrimaryCodeCommand);
             DeleteCommand = new BaseCommand(ExecuteDeleteCommand);
             PrintCommand = new BaseCommand(ExecutePrintCommand);

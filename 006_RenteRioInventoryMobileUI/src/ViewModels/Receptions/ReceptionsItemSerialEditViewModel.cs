@@ -29,7 +29,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
             CloseCommand = new BaseCommand(obj => MessagingCenter.Send(this, "ReceptionItemSerialEditClose", false));
             DeleteDataExpirareCommand = new BaseCommand(obj => ExpirationDate = null);
             DeleteProductionDateCommand = new BaseCommand(obj => ProductionDate = null);
-            BarcodeScannedCommand = new BaseCommand(obj => Serial = (obj as BarCodeReader.BarcodeScannedArgs)?.Barcode ?? obj?.ToString());
+            BarcodeScannedCommand = new BaseCommand(obj => Serial = ((BarCodeReader.BarcodeScannedArgs)obj).Barcode);
         }
 
         public ICommand SaveCommand { get; private set; }
