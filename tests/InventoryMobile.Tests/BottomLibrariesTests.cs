@@ -5,8 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading.Tasks;
 using Microsoft.Data.Sqlite;
 using RenteRio.BarcodeDecoder;
@@ -67,30 +65,12 @@ namespace InventoryMobile.Tests
         [Fact]
         public async Task SignedRequestIsSentAndAnswersAreRead()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            using var listener = new HttpListener();
-            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            listener.Start();
-            var server = Task.Run(async () =>
-            {
-                var ctx = await listener.GetContextAsync();
-                var body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                bool signed = ctx.Request.HttpMethod == "POST" && ctx.Request.Url.AbsolutePath == "/RenteRio.WinMentor.WebService/WMMain/GetSubunitati"
-                    && new Verification().Check((WebHeaderCollection)ctx.Request.Headers, RenteRio.Encryption.Sha256.GetHash("7#!secret!#7"));
-                var answer = Encoding.UTF8.GetBytes($"{{\"Success\":{(signed ? "true" : "false")},\"ErrorCode\":0,\"ErrorMessage\":{Newtonsoft.Json.JsonConvert.ToString(body)}}}");
-                ctx.Response.ContentType = "application/json";
-                await ctx.Response.OutputStream.WriteAsync(answer);
-                ctx.Response.Close();
+            using var server = new LoopbackServer((r, b) => r.Url.AbsolutePath == "/RenteRio.WinMentor.WebService/WMMain/GetSubunitati"
+                ? (200, new { Success = r.HttpMethod == "POST" && new Verification().Check((WebHeaderCollection)r.Headers, RenteRio.Encryption.Sha256.GetHash("7#!secret!#7")),
+                    ErrorCode = 0, ErrorMessage = b.ToString(Newtonsoft.Json.Formatting.None) })
+                : (404, new { }));
 
-                ctx = await listener.GetContextAsync();
-                ctx.Response.StatusCode = 404;
-                ctx.Response.Close();
-            });
-
-            var client = new Client(port);
+            var client = new Client(server.Port);
             var ok = await client.Post("GetSubunitati", new { codFirma = 3 }, new HTTPRequestHeader("conn", "device", 7, "secret", "7"));
             Assert.True(ok.IsSuccessStatusCode);
             Assert.True(ok.Data.Success);
@@ -101,7 +81,6 @@ namespace InventoryMobile.Tests
             Assert.Equal(HttpStatusCode.NotFound, failed.StatusCode);
             Assert.Equal("Not Found", failed.StatusMessage);
             Assert.Null(failed.Data);
-            await server;
         }
 
         class ScansDb : DB
