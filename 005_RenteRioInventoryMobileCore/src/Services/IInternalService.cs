@@ -11,12 +11,9 @@ namespace RenteRio.InventoryMobile.Core.Services
     /// </summary>
     public interface IInternalService
     {
-        Task<HttpResponseMessage<WMComandaInternaHeaderResponse>> ComenziInterneDeLaSubunitatiHeaders(WMComenziInterneHeadersRequestWCF request);
         Task<HttpResponseMessage<WMComandaInternaResponse>> ComandaInternaDeLaSubunitati(WMComandaInternaRequest request);
-        Task<HttpResponseMessage<WMComenziInterneItemsWithHeaderResponse>> ComenziInterneDeLaSubunitatiItemsWithHeaders(int codFirma, int codSubunitate, WMComenziInterneItemsWithHeadersRequest request);
         Task<HttpResponseMessage<WMComandaInternaHeaderResponse>> GetInternalOrdersHeaders(WMComenziInterneHeadersRequestWCF request);
         Task<HttpResponseMessage<WMComenziInterneItemsWithHeaderResponse>> GetInternalOrdersItemsWithHeaders(int codFirma, int codSubunitate, WMComenziInterneItemsWithHeadersRequest request);
-        Task<HttpResponseMessage<WMComandaInternaHeaderResponse>> ComenziInterneDeLaGestiuniHeaders(WMComenziInterneHeadersRequestWCF request);
         Task<HttpResponseMessage<WMComandaInternaResponse>> ComandaInternaDeLaGestiuni(WMComandaInternaRequest request);
         Task<HttpResponseMessage<WMComenziInterneItemsWithHeaderResponse>> ComenziInterneDeLaGestiuniItemsWithHeaders(int codFirma, int codSubunitate, WMComenziInterneItemsWithHeadersRequest request);
         Task<HttpResponseMessage<WMComandaInternaProductieHeaderResponse>> ComenziInterneProductieHeaders(int codFirma, int codSubunitate, WMComenziInterneProductionHeadersRequest filter);

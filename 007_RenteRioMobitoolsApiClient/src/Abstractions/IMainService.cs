@@ -17,7 +17,6 @@ namespace RenteRio.Mobitools.ApiClient.Abstractions
         Task<HttpResponseMessage<DatabaseConnectionsResponse>> GetConnections();
         Task<HttpResponseMessage<ListaFirmeResponse>> GetFirme();
         Task<HttpResponseMessage<ListaSubunitatiResponse>> GetSubunitati(int codFirma);
-        Task<HttpResponseMessage<ListaLuniResponse>> GetLuni(int codFirma);
         Task DownloadNewVersionAsync(string requestUrl, Stream destination, IProgress<float> progress = null, CancellationToken cancellationToken = default);
         Task<HttpResponseMessage<BaseResponse>> CallClient(int id);
         Task<HttpResponseMessage<BaseResponse>> RegisterDevice(string Description);

@@ -12,9 +12,6 @@ namespace RenteRio.Mobitools.ApiClient.Abstractions
         Task<HttpResponseMessage<ThermalPrintingTemplatesConfigResponse>> ThermalPrintingTemplatesConfig(ThermalPrinterPageTemplateType pageTemplateType);
         Task<HttpResponseMessage<LabelPrintingTemplatesConfigResponse>> LabelPrintingTemplatesConfig();
         Task<HttpResponseMessage<LabelsHistoryResponse>> LabelsHistory(LabelsHistoryRequest request);
-        Task<HttpResponseMessage<LabelHistoryResponse>> LabelHistory(int id);
-        Task<HttpResponseMessage<LabelHistoryResponse>> SaveLabelHistory(SaveLabelHistoryRequest request);
         Task<HttpResponseMessage<MarkLabelAsPrintedResponse>> MarkLabelAsPrinted(MarkLabelAsPrintedRequest request);
-        Task<HttpResponseMessage<BaseResponse>> DeleteLabelHistory(int id);
     }
 }

@@ -15,7 +15,5 @@ namespace RenteRio.Mobitools.Services.Abstractions.Authentication
         Task<AuthenticatedUser> LoginAsync(User user, string password);
 
         Task LoadUserFirmaConfigs(int companyId);
-
-        void LogOffUser();
     }
 }
