@@ -15,8 +15,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
         {
             CanGoBack = true;
             var buttons = new StackLayout();
-            if (!string.IsNullOrEmpty(title))
-                buttons.Children.Add(new Label { Text = title, FontSize = 18, FontAttributes = FontAttributes.Bold, HorizontalTextAlignment = TextAlignment.Center });
+            buttons.Children.Add(new Label { Text = title, FontSize = 18, FontAttributes = FontAttributes.Bold, HorizontalTextAlignment = TextAlignment.Center });
 
             foreach (var (item, text) in items)
             {
