@@ -178,7 +178,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
         {
             try
             {
-                var label = new StringBuilder(printJob.Config.RawData ?? string.Empty);
+                var label = new StringBuilder(printJob.Config.RawData);
                 foreach (var parameter in printJob.Parameters)
                     label.Replace("{" + parameter.Key + "}", parameter.Value);
 
