@@ -103,12 +103,11 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
         }
 
         /// <summary>
-        /// Prints the test page on the given configuration, not the saved one. With async the
-        /// page is handed to the printer without waiting for the result, which then reads success.
+        /// Prints the test page on the given configuration, not the saved one.
         /// </summary>
-        public async Task<XamarinForms.Printing.PrintingResult> ThermalPrintTestPage(ThermaPrinterConfiguration configuration, bool async)
+        public Task<XamarinForms.Printing.PrintingResult> ThermalPrintTestPage(ThermaPrinterConfiguration configuration, bool async)
         {
-            var print = PrintTestPage(new XamarinForms.Printing.PrinterConfiguration()
+            return PrintTestPage(new XamarinForms.Printing.PrinterConfiguration()
             {
                 Driver = (XamarinForms.Printing.PrintDrivers)configuration.Driver,
                 DeviceName = configuration.DeviceName,
@@ -117,10 +116,6 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
                 IPAddress = configuration.IPAddress,
                 Port = configuration.Port
             }, false);
-
-            if (async)
-                return new XamarinForms.Printing.PrintingResult() { Success = true };
-            return await print;
         }
 
         public LabelPrinterConfiguration GetLabelPrinterConfiguration()
