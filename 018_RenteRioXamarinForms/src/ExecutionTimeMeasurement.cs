@@ -17,8 +17,6 @@ namespace RenteRio.XamarinForms
             _name = name;
         }
 
-        public TimeSpan Elapsed => _stopwatch.Elapsed;
-
         public void Dispose()
         {
             _stopwatch.Stop();
