@@ -42,13 +42,5 @@ namespace RenteRio.InventoryMobile.UI.Themes
 
             OnThemeChanged?.Invoke(this);
         }
-
-        /// <summary>
-        /// Switches between the light and the dark theme.
-        /// </summary>
-        public void ChangeTheme()
-        {
-            ChangeTheme(CurrentTheme == Theme.Light ? Theme.Dark : Theme.Light);
-        }
     }
 }
