@@ -5,7 +5,8 @@ using Xamarin.Forms;
 namespace RenteRio.XamarinForms
 {
     /// <summary>
-    /// A tile: an image over a text. A tap raises OnClick and runs Command.
+    /// A tile: an image over a text. A tap raises OnClick and runs Command; like a Button, it is
+    /// enabled only while its Command can execute.
     /// </summary>
     public class ImageButton : ContentView, IUpdatable
     {
@@ -15,7 +16,8 @@ namespace RenteRio.XamarinForms
         public static readonly BindableProperty ImageSourceProperty = Bp.Create<ImageButton, ImageSource>(nameof(ImageSource));
         public static readonly BindableProperty ImageSizeProperty = Bp.Create<ImageButton, double>(nameof(ImageSize), 32d);
         public static readonly BindableProperty ImageTintColorProperty = Bp.Create<ImageButton, Color>(nameof(ImageTintColor), Color.Default);
-        public static readonly BindableProperty CommandProperty = Bp.Create<ImageButton, ICommand>(nameof(Command));
+        public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(ImageButton),
+            propertyChanged: (b, o, n) => ((ImageButton)b).CommandChanged((ICommand)o, (ICommand)n));
 
         readonly Image _image = new Image { HorizontalOptions = LayoutOptions.Center };
         readonly Label _text = new Label { HorizontalTextAlignment = TextAlignment.Center };
@@ -47,6 +49,20 @@ namespace RenteRio.XamarinForms
             OnClick?.Invoke(this, EventArgs.Empty);
             if (Command?.CanExecute(null) == true)
                 Command.Execute(null);
+        }
+
+        void CommandChanged(ICommand oldCommand, ICommand newCommand)
+        {
+            if (oldCommand != null)
+                oldCommand.CanExecuteChanged -= CanExecuteChanged;
+            if (newCommand != null)
+                newCommand.CanExecuteChanged += CanExecuteChanged;
+            CanExecuteChanged(newCommand, EventArgs.Empty);
+        }
+
+        void CanExecuteChanged(object sender, EventArgs e)
+        {
+            IsEnabled = Command?.CanExecute(null) ?? true;
         }
 
         public void Update(string propertyName)
