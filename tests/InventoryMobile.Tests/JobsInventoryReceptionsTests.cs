@@ -58,10 +58,12 @@ namespace InventoryMobile.Tests
             await using var app = await ProgramHarness.StartAsync();
             var page = await OpenInventory7(app);
 
+            // Counted with the quantity typed beside the scan field.
+            await app.OnMain(() => page.FindByName<BarCodeReader>("editEAN").Quantity = 5);
             await app.Scan("5940000000042");
 
             var line = await app.WaitFor(() => app.Data["Inventare"][0]["Lines"].FirstOrDefault(l => (string)l["BarCode"] == "5940000000042"), "the scan on the server");
-            Assert.Equal(1m, (decimal)line["Quantity"]);
+            Assert.Equal(5m, (decimal)line["Quantity"]);
             Assert.True((bool)line["Valid"]);
             Assert.Equal("Suc portocale 1L", await app.OnMain(() => page.Items[0].ArticleName));
 

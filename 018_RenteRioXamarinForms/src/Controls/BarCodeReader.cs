@@ -8,8 +8,8 @@ namespace RenteRio.XamarinForms
     /// <summary>
     /// The barcode field of the scanning screens. A code comes typed (Enter) or from the hardware
     /// scanner (ReadBarcode); either raises BarcodeScanned and runs BarcodeScannedCommand with the
-    /// code and the quantity, then the field is cleared and the quantity returns to
-    /// DefaultQuantity. The quantity field shows only when CanChangeQuantity; in SearchMode a scan
+    /// code and the quantity (which Quantity still reads meanwhile), then the field is cleared and
+    /// the quantity returns to DefaultQuantity. The quantity field shows only when CanChangeQuantity; in SearchMode a scan
     /// only looks the code up, so no quantity is asked. The search button raises OnSearchClick and
     /// runs OnSearchCommand.
     /// </summary>
@@ -96,12 +96,12 @@ namespace RenteRio.XamarinForms
 
             var args = new BarcodeScannedArgs { Barcode = barcode, Quantity = Quantity };
 
-            _code.Text = string.Empty;
-            Quantity = DefaultQuantity;
-
             BarcodeScanned?.Invoke(this, barcode);
             if (BarcodeScannedCommand?.CanExecute(args) == true)
                 BarcodeScannedCommand.Execute(args);
+
+            _code.Text = string.Empty;
+            Quantity = DefaultQuantity;
         }
 
         public void FocusEntry()
