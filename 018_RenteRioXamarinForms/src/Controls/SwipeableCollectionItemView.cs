@@ -32,8 +32,8 @@ namespace RenteRio.XamarinForms
         {
             _leftItem = new SwipeItemView { Content = _left };
             _rightItem = new SwipeItemView { Content = _right };
-            LeftChildren.CollectionChanged += (s, e) => Fill(_left, LeftChildren, _swipe.LeftItems, _leftItem);
-            RightChildren.CollectionChanged += (s, e) => Fill(_right, RightChildren, _swipe.RightItems, _rightItem);
+            LeftChildren.CollectionChanged += (s, e) => Fill(_swipe, _left, LeftChildren, _swipe.LeftItems, _leftItem);
+            RightChildren.CollectionChanged += (s, e) => Fill(_swipe, _right, RightChildren, _swipe.RightItems, _rightItem);
 
             _swipe.SwipeStarted += (s, e) => IsSwiping = true;
             _swipe.SwipeEnded += (s, e) => IsSwiping = false;
@@ -86,14 +86,18 @@ namespace RenteRio.XamarinForms
                 TapCommand.Execute(TapCommandParameter);
         }
 
-        static void Fill(StackLayout panel, ObservableCollection<View> children, SwipeItems items, SwipeItemView item)
+        static void Fill(SwipeView swipe, StackLayout panel, ObservableCollection<View> children, SwipeItems items, SwipeItemView item)
         {
             panel.Children.Clear();
             foreach (var child in children)
                 panel.Children.Add(child);
 
             if (children.Count > 0 && !items.Contains(item))
+            {
                 items.Add(item);
+                // The swipe view parents its items only when it gets its own parent; these come later.
+                item.Parent = swipe;
+            }
             else if (children.Count == 0)
                 items.Remove(item);
         }
