@@ -7,12 +7,14 @@ namespace RenteRio.XamarinForms
     /// <summary>
     /// A modal page: Show pushes it on the caller's navigation and completes with the result the
     /// dialog was closed with, once it is off the stack. The content a subclass sets goes into the
-    /// dialog's body; the frame around it stays.
+    /// dialog's body; the frame around it stays. Like a dialog window, it stays shown under a dialog
+    /// shown over it: it neither disappears nor appears again (running its set-up once more).
     /// </summary>
-    public class DialogPage<TResult> : BaseContentPage
+    public class DialogPage<TResult> : BaseContentPage, IDialogPage, IPageController
     {
         TaskCompletionSource<TResult> _result;
         INavigation _navigation;
+        IDialogPage _below;
         readonly ContentView _body = new ContentView();
         View _frame;
 
@@ -53,11 +55,16 @@ namespace RenteRio.XamarinForms
             }
         }
 
-        public async Task<TResult> Show(INavigation navigation, bool animated = false)
+        /// <param name="canDissmiss">The back button closes the dialog (as CanGoBack).</param>
+        public async Task<TResult> Show(INavigation navigation, bool canDissmiss = false)
         {
             _result = new TaskCompletionSource<TResult>();
             _navigation = navigation;
-            await navigation.PushModalAsync(this, animated);
+            CanGoBack |= canDissmiss;
+            _below = navigation.ModalStack.LastOrDefault() as IDialogPage;
+            if (_below != null)
+                _below.Covers++;
+            await navigation.PushModalAsync(this, false);
 
             // Dialogs this one opens on its own Navigation go on the same stack.
             if (Navigation is Xamarin.Forms.Internals.NavigationProxy proxy && proxy.Inner == null && proxy != navigation)
@@ -87,8 +94,25 @@ namespace RenteRio.XamarinForms
                 else
                     _navigation.RemovePage(this);
             }
+            if (_below != null)
+                _below.Covers--;
+            _below = null;
 
             _result?.TrySetResult(result);
+        }
+
+        int IDialogPage.Covers { get; set; }
+
+        void IPageController.SendAppearing()
+        {
+            if (((IDialogPage)this).Covers == 0)
+                SendAppearing();
+        }
+
+        void IPageController.SendDisappearing()
+        {
+            if (((IDialogPage)this).Covers == 0)
+                SendDisappearing();
         }
 
         public new Task Close()
@@ -103,6 +127,14 @@ namespace RenteRio.XamarinForms
 
             return true;
         }
+    }
+
+    interface IDialogPage
+    {
+        /// <summary>
+        /// How many dialogs are shown over this one.
+        /// </summary>
+        int Covers { get; set; }
     }
 
     /// <summary>
