@@ -9,6 +9,7 @@ using RenteRio.InventoryMobile.UI;
 using RenteRio.InventoryMobile.UI.Dialogs;
 using RenteRio.InventoryMobile.UI.Pages;
 using RenteRio.InventoryMobile.UI.Views.MainPage;
+using RenteRio.WinMENTOR.Sdk.Entities.Data;
 using RenteRio.XamarinForms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -77,7 +78,7 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
-        public async Task A_wrong_password_keeps_the_password_dialog_and_a_user_without_password_logs_in_at_once()
+        public async Task A_wrong_password_keeps_the_password_dialog_and_a_user_without_password_logs_in_at_once_to_the_tiles_of_its_rights()
         {
             await using (var app = await ProgramHarness.StartAsync())
             {
@@ -86,10 +87,15 @@ namespace InventoryMobile.Tests
                 await app.Press("Renunță");
                 await app.WaitForPage<PasswordDialog>();
             }
-            await using (var app = await ProgramHarness.StartAsync())
+            // A group with only the WMS, View, Receptions and Inventory rights.
+            await using (var app = await ProgramHarness.StartAsync(data: d => d["UserGroups"][1]["Granted"] = new JArray(234, 257, 249, 252)))
             {
                 var home = await app.LoginAsync("magazie", "");
                 Assert.DoesNotContain(await app.OnMain(() => home.Children.ToArray()), c => c is SFAView);
+                var tiles = await app.OnMain(() => ((IElementController)home).Descendants().OfType<RenteRio.XamarinForms.ImageButton>()
+                    .Where(t => t.Text != null).ToDictionary(t => t.Text, t => t.IsEnabled));
+                Assert.True(tiles["Receptii"] && tiles["Inventare"]);
+                Assert.False(tiles["Livrări"] || tiles["Listare etichete"]);
             }
         }
 
@@ -102,7 +108,16 @@ namespace InventoryMobile.Tests
             var dialog = await app.WaitForPage<FirmeDialog>();
             var branches = dialog.FindByName<CollectionView>("clViewSubunitate");
             await app.WaitFor(() => !dialog.IsBusy && branches.SelectedItem != null, "the current branch");
-            await app.OnMain(() => dialog.FindByName<CollectionView>("clViewFirme").SelectedItem = DataSource.Instance.WMFirme.Single(f => f.Cod == 2));
+            var firme = dialog.FindByName<CollectionView>("clViewFirme");
+            await app.OnMain(() => firme.SelectedItem = DataSource.Instance.WMFirme.Single(f => f.Cod == 2));
+            await app.WaitFor(() => !dialog.IsBusy && branches.ItemsSource != null, "branches of the company");
+            // Saved with no branch: the warning, and the dialog as the user left it.
+            await app.OnMain(() => branches.SelectedItem = null);
+            await app.Press("Salvează");
+            await app.WaitFor(() => App.GetDisplayedPage() is MessageDialog m && m.Message == "Selectați subunitatea", "branch warning");
+            await app.Press("Bine");
+            await app.WaitForPage<FirmeDialog>();
+            Assert.Equal(2, await app.OnMain(() => ((WMFirma)firme.SelectedItem).Cod));
             await app.WaitFor(() => !dialog.IsBusy && branches.ItemsSource?.Cast<object>().FirstOrDefault() is object first ? branches.SelectedItem = first : null, "branches of the company");
             await app.Press("Salvează");
 
