@@ -19,9 +19,9 @@ namespace RenteRio.XamarinForms
 
         public string Message { get; }
 
-        internal static Task<DialogButtonType> Show(INavigation navigation, DialogIcon icon, string title, string message, bool animated, DialogButton[] buttons, params DialogButton[] defaults)
+        internal static Task<DialogButtonType> Show(INavigation navigation, DialogIcon icon, string title, string message, bool canDissmiss, DialogButton[] buttons, params DialogButton[] defaults)
         {
-            return new MessageDialog(icon, title, message, buttons != null && buttons.Length > 0 ? buttons : defaults).Show(navigation, animated);
+            return new MessageDialog(icon, title, message, buttons != null && buttons.Length > 0 ? buttons : defaults).Show(navigation, canDissmiss);
         }
     }
 
@@ -30,8 +30,8 @@ namespace RenteRio.XamarinForms
         public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, params DialogButton[] buttons)
             => Show(navigation, title, message, false, buttons);
 
-        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool animated, params DialogButton[] buttons)
-            => MessageDialog.Show(navigation, DialogIcon.Information, title, message, animated, buttons, "Bine");
+        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool canDissmiss, params DialogButton[] buttons)
+            => MessageDialog.Show(navigation, DialogIcon.Information, title, message, canDissmiss, buttons, "Bine");
     }
 
     public static class WarningDialog
@@ -39,8 +39,8 @@ namespace RenteRio.XamarinForms
         public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, params DialogButton[] buttons)
             => Show(navigation, title, message, false, buttons);
 
-        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool animated, params DialogButton[] buttons)
-            => MessageDialog.Show(navigation, DialogIcon.Warning, title, message, animated, buttons, "Bine");
+        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool canDissmiss, params DialogButton[] buttons)
+            => MessageDialog.Show(navigation, DialogIcon.Warning, title, message, canDissmiss, buttons, "Bine");
     }
 
     public static class ErrorDialog
@@ -48,8 +48,22 @@ namespace RenteRio.XamarinForms
         public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, params DialogButton[] buttons)
             => Show(navigation, title, message, false, buttons);
 
-        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool animated, params DialogButton[] buttons)
-            => MessageDialog.Show(navigation, DialogIcon.Error, title, message, animated, buttons, "Bine");
+        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool canDissmiss, params DialogButton[] buttons)
+            => MessageDialog.Show(navigation, DialogIcon.Error, title, message, canDissmiss, buttons, "Bine");
+
+        /// <summary>
+        /// btnCancel closes the dialog with Cancel, btnTextOK with OK.
+        /// </summary>
+        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool canDissmiss, string btnCancel, string btnTextOK)
+            => Show(navigation, title, message, canDissmiss, (DialogButtonType.Cancel, btnCancel), (DialogButtonType.OK, btnTextOK));
+
+        /// <summary>
+        /// negativeButtonText closes the dialog with Negative, positiveButtonText with Positive and
+        /// neutralButtonText, when given, with Neutral.
+        /// </summary>
+        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool canDissmiss, string negativeButtonText, string positiveButtonText, string neutralButtonText = null)
+            => Show(navigation, title, message, canDissmiss, new DialogButton[] { (DialogButtonType.Negative, negativeButtonText), (DialogButtonType.Positive, positiveButtonText), (DialogButtonType.Neutral, neutralButtonText) }
+                .Where(b => b.Text != null).ToArray());
     }
 
     /// <summary>
@@ -60,8 +74,8 @@ namespace RenteRio.XamarinForms
         public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, params DialogButton[] buttons)
             => Show(navigation, title, message, false, buttons);
 
-        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool animated, params DialogButton[] buttons)
-            => MessageDialog.Show(navigation, DialogIcon.Question, title, message, animated, buttons, (DialogButtonType.Yes, "Da"), (DialogButtonType.Cancel, "Renunță"));
+        public static Task<DialogButtonType> Show(INavigation navigation, string title, string message, bool canDissmiss, params DialogButton[] buttons)
+            => MessageDialog.Show(navigation, DialogIcon.Question, title, message, canDissmiss, buttons, (DialogButtonType.Yes, "Da"), (DialogButtonType.Cancel, "Renunță"));
     }
 
     /// <summary>

@@ -129,7 +129,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 
                 var dlgArtLite = new ArticoleLiteDialog();
 
-                var btnClicked = await dlgArtLite.Show(Application.Current.MainPage.Navigation, true);
+                var btnClicked = await dlgArtLite.Show(Application.Current.MainPage.Navigation, canDissmiss: true);
                 if (btnClicked == RenteRio.XamarinForms.DialogButtonType.OK)
                 {
                     if (dlgArtLite.SelectedItem is WMArticolBaseInfo article)
@@ -166,13 +166,13 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 {
                     // Transport failure and service-reported failure are shown separately; both
                     // stop here without retrying, whatever button is pressed.
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.StatusMessage, false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.StatusMessage, canDissmiss: false, btnCancel: "Renunță", btnTextOK: "Reîncearcă");
                     return;
                 }
 
                 if (!response.Data.Success)
                 {
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.Data.ErrorMessage, false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.Data.ErrorMessage, canDissmiss: false, btnCancel: "Renunță", btnTextOK: "Reîncearcă");
                     return;
                 }
 

@@ -293,7 +293,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 // the producing warehouse. The earlier choice is kept.
                 if (string.IsNullOrWhiteSpace(selectedGestiune.Simbol))
                 {
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Gestiunea selecționată nu are simbol!\nSimbol gestiune este obligatoriu", false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Gestiunea selecționată nu are simbol!\nSimbol gestiune este obligatoriu", false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                     return;
                 }
 
@@ -380,13 +380,13 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                     // and no lines reports only the missing warehouse.
                     if (string.IsNullOrWhiteSpace(SimbolGestiune))
                     {
-                        await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Gestiunea este obligatorie", false, "Renunță", "Reîncearcă");
+                        await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Gestiunea este obligatorie", false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                         return;
                     }
 
                     if (Items.Count == 0)
                     {
-                        await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Nota de predare trebuie să conțină cel puțin o linie", false, "Renunță", "Reîncearcă");
+                        await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Nota de predare trebuie să conțină cel puțin o linie", false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                         return;
                     }
 
@@ -457,7 +457,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                         // goes to the shared exception handler, and the page stays open.
                         if (response.Data.ErrorMessage.Contains("NEOPERAT"))
                         {
-                            await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", response.Data.ErrorMessage, false, "Renunță", "Reîncearcă");
+                            await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", response.Data.ErrorMessage, false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                         }
                         else
                         {
@@ -491,12 +491,12 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 
                 if (!response.IsSuccessStatusCode)
                 {
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.StatusMessage, false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.StatusMessage, false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                     return;
                 }
                 if (!response.Data.Success)
                 {
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.Data.ErrorMessage, false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire cod EAN", response.Data.ErrorMessage, false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                     return;
                 }
                 // A successful reply with no data means the barcode is unknown. This is reported
@@ -529,7 +529,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 
                 if (!response.Success)
                 {
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire informații articol", response.ErrorMessage, false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire informații articol", response.ErrorMessage, false, negativeButtonText: "Renunță", positiveButtonText: "Reîncearcă");
                     return;
                 }
 

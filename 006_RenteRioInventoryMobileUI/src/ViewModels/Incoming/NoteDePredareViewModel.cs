@@ -158,12 +158,12 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
 
                 if (!response.Success)
                 {
-                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare!", response.ErrorMessage, false, "Renunță", "Reîncearcă");
+                    await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare!", response.ErrorMessage, canDissmiss: false, btnCancel: "Renunță", btnTextOK: "Reîncearcă");
                     return;
                 }
 
                 var dlg = new GestiuniDialog(response.Gestiuni, _IdGestiune, "Selectați Gestiunea");
-                var btnClicked = await dlg.Show(Application.Current.MainPage.Navigation, true);
+                var btnClicked = await dlg.Show(Application.Current.MainPage.Navigation, canDissmiss: true);
                 // A cancelled dialog or empty selection keeps the previous warehouse filter.
                 if (btnClicked == RenteRio.XamarinForms.DialogButtonType.OK && dlg.SelectedItem != null)
                 {
