@@ -35,8 +35,18 @@ namespace RenteRio.XamarinForms
         readonly SearchBar _searchBar = new SearchBar { Placeholder = "Căutare" };
         readonly bool _isBoard;
 
-        public BasePickerDialog(DialogIcon icon, string title, bool isBoard = false, bool isBracode = false)
+        /// <param name="icon">A glyph of the "Icons" font (Fonts).</param>
+        public BasePickerDialog(string icon, string title, bool isBoard = false, bool isBracode = false)
             : this(icon, title, "Bine", isBoard, isBracode)
+        {
+        }
+
+        /// <param name="useXF">Drawn with Xamarin.Forms rather than as the platform's own picker;
+        /// this library draws every picker with Xamarin.Forms.</param>
+        /// <param name="needPortrait">Shown in portrait only; the screen keeps the orientation the
+        /// device gives it.</param>
+        public BasePickerDialog(DialogIcon Icon, string Title, bool useXF = true, bool needPortrait = false)
+            : this(Icon, Title, "Bine", false, false)
         {
         }
 

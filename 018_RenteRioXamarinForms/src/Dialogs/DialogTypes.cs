@@ -29,7 +29,7 @@ namespace RenteRio.XamarinForms
 
     /// <summary>
     /// The icon a dialog shows in its header: one glyph of the "Icons" font. A Fonts glyph converts
-    /// to it.
+    /// to it, and it converts back to its glyph.
     /// </summary>
     public class DialogIcon
     {
@@ -41,6 +41,8 @@ namespace RenteRio.XamarinForms
         public string Glyph { get; }
 
         public static implicit operator DialogIcon(string glyph) => new DialogIcon(glyph);
+
+        public static implicit operator string(DialogIcon icon) => icon?.Glyph;
 
         public override string ToString() => Glyph;
 

@@ -460,7 +460,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Baza
                     label.SetBinding(Label.TextProperty, ".");
                     return label;
                 });
-                var dlg = new BasePickerDialog(DialogIcon.Info, "Selectați Tipul de Consum")
+                var dlg = new BasePickerDialog(Icon: DialogIcon.Info, Title: "Selectați Tipul de Consum", useXF: true, needPortrait: false)
                 {
                     ItemsSource = descriptions, // interfața va afișa aceste texte
                     SelectedItem = selectedIndex >= 0 ? descriptions[selectedIndex] : null,
