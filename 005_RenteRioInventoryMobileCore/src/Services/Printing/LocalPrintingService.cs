@@ -167,9 +167,10 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
 
         /// <summary>
         /// Fills the job's template (each {n} in it takes the value of slot n) and sends it nrCopy
-        /// times to the saved label printer.
+        /// times to the saved label printer; with debugPrint the label is also written to the debug
+        /// output.
         /// </summary>
-        public async Task<XamarinForms.Printing.PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy)
+        public async Task<XamarinForms.Printing.PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy, bool debugPrint = false)
         {
             try
             {
@@ -178,6 +179,8 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
                     label.Replace("{" + parameter.Key + "}", parameter.Value);
 
                 var text = label.ToString();
+                if (debugPrint)
+                    System.Diagnostics.Debug.WriteLine(text);
                 var document = Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat(text, Math.Max(1, nrCopy))));
                 var printer = GetLabelPrinterConfiguration();
 

@@ -178,7 +178,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Deliveries
 						new ShippingLabelPrintJob((LabelPrinterTemplateShippingConfig)templateId,
 						 item.ArticleExternalCode, item.ArticleName, item.BoxNumber, item.BoxesPerArticle, item.BoxQuantity, item.CustomerName, item.CustomerRouteName, item.CustomerRouteSymbol, item.DeliveryOrderDate, item.DeliveryOrderId,
 						 item.DeliveryOrderLineId, item.DeliveryOrderNumber, item.OrderedQuantity, item.TotalBoxesInOrder)
-				, templateId.NrCopies); 
+				, templateId.NrCopies,false); 
 				if (!printRes.Success)
 				{
 					await ErrorDialog.Show(App.Current.MainPage.Navigation, "Eroare", $"Eroare la tipărirea etichetei de livrare. Mesaj: " + printRes.ErrorMessage, false, "Renunță", "Reîncearcă");
