@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.Mobitools.ApiClient.Abstractions;
 using RenteRio.WinMENTOR.API.Models.System;
 using static RenteRio.WinMENTOR.API.Models.System.SystemSettingFirma;
@@ -84,7 +85,11 @@ namespace RenteRio.InventoryMobile.Core.Services
         /// </summary>
         public async Task<SystemSettingFirma> GetSettingFirmaValue(SystemSettingFirma.Settings setting, int codFirma, int? codSubunitate, int? codGestiune)
         {
-            var response = await _mainService.GetSettingFirma(setting, codFirma, codSubunitate, codGestiune);
+            // A new HttpMainService is created for every call, and the injected _mainService is
+            // not used here.
+            var httpService = MobileRestApi.Instance.HttpMainService();
+
+            var response = await httpService.GetSettingFirma(setting, codFirma, codSubunitate, codGestiune);
 
             if (!response.IsSuccessStatusCode)
                 throw new Exception(response.StatusMessage);
