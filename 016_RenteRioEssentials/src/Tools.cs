@@ -50,15 +50,16 @@ namespace RenteRio.Essentials
         }
 
         /// <summary>
-        /// The digits in reverse order, e.g. 123 gives 321; the sign is kept.
+        /// The digits in reverse order two at a time, pairs counted from the right: a date YYMMDD
+        /// becomes DDMMYY, e.g. 240228 gives 280224; the sign is kept.
         /// </summary>
         public static int ReverseInteger(int number)
         {
             int sign = Math.Sign(number), rest = Math.Abs(number), reversed = 0;
             while (rest > 0)
             {
-                reversed = reversed * 10 + rest % 10;
-                rest /= 10;
+                reversed = reversed * 100 + rest % 100;
+                rest /= 100;
             }
             return sign * reversed;
         }

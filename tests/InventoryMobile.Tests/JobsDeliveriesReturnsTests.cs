@@ -71,7 +71,7 @@ namespace InventoryMobile.Tests
         [Fact]
         public async Task The_customised_delivery_keeps_its_pallets_and_finishing_marks_the_order_picked()
         {
-            await using var app = await OpenOrder(2, d => ((JArray)d["SettingsFirma"]).Add(new JObject { ["Setting"] = 26, ["CodFirma"] = 1, ["NumericValue"] = 1 }));
+            await using var app = await OpenOrder(2, Customised);
             await app.WaitForPage<TalnorioDeliveryView>();
             await app.Press(Fonts.Burger);
             await app.Press("Finalizare");
@@ -86,6 +86,33 @@ namespace InventoryMobile.Tests
             var reopened = (TalnorioDeliveryViewModel)(await app.WaitForPage<TalnorioDeliveryView>()).BindingContext;
             Assert.Equal((3m, "0 cutii, 0 navete."), (reopened.NumarPaleti, reopened.Obs));
         }
+
+        [Fact]
+        public async Task A_serial_typed_as_its_production_date_is_sent_on_the_customised_delivery_line()
+        {
+            await using var app = await OpenOrder(2, Customised);
+            var delivery = (TalnorioDeliveryViewModel)(await app.WaitForPage<TalnorioDeliveryView>()).BindingContext;
+            await app.OnMain(() => delivery.OnItemSelectedCommand.Execute(2));
+            await app.WaitForPage<TalnorioDeliveryEditItemView>();
+            await app.Press("Adaugă serie");
+            var serial = await app.WaitForPage<TalnorioDeliverySerialEditView>();
+            var date = await app.OnMain(() =>
+            {
+                serial.FindByName<EntryEx>("txtSerie").Text = "261201"; // YYMMDD
+                serial.FindByName<EntryEx>("txtLOT").Text = "B";
+                serial.FindByName<Entry>("txtCantitate").Text = "4";
+                return serial.FindByName<Label>("lbDataProductie").Text;
+            });
+            Assert.Equal("01.12.2026", date);
+            await app.Press("Salvează");
+            await app.WaitForPage<TalnorioDeliveryEditItemView>();
+            await app.Press("Salvează");
+
+            var sent = await app.WaitFor(() => (string)app.Data["Comenzi"][1]["Linii"][1]["DataExtensions"], "the line's serials on the server");
+            Assert.Equal((261201, "B", 4m), ((int)JObject.Parse(sent)["S1"], (string)JObject.Parse(sent)["LOT1"], (decimal)JObject.Parse(sent)["C1"]));
+        }
+
+        static readonly Action<JObject> Customised = d => ((JArray)d["SettingsFirma"]).Add(new JObject { ["Setting"] = 26, ["CodFirma"] = 1, ["NumericValue"] = 1 });
 
         [Fact]
         public async Task A_return_from_an_invoice_books_the_goods_back_into_stock()

@@ -47,7 +47,7 @@ namespace RenteRio.InventoryMobile.UI.SoftwareCustomizations.Talnorio.ViewModels
             if (await dlg.Show(Application.Current.MainPage.Navigation, true) != DialogButtonType.Save)
                 return;
 
-            Serial = dlg.Serial + dlg.Lot;
+            Serial = dlg.Serial;
             Cantitate = dlg.Cantitate;
             _parent.OnSerialsChanged();
         }
