@@ -209,11 +209,10 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
                     // 5000 RON.
                     decimal maximPlata = CurrentClient.PersoanaFizica ? 10000 : 5000;
 
-                    // Cash only. Payments (negative rests) are compared by absolute size, while
-                    // the collection check uses what the selected invoices would still owe after
-                    // the entered amount. For example, a company (limit 5000) with 12000 owed and
-                    // 6000 entered gives 6000 > 5000 and is blocked.
-                    if (Math.Abs(totalPlata) > maximPlata || (totalIncasare - valoare > maximPlata))
+                    // Cash only. Payments (negative rests) are compared by absolute size, and the
+                    // collection check uses the entered amount. For example, a company (limit
+                    // 5000) with 12000 owed and 6000 entered gives 6000 > 5000 and is blocked.
+                    if (Math.Abs(totalPlata) > maximPlata || (valoare > maximPlata))
                     {
                         await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", $"Nu puteți încasa / plătii sume mai mari de {maximPlata} RON", false, "Renunță", "Reîncearcă");
                         return;
