@@ -121,8 +121,24 @@ namespace InventoryMobile.Tests
             var label = await Printed(app, printer);
             Assert.Contains("Apa plata 2L", label);
             Assert.Contains("5940000000011", label);
-            await app.OnMain(() => codes.SetPrimaryCodeCommand.Execute(codes.Coduri[1]));
+            // The swiped rows' buttons: another code made implicit, then deleted.
+            var page = App.GetDisplayedPage();
+            await app.OnMain(() => PressSwipeButton(page, codes.Coduri[1], left: true));
             await app.WaitFor(() => (string)app.Data["Articole"][0]["CodExtern"] == "5940000000028", "the new implicit code on the server");
+            await app.WaitFor(() => codes.Coduri.Count == 2, "the codes listed again");
+            await app.OnMain(() => PressSwipeButton(page, codes.Coduri.First(c => c.Cod == "5940000000011"), left: false));
+            await app.Press("Da");
+            await app.WaitFor(() => !app.Data["Articole"][0]["CoduriExterne"].Any(c => (string)c == "5940000000011"), "the code deleted on the server");
+        }
+
+        /// <summary>Swipes a list row open and presses the button on its left or right, the row made by the list's template as the list shows it.</summary>
+        static void PressSwipeButton(Page page, object item, bool left)
+        {
+            var list = ((IElementController)page).Descendants().OfType<CollectionView>().Single();
+            var row = (SwipeableCollectionItemView)list.ItemTemplate.CreateContent();
+            list.AddLogicalChild(row);
+            row.BindingContext = item;
+            ((IButtonController)(left ? row.LeftChildren : row.RightChildren).OfType<Button>().Single()).SendClicked();
         }
 
         /// <summary>Incasari on the SFA tab, a new cashing for Bistro Central (partner 1) with its unpaid invoices, then Incasează: the amount dialog.</summary>
@@ -160,11 +176,11 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
-        public async Task Cash_that_would_leave_a_company_owing_over_5000_RON_is_refused_and_nothing_is_sent()
+        public async Task Cash_over_5000_RON_from_a_company_is_refused_and_nothing_is_sent()
         {
             await using var app = await ProgramHarness.StartAsync(data: d => d["Facturi"][0]["Sold"] = 7000);
             var (_, amount) = await CashBistro(app, 7057.12m);
-            await app.OnMain(() => amount.Valoare = 1000);
+            await app.OnMain(() => amount.Valoare = 5500);
             await app.Press("Salvează");
 
             var error = await app.WaitFor(() => App.GetDisplayedPage() as MessageDialog, "error dialog");
