@@ -2,17 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Threading.Tasks;
 using Microsoft.Data.Sqlite;
 using RenteRio.BarcodeDecoder;
 using RenteRio.BarcodeDecoder.Models;
-using RenteRio.Http;
-using RenteRio.Http.Delegates;
-using RenteRio.Network;
-using RenteRio.Network.Models;
 using RenteRio.SQLite;
 using Xunit;
 
@@ -42,45 +34,14 @@ namespace InventoryMobile.Tests
             Assert.False(engine.Decode("2312345012503", profile).IsSuccess);
         }
 
-        class Client : HttpServiceBase
-        {
-            public Client(int port) : base($"http://127.0.0.1:{port}/", new ProductHeaderValue("Tests", "1.0"), string.Empty, null, null, TimeSpan.FromSeconds(10)) { }
-
-            public async Task<HttpResponseMessage<BaseResponse>> Post(string op, object body, HTTPRequestHeader header)
-            {
-                var headers = new RequestHeaders();
-                foreach (var h in header.Headers) headers.Add(h.Key, h.Value);
-                var content = await new JsonSerializerDelegate<object>().GetHttpContentAsync(body);
-                return await Invoke(new JsonDeserializerDelegate<BaseResponse>(), HttpMethod.Post, "RenteRio.WinMentor.WebService/WMMain/" + op, content, null, headers, null);
-            }
-        }
-
-        // The server side check of the request signature, as the web service runs it.
-        class Verification : BaseAuthVerification
-        {
-            public Verification() : base(new RenteRio.Network.AuthenticationManager(1)) { }
-            public bool Check(WebHeaderCollection headers, string passwordDigest) => ReadData(headers) && Verify(VerificationType.Registration, passwordDigest);
-        }
-
         [Fact]
-        public async Task SignedRequestIsSentAndAnswersAreRead()
+        public void DeviceRegistrationStopsAtTheLicensedNumberOfDevices()
         {
-            using var server = new LoopbackServer((r, b) => r.Url.AbsolutePath == "/RenteRio.WinMentor.WebService/WMMain/GetSubunitati"
-                ? (200, new { Success = r.HttpMethod == "POST" && new Verification().Check((WebHeaderCollection)r.Headers, RenteRio.Encryption.Sha256.GetHash("7#!secret!#7")),
-                    ErrorCode = 0, ErrorMessage = b.ToString(Newtonsoft.Json.Formatting.None) })
-                : (404, new { }));
+            var manager = new RenteRio.Network.AuthenticationManager(2);
 
-            var client = new Client(server.Port);
-            var ok = await client.Post("GetSubunitati", new { codFirma = 3 }, new HTTPRequestHeader("conn", "device", 7, "secret", "7"));
-            Assert.True(ok.IsSuccessStatusCode);
-            Assert.True(ok.Data.Success);
-            Assert.Equal("{\"codFirma\":3}", ok.Data.ErrorMessage);
-
-            var failed = await client.Post("Missing", null, new HTTPRequestHeader("device"));
-            Assert.False(failed.IsSuccessStatusCode);
-            Assert.Equal(HttpStatusCode.NotFound, failed.StatusCode);
-            Assert.Equal("Not Found", failed.StatusMessage);
-            Assert.Null(failed.Data);
+            Assert.True(manager.RegisterDevice("a") && manager.RegisterDevice("b"));
+            Assert.False(manager.RegisterDevice("c"));
+            Assert.True(manager.RegisterDevice("a"));
         }
 
         class ScansDb : DB

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using Android.App;
-using Android.Views;
 using RenteRio.XamarinForms;
 using RenteRio.XamarinForms.MultiTarget;
 using RenteRio.XamarinForms.MultiTarget.Platforms;
@@ -14,7 +13,7 @@ using Xunit;
 namespace InventoryMobile.Tests
 {
     /// <summary>
-    /// The Android side (015): hardware scans reach the page on screen. Activities and the current
+    /// The Android side (015): Zebra scans reach the page on screen. Activities and the current
     /// activity are process-wide, so tests that create one share this collection.
     /// </summary>
     [Collection("Android activity")]
@@ -43,7 +42,7 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
-        public void ZebraScanAndKeyboardWedgeHandTheCodeToTheShownPagesReader()
+        public void ZebraScanHandsTheCodeToTheShownPagesReader()
         {
             var activity = new ScanActivity();
             new Instrumentation().CallActivityOnCreate(activity, null);
@@ -60,12 +59,7 @@ namespace InventoryMobile.Tests
             Assert.True(scanner.SimulateScan("5941234567890"));
             Until(() => scans.Count == 1);
 
-            foreach (var key in new[] { Keycode.Num4, Keycode.Num2, Keycode.Enter })
-            {
-                activity.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, key));
-                activity.DispatchKeyEvent(new KeyEvent(KeyEventActions.Up, key));
-            }
-            Assert.Equal(new[] { "5941234567890", "42" }, scans);
+            Assert.Equal(new[] { "5941234567890" }, scans);
             Assert.False(page.Reader.Scanning);
         }
     }

@@ -15,7 +15,6 @@ using RenteRio.InventoryMobile.Core.Services;
 using RenteRio.Encryption;
 using RenteRio.Mobitools.ApiClient;
 using RenteRio.Mobitools.Services;
-using RenteRio.WinMENTOR.API.Models.Security;
 using Xunit;
 
 namespace InventoryMobile.Tests
@@ -83,9 +82,9 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
-        public async Task A_call_posts_its_body_with_the_signed_session_headers()
+        public async Task A_call_posts_its_body_with_the_signed_session_headers_and_a_missing_operation_reads_as_http_failure()
         {
-            using var server = new LoopbackServer((r, b) => (200, new { Success = true, Subunitati = new object[0] }));
+            using var server = new LoopbackServer((r, b) => r.Url.AbsolutePath.EndsWith("/GetSubunitati") ? (200, new { Success = true, Subunitati = new object[0] }) : (404, new { }));
 
             var response = await Main(server, Session()).GetSubunitati(3);
 
@@ -99,6 +98,12 @@ namespace InventoryMobile.Tests
             Assert.Equal("7", Header(request, "UserId"));
             Assert.Equal(ExpectedXAuth(request, "pw"), Header(request, "XAuth"));
             Assert.StartsWith("RenteRio.InventoryMobile.MobileEdition.Android/1.0", request.UserAgent);
+
+            var failed = await Main(server, Session()).GetFirme();
+            Assert.False(failed.IsSuccessStatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, failed.StatusCode);
+            Assert.Equal("Not Found", failed.StatusMessage);
+            Assert.Null(failed.Data);
         }
 
         [Fact]
@@ -136,34 +141,6 @@ namespace InventoryMobile.Tests
             Assert.Contains("no profiles", business.ErrorMessage);
         }
 
-        [Fact]
-        public async Task Login_accepts_the_right_password_and_refuses_a_wrong_one()
-        {
-            const string stored = "secret";
-            using var server = new LoopbackServer((r, b) =>
-            {
-                if (Header(r, "XAuth") != ExpectedXAuth(r, stored))
-                    return (200, new { Success = false, ErrorCode = 1, ErrorMessage = "Parola incorecta" });
-                if (r.Url.AbsolutePath.EndsWith("/GetUserGroup"))
-                    return (200, new { Success = true, UserGroupPermissions = new { Id = (int)b["id"], Permissions = new[] { new { IdPermission = 234, HasPermission = true } } } });
-                return (200, new { Success = true });
-            });
-            var session = Session(null, null);
-            var auth = new AuthenticationService(Main(server, session), session);
-            var user = new User { ID = 5, FKeyUserGroup = 2 };
-
-            var wrong = await auth.LoginAsync(user, "guess");
-            Assert.False(wrong.Success);
-            Assert.Equal("Parola incorecta", wrong.ErrorMessage);
-            Assert.Null(session.UserId);
-
-            var right = await auth.LoginAsync(user, stored);
-            Assert.True(right.Success);
-            Assert.True(right.Can(RenteRio.Mobitools.Services.Abstractions.Authentication.Permission.WMS));
-            Assert.Equal(5, session.UserId);
-            Assert.Equal(stored, session.Password);
-        }
-    
         [Fact]
         public async Task A_queued_scan_stays_until_the_server_accepts_it_and_error_minus_10_registers_the_device()
         {

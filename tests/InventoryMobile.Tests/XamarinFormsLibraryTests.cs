@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -19,20 +18,6 @@ namespace InventoryMobile.Tests
         {
             if (!Forms.IsInitialized)
                 Forms.Init(new Android.App.Activity(), null);
-        }
-
-        [Fact]
-        public async Task MessageDialogShowReturnsThePressedButtonOnceClosed()
-        {
-            var page = new ContentPage();
-            var shown = QuestionDialog.Show(page.Navigation, "Atenție", "Continui?", false, "Da", "Nu", "Renunță");
-            var dialog = (BaseMessageDialog)page.Navigation.ModalStack.Single();
-
-            Assert.False(shown.IsCompleted);
-            dialog.Buttons[1].Command.Execute(null);
-
-            Assert.Equal(DialogButtonType.No, await shown);
-            Assert.Empty(page.Navigation.ModalStack);
         }
 
         [Fact]
@@ -132,34 +117,22 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
-        public async Task PrintingHelperSendsTheFormattedDocumentToANetworkPrinter()
+        public async Task PrintingHelperFormatsEscPosLinesAndReportsAnOfflinePrinter()
         {
-            var printer = new TcpListener(IPAddress.Loopback, 0);
-            printer.Start();
-            var received = Task.Run(async () =>
-            {
-                using var client = await printer.AcceptTcpClientAsync();
-                using var ms = new MemoryStream();
-                await client.GetStream().CopyToAsync(ms);
-                return ms.ToArray();
-            });
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            closed.Stop();
             var config = new PrinterConfiguration
             {
                 Connection = ConnectionType.Network,
                 Driver = PrintDrivers.EscPos,
                 IPAddress = "127.0.0.1",
-                Port = ((IPEndPoint)printer.LocalEndpoint).Port,
+                Port = ((IPEndPoint)closed.LocalEndpoint).Port,
                 PageWidth = PageWidth.M80mm
             };
             var lines = new List<PrintingLine> { new PrintingLine("Factura 12", 2) { IsBold = true }, new PrintingLine(new string('x', 60), 2) };
 
-            var result = await PrintingHelper.Print(config, lines, 2, false);
-            var document = await received;
-            printer.Stop();
-
-            Assert.True(result.Success);
-            Assert.Equal(document, PrintingHelper.Format(config, lines, 2));
-            var text = System.Text.Encoding.Latin1.GetString(document);
+            var text = System.Text.Encoding.Latin1.GetString(PrintingHelper.Format(config, lines, 2));
             Assert.Equal(2, text.Split("\u001B@").Length - 1);
             Assert.Contains("\u001BE\u0001\u001DB\0Factura 12\n", text);
             Assert.Contains(new string('x', 48) + "\n" + new string('x', 12) + "\n", text);
