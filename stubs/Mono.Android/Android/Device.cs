@@ -1,8 +1,10 @@
 // Stand-in for Android.Bluetooth, Android.Locations and Android.Provider.Settings (Mono.Android):
-// the device's Bluetooth adapter (switched on, with no paired device), its location service
-// (on, GPS provider enabled) and the system settings the app reads and opens.
+// the device's Bluetooth adapter (switched on; its paired devices are the ones named in
+// ANDROID_BLUETOOTH_DEVICES), its location service (on, GPS provider enabled) and the system
+// settings the app reads and opens.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 
 namespace Android.Bluetooth
@@ -22,9 +24,10 @@ namespace Android.Bluetooth
 
     public class BluetoothAdapter
     {
-        static readonly BluetoothAdapter defaultAdapter = new BluetoothAdapter();
+        /// <summary>The paired devices, as name=host:port pairs separated by ';' (no radio is here: a device's address is a TCP address).</summary>
+        public const string DevicesVariable = "ANDROID_BLUETOOTH_DEVICES";
 
-        readonly List<BluetoothDevice> bonded = new List<BluetoothDevice>();
+        static readonly BluetoothAdapter defaultAdapter = new BluetoothAdapter();
 
         public static BluetoothAdapter DefaultAdapter => defaultAdapter;
 
@@ -32,14 +35,14 @@ namespace Android.Bluetooth
 
         public string Name => Android.OS.Build.Model;
 
+        /// <summary>Read from the setting on each call, so a changed setting takes effect at once; unset, none.</summary>
         public ICollection<BluetoothDevice> BondedDevices
-        {
-            get
-            {
-                lock (bonded)
-                    return bonded.ToArray();
-            }
-        }
+            => (Environment.GetEnvironmentVariable(DevicesVariable) ?? string.Empty)
+                .Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+                .Select(pair => pair.Split('=', 2, StringSplitOptions.TrimEntries))
+                .Where(pair => pair.Length == 2)
+                .Select(pair => new BluetoothDevice(pair[0], pair[1]))
+                .ToArray();
     }
 }
 
