@@ -1,8 +1,10 @@
 // Stand-in for Android.Bluetooth.BluetoothSocket and Java.Util.UUID (Mono.Android), for the
 // platform side's Bluetooth printer connection: an RFCOMM socket to a paired device. No radio is
-// here (the adapter has no paired device), so a socket connects at once and keeps what it is sent.
+// here, so a device's address is a TCP address (host:port, see BluetoothAdapter.DevicesVariable)
+// and a socket sends what it is given there.
 using System;
 using System.IO;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 
 namespace Android.Bluetooth
@@ -17,6 +19,8 @@ namespace Android.Bluetooth
 
     public class BluetoothSocket : IDisposable
     {
+        readonly TcpClient client = new TcpClient();
+
         internal BluetoothSocket(BluetoothDevice device, Java.Util.UUID uuid)
         {
             RemoteDevice = device;
@@ -24,17 +28,19 @@ namespace Android.Bluetooth
 
         public BluetoothDevice RemoteDevice { get; }
 
-        public bool IsConnected { get; private set; }
+        public bool IsConnected => client.Connected;
 
-        public Stream OutputStream { get; } = new MemoryStream();
+        /// <summary>Throws until the socket is connected.</summary>
+        public Stream OutputStream => client.GetStream();
 
         public Task ConnectAsync()
         {
-            IsConnected = true;
-            return Task.CompletedTask;
+            var address = RemoteDevice.Address;
+            var colon = address.LastIndexOf(':');
+            return client.ConnectAsync(address.Substring(0, colon), int.Parse(address.Substring(colon + 1)));
         }
 
-        public void Close() => IsConnected = false;
+        public void Close() => client.Close();
 
         public void Dispose() => Close();
     }
