@@ -125,7 +125,7 @@ namespace InventoryMobile.Tests
             var page = App.GetDisplayedPage();
             await app.OnMain(() => PressSwipeButton(page, codes.Coduri[1], left: true));
             await app.WaitFor(() => (string)app.Data["Articole"][0]["CodExtern"] == "5940000000028", "the new implicit code on the server");
-            await app.WaitFor(() => codes.Coduri.Count == 2, "the codes listed again");
+            await app.WaitFor(() => codes.Coduri.Count == 2 && codes.Coduri.Single(c => c.Implicit).Cod == "5940000000028", "the codes listed again");
             await app.OnMain(() => PressSwipeButton(page, codes.Coduri.First(c => c.Cod == "5940000000011"), left: false));
             await app.Press("Da");
             await app.WaitFor(() => !app.Data["Articole"][0]["CoduriExterne"].Any(c => (string)c == "5940000000011"), "the code deleted on the server");
