@@ -1,7 +1,10 @@
 // Printing and cashing jobs from the program's start (shared/jobs.md J7 printer settings, J18 labels,
-// J20 cashing), printing to a network printer on a loopback port (no Bluetooth printer is paired).
+// J20 cashing), printing to a network printer on a loopback port, or to a paired Bluetooth printer
+// whose address is such a port.
+using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.Bluetooth;
 using RenteRio.InventoryMobile.UI;
 using RenteRio.InventoryMobile.UI.Pages;
 using RenteRio.InventoryMobile.UI.ViewModels.Cashing;
@@ -24,8 +27,8 @@ namespace InventoryMobile.Tests
     [Collection("Android activity")]
     public class JobsPrintingCashingTests
     {
-        /// <summary>Opens a printer's settings page from the Options tab and points it at the printer listener.</summary>
-        static async Task SetNetworkPrinter<TPage>(ProgramHarness app, string tile, ProgramHarness.Printer printer) where TPage : Page
+        /// <summary>Opens a printer's settings page from the Options tab and points it at the printer listener, or with a device name at that paired Bluetooth device the page lists.</summary>
+        static async Task SetPrinter<TPage>(ProgramHarness app, string tile, ProgramHarness.Printer printer, string device = null) where TPage : Page
         {
             await app.Press("Imprimante");
             await app.WaitForPage<PrintersSettingsMenuView>();
@@ -34,10 +37,16 @@ namespace InventoryMobile.Tests
             await app.OnMain(() =>
             {
                 var views = ((IElementController)page).Descendants().ToList();
-                views.OfType<Picker>().ElementAt(2).SelectedItem = ConnectionType.Network;
-                var entries = views.OfType<Entry>().ToList();
-                entries[0].Text = "127.0.0.1";
-                entries[1].Text = printer.Port.ToString();
+                var pickers = views.OfType<Picker>().ToList();
+                pickers[2].SelectedItem = device == null ? ConnectionType.Network : ConnectionType.Bluetooth;
+                if (device == null)
+                {
+                    var entries = views.OfType<Entry>().ToList();
+                    entries[0].Text = "127.0.0.1";
+                    entries[1].Text = printer.Port.ToString();
+                }
+                else
+                    pickers[1].SelectedItem = pickers[1].ItemsSource.Cast<string>().Single(d => d == device);
             });
         }
 
@@ -59,7 +68,7 @@ namespace InventoryMobile.Tests
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
             await app.LoginAsync("admin", "1234");
-            await SetNetworkPrinter<SettingThermalPrinterPage>(app, "Imprimantă termică", printer);
+            await SetPrinter<SettingThermalPrinterPage>(app, "Imprimantă termică", printer);
 
             await app.Press("Imprimă pagină de test");
             await app.WaitFor(() => App.GetDisplayedPage() is MessageDialog m && m.Title == "Imprimare pagină de test", "test page sent");
@@ -71,12 +80,36 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
+        public async Task The_thermal_printer_set_to_a_paired_Bluetooth_printer_is_kept_and_prints_its_test_page()
+        {
+            using var printer = new ProgramHarness.Printer();
+            Environment.SetEnvironmentVariable(BluetoothAdapter.DevicesVariable, $"BT-Printer=127.0.0.1:{printer.Port}");
+            try
+            {
+                await using var app = await ProgramHarness.StartAsync();
+                await app.LoginAsync("admin", "1234");
+                await SetPrinter<SettingThermalPrinterPage>(app, "Imprimantă termică", printer, "BT-Printer");
+
+                await app.Press("Salvează");
+                await app.WaitFor(() => Preferences.Get("PrinterName", "") == "BT-Printer", "saved printer");
+                Assert.Equal((int)ConnectionType.Bluetooth, Preferences.Get("PrinterConnectionType", -1));
+                await app.Press("Imprimă pagină de test");
+                await app.WaitFor(() => App.GetDisplayedPage() is MessageDialog m && m.Title == "Imprimare pagină de test", "test page sent");
+                Assert.Contains("Hello World I am a printing sample", await Printed(app, printer));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(BluetoothAdapter.DevicesVariable, null);
+            }
+        }
+
+        [Fact]
         public async Task The_label_printer_saved_as_a_network_printer_prints_the_servers_test_label()
         {
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
             await app.LoginAsync("admin", "1234");
-            await SetNetworkPrinter<SettingLabePrinterPage>(app, "Imprimantă etichete", printer);
+            await SetPrinter<SettingLabePrinterPage>(app, "Imprimantă etichete", printer);
 
             await app.Press("Salvează");
             await app.WaitFor(() => Preferences.Get("LabelPrinterPort", 0) == printer.Port, "saved port");
