@@ -385,16 +385,17 @@ namespace ApiServer
                     var (doc, line) = Of("Receptii", f).SelectMany(d => d["Receptions"].SelectMany(x => x["Items"]).Select(l => (d, l: (JObject)l)))
                         .FirstOrDefault(x => (int)x.l["CodIntr1"] == I(it, "CodIntr1"));
                     if (line == null) throw new Fail(1, $"Reception line {I(it, "CodIntr1")} not found");
-                    // Cant is the count so far of the line (or serial): the reception screen starts from the Quantity it was given.
+                    // Cant is the count so far of the line (or serial): the reception screen starts from the line's Quantity
+                    // and a serial's DocumentQuantity, the name the client's serial contract gives its count.
                     decimal q = N(it, "Cant"), delta = q - (decimal)line["Quantity"];
                     var serie = S(it, "Serie");
                     if (!string.IsNullOrEmpty(serie))
                     {
                         var ss = (JArray)line["Serials"];
                         var s = ss.FirstOrDefault(x => (string)x["Serial"] == serie);
-                        if (s == null) ss.Add(s = new JObject { ["Serial"] = serie, ["DocumentQuantity"] = 0m, ["Quantity"] = 0m });
-                        delta = q - (decimal)s["Quantity"];
-                        s["Quantity"] = q;
+                        if (s == null) ss.Add(s = new JObject { ["Serial"] = serie, ["DocumentQuantity"] = 0m });
+                        delta = q - (decimal)s["DocumentQuantity"];
+                        s["DocumentQuantity"] = q;
                         s["ExpirationDate"] = Dt(it, "DataExpirare");
                         s["ProductionDate"] = Dt(it, "DataProd");
                         s["LocationId"] = I(it, "CodLocatie");

@@ -123,6 +123,17 @@ namespace InventoryMobile.Tests
             Assert.Equal("7001", (string)lines[1]["Serials"].Single()["Serial"]);
             Assert.Equal(49m, (decimal)app.Data["Articole"][1]["Stoc"]["1"]);
 
+            // Reopened from the list read again, the lot shows its count; sent again, the count and the stock stay.
+            var sent = doc;
+            doc = await app.WaitFor(() => Items(list)?.OfType<DocumentReceptionViewModel>().FirstOrDefault(d => d.CodIntrare == 1 && d != sent), "reception 1 read again");
+            await app.OnMain(() => doc.OpenCommand.Execute(null));
+            page = await app.WaitForPage<ReceptionPage>();
+            Assert.Equal(1m, await app.OnMain(() => Items(page).OfType<ReceptionItemViewModel>().First(i => i.CodIntr1 == 2).Serials.Single().Quantity));
+            await app.Press("Trimite in Mentor");
+            await app.Press("Bine");
+            await app.WaitForPage<ReceptionsPage>();
+            Assert.Equal((1m, 49m), ((decimal)lines[1]["Quantity"], (decimal)app.Data["Articole"][1]["Stoc"]["1"]));
+
             doc = await app.WaitFor(() => Items(list)?.OfType<DocumentReceptionViewModel>().FirstOrDefault(d => d.CodIntrare == 1), "reception 1 again");
             await app.OnMain(() => doc.FinalizeCommand.Execute(null));
             await app.Press("Bine");
