@@ -144,9 +144,11 @@ namespace ApiServer
                 var p = P(r.B, "p");
                 var f = F(I(p, "CodFirma"));
                 int? g = I(p, "CodGestiune");
+                // The reservation is the article's, not a warehouse's: it stands once, on the article's first row, so the
+                // rows add up to it (as InfoArticole shows it).
                 var rows = from a in Arts(f, I(p, "CodArticol"), S(p, "CodIntern"), S(p, "CodExtern"), S(p, "Denumire"))
-                           from s in ((JObject)a["Stoc"]).Properties()
-                           where g == null || g <= 0 || s.Name == g.ToString()
+                           let stocks = ((JObject)a["Stoc"]).Properties().Where(s => g == null || g <= 0 || s.Name == g.ToString()).ToList()
+                           from s in stocks
                            let gest = GestC(f, int.Parse(s.Name))
                            let cls = Of("ClaseArticole", f).FirstOrDefault(c => (int)c["Cod"] == (int)a["CodClasa"])
                            let stat = Of("ClaseStatistice", f).FirstOrDefault(c => (int)c["Cod"] == (int)a["CodClasaStatistica"])
@@ -155,7 +157,7 @@ namespace ApiServer
                                ["ID"] = a["Cod"], ["Cod"] = a["Cod"], ["Denumire"] = a["Denumire"], ["CodIntern"] = a["CodIntern"], ["CodExtern"] = a["CodExtern"],
                                ["CodUM"] = a["CodUM"], ["UM"] = a["UM"], ["TVA"] = a["TVA"], ["Serviciu"] = a["Serviciu"], ["TipContabil"] = a["TipContabil"],
                                ["PretVanzare"] = a["Pret"], ["PretTVA"] = Math.Round((decimal)a["Pret"] * (100 + (decimal)a["TVA"]) / 100, 2),
-                               ["Stoc"] = s.Value, ["StocRezervat"] = a["Rezervat"], ["SimbolGestiune"] = gest?["Simbol"], ["Gestiune"] = gest?["Denumire"],
+                               ["Stoc"] = s.Value, ["StocRezervat"] = s == stocks[0] ? a["Rezervat"] : 0, ["SimbolGestiune"] = gest?["Simbol"], ["Gestiune"] = gest?["Denumire"],
                                ["SimbolClasa"] = cls?["Simbol"], ["DenumireClasa"] = cls?["Denumire"], ["SimbolClasaStat"] = stat?["Simbol"], ["DenumireClasaStatistica"] = stat?["Denumire"],
                                ["CodBare"] = Bars(a).FirstOrDefault(),
                            };

@@ -56,7 +56,7 @@ namespace InventoryMobile.Tests
             var page = await app.WaitForPage<InfoArticlePage>();
             await app.Scan(Water);
             var all = (await Items(app, page)).Cast<GroupedWMArticolDetaliat>().Single();
-            Assert.Equal((144m, "Rulaj mare (A)"), (all.Stoc, all.DenumireClasaStatisticaExt));
+            Assert.Equal((144m, 6m, "Rulaj mare (A)"), (all.Stoc, all.Rezervat, all.DenumireClasaStatisticaExt));
 
             await app.Press("Gestiune: Toate");
             await app.Pick<WMGestiune>(g => g.Simbol == "MAG");
