@@ -179,6 +179,8 @@ namespace ApiServer
                 if (!string.IsNullOrEmpty(cf) && Of("Parteneri", f).Any(x => (int)x["Cod"] != cod && (string)x["CodFiscal"] == cf)) throw new Fail(2, $"A partner with fiscal code {cf} already exists");
                 if (p == null) Arr("Parteneri").Add(p = new JObject { ["CodFirma"] = f, ["Cod"] = NextId("Parteneri", "Cod"), ["Blocat"] = false, ["Addresses"] = new JArray() });
                 foreach (var pr in np.Properties().Where(x => x.Name != "Cod" && x.Name != "CodFirma")) p[pr.Name] = pr.Value.DeepClone();
+                // An address sent in parts gets the Adresa the client shows: street and number.
+                foreach (var ad in p["Addresses"].Where(x => string.IsNullOrEmpty(S(x, "Adresa")))) ad["Adresa"] = $"{S(ad, "Strada")} {S(ad, "Nr2")}".Trim();
                 if (T("Localitati").FirstOrDefault(l => (int)l["Cod"] == I(p, "FKeyLocalit")) is JObject loc) p["DenLocalit"] = loc["Denumire"];
                 return Ok("Partener", p);
             });

@@ -118,6 +118,8 @@ namespace InventoryMobile.Tests
                 var entries = ((IElementController)dlg).Descendants().OfType<Entry>().ToList();
                 entries.Single(e => e.Placeholder == "Denumire").Text = "Nou Market SRL";
                 entries.Single(e => e.Placeholder == "CUI/CNP").Text = "RO3000009";
+                entries.Single(e => e.Placeholder == "Strada").Text = "Str. Zorilor";
+                entries.Single(e => e.Placeholder == "Număr").Text = "12";
                 ((IElementController)dlg).Descendants().OfType<ComboBox>().Single().Command.Execute(null);
             });
             var places = await app.WaitForPage<LocalitatiDialog>();
@@ -130,6 +132,7 @@ namespace InventoryMobile.Tests
             var p = app.Data["Parteneri"].Last;
             Assert.Equal(("Nou Market SRL", "RO3000009", "Turda"), ((string)p["Denumire"], (string)p["CodFiscal"], (string)p["Addresses"][0]["Localitate"]));
             Assert.Equal((int)p["Cod"], (int)app.Data["Orders"].Last["IdClient"]);
+            Assert.Equal("Str. Zorilor 12, Turda", dlg.Item.Addresses[0].AdresaFormatata); // as the partner page shows it
         }
 
         static async Task<ProgramHarness> Start(string tile, System.Action<Newtonsoft.Json.Linq.JObject> data = null)

@@ -325,6 +325,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
                     Item.Addresses.Add(new WMAdresaPartener()
                     {
                         Strada = Strada,
+                        Nr2 = Numar,
                         Bloc = Bloc,
                         Scara = Scara,
                         Etaj = Etaj?.ToString(),
