@@ -467,7 +467,7 @@ namespace ApiServer
             {
                 var q = P(r.B, "request");
                 var f = F(I(q, "Cod"));
-                return Ok("Items", Ja(Of("Facturi", f).Where(x => (int)x["FKPartener"] == (I(q, "IdClient") ?? 0) && (B(q, "Neincasate") != true || (decimal)x["Sold"] > 0))
+                return Ok("Items", Ja(Of("Facturi", f).Where(x => (int)x["FKPartener"] == (I(q, "IdClient") ?? 0) && (B(q, "Neincasate") != true || (decimal)x["Sold"] != 0))
                     .OrderBy(x => (DateTime)x["Data"]).Select(x => InvoiceHeader(f, x))));
             });
             On("WMIesiri/FacturaIesire", r =>
@@ -599,8 +599,12 @@ namespace ApiServer
                 var facturi = fs.Select(x => Of("Facturi", f).FirstOrDefault(fa => I(x, "CodFactura") is int cf && cf > 0 ? (int)fa["Cod"] == cf
                     : EqS(fa, "Serie", S(x, "SerieFactura") ?? "\0") && (int)fa["Numar"] == (I(x, "NumarFactura") ?? 0)) ?? throw new Fail(1, "Invoice not found")).ToList();
                 decimal v = P(q, "Facturi") != null ? N(q, "TotalIncasat") : N(q, "ValoareaIncasata");
-                if (v <= 0) throw new Fail(2, "The amount must be positive");
-                if (v > facturi.Sum(x => (decimal)x["Sold"])) throw new Fail(3, $"The amount exceeds the invoices' balance of {facturi.Sum(x => (decimal)x["Sold"])}");
+                // A collection (a positive amount) settles the positive rests; a payment (a negative amount, the client's
+                // Plata of negative rests) pays the negative ones back.
+                int sign = Math.Sign(v);
+                if (sign == 0) throw new Fail(2, "The amount must not be zero");
+                var open = facturi.Where(x => sign * (decimal)x["Sold"] > 0).ToList();
+                if (sign * v > sign * open.Sum(x => (decimal)x["Sold"])) throw new Fail(3, $"The amount exceeds the invoices' balance of {open.Sum(x => (decimal)x["Sold"])}");
                 var p = Partner(f, (int)facturi[0]["FKPartener"]);
                 var marca = (int?)Config(r.U, f)?["Marca"];
                 var pers = Of("Persoane", f).FirstOrDefault(x => (int?)x["Marca"] == marca);
@@ -608,10 +612,10 @@ namespace ApiServer
                 int nr = Next("CH"), trezor = NextId("Incasari", "CODTrezor1");
                 var lines = new JArray();
                 decimal left = v;
-                foreach (var fa in facturi.Where(x => (decimal)x["Sold"] > 0))
+                foreach (var fa in open)
                 {
-                    decimal pay = Math.Min(left, (decimal)fa["Sold"]);
-                    if (pay <= 0) break;
+                    decimal pay = sign * Math.Min(sign * left, sign * (decimal)fa["Sold"]);
+                    if (pay == 0) break;
                     left -= pay;
                     fa["Sold"] = (decimal)fa["Sold"] - pay;
                     lines.Add(new JObject { ["TipDocument"] = (bool)fa["Aviz"] ? 2 : 0, ["Serie"] = fa["Serie"], ["Numar"] = fa["Numar"], ["Total"] = pay });
@@ -623,7 +627,7 @@ namespace ApiServer
                         ["CFPrincipal"] = p["CodFiscal"], ["RegCom"] = p["RegCom"], ["CodFactura"] = fa["Cod"], ["SerieFactura"] = fa["Serie"], ["NumarFactura"] = fa["Numar"], ["DataFactura"] = fa["Data"],
                     });
                 }
-                var doc = new JObject { ["TipDocument"] = banca ? 1 : 0, ["TipOperatiune"] = 0, ["Serie"] = "CH", ["Numar"] = nr.ToString(), ["Moneda"] = "RON", ["Facturi"] = lines };
+                var doc = new JObject { ["TipDocument"] = banca ? 1 : 0, ["TipOperatiune"] = sign < 0 ? 1 : 0, ["Serie"] = "CH", ["Numar"] = nr.ToString(), ["Moneda"] = open[0]["Moneda"], ["Facturi"] = lines };
                 return Ok("Serie", "CH", "Numar", nr, "IncasareDocuments", new JArray(doc));
             });
             On("Incasari/IncasariAgent", r =>

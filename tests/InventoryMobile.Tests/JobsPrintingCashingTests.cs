@@ -209,6 +209,19 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
+        public async Task A_client_that_overpaid_is_paid_back_and_the_receipt_says_it_is_a_payment()
+        {
+            using var printer = new ProgramHarness.Printer();
+            await using var app = await ProgramHarness.StartAsync(data: d => { d["Facturi"][0]["Sold"] = -10; d["Facturi"][2]["Sold"] = 0; });
+            SaveNetworkPrinter("", printer);
+            await CashBistro(app, -10m);
+
+            await app.Press("Salvează");
+            Assert.Contains("Plata documentului:", await Printed(app, printer));
+            Assert.Equal(0m, (decimal)app.Data["Facturi"][0]["Sold"]);
+        }
+
+        [Fact]
         public async Task Cash_over_5000_RON_from_a_company_is_refused_and_nothing_is_sent()
         {
             await using var app = await ProgramHarness.StartAsync(data: d => d["Facturi"][0]["Sold"] = 7000);
