@@ -492,7 +492,9 @@ namespace ApiServer
                 var rows = (P(q, "Items") as JArray ?? new JArray()).Select(it => (it, a: Art(f, S(it, "IdArticol")) ?? throw new Fail(1, $"Article {S(it, "IdArticol")} not found"))).ToList();
                 if (rows.Count == 0) throw new Fail(1, "The document has no lines");
                 foreach (var (it, a) in rows) Stock(a, GestS(f, S(it, "SimbolGestiune")) ?? GestC(f, (int)a["CodGestiuneImplicita"]), N(it, "Quantity"));
-                var fa = Invoice(r, f, I(q, "CodSubunitate") ?? 1, "RET", 1, p, rows.Select(x => (x.a, -N(x.it, "Quantity"), N(x.it, "Price") * (1 - N(x.it, "Discount") / 100))),
+                // The request's TipDocument (0 invoice, 1 delivery note, 2 fiscal receipt) as the document types an export books (1, 3, 2).
+                int tip = (I(q, "TipDocument") ?? 0) switch { 1 => 3, 2 => 2, _ => 1 };
+                var fa = Invoice(r, f, I(q, "CodSubunitate") ?? 1, "RET", tip, p, rows.Select(x => (x.a, -N(x.it, "Quantity"), N(x.it, "Price") * (1 - N(x.it, "Discount") / 100))),
                     B(q, "Operat") ?? false, B(q, "Listat") ?? false, S(q, "SediuPartener"), S(q, "Notes"));
                 return Ok("Numar", fa["Numar"], "Serie", fa["Serie"], "Operat", (bool)fa["Operat"] ? "DA" : "NU", "CodIes", fa["Cod"]);
             });
@@ -503,6 +505,7 @@ namespace ApiServer
                 var cons = GestS(f, S(q, "SimbolGestiuneConsum")) ?? throw new Fail(1, $"Unknown warehouse {S(q, "SimbolGestiuneConsum")}");
                 var d = AddDoc("BonuriDeConsum", "BC", true, f, I(q, "CodSubunitate") ?? 1, Dt(q, "DataDocument") ?? DateTime.Today, cons, S(q, "Observatii"), P(q, "Items") as JArray,
                     (a, qty, it) => { Stock(a, GestS(f, S(it, "SimbolGestiune")) ?? cons, -qty); bool extra = B(it, "Suplimentare") == true; return OrderLine("ComenziProductie", f, I(it, "CodLinieCmd"), extra ? 0 : qty, extra ? "CodItem" : "CodProdMat"); });
+                d["TipConsum"] = I(q, "TipConsum");
                 return Ok("Numar", d["Numar"], "Serie", d["Serie"], "Operat", true, "CodIes", d["Cod"]);
             });
             On("WMIesiri/BonDeConsum", r => Ok("Item", One("BonuriDeConsum", F(I(r.B, "request.Cod")), "Cod", I(r.B, "request.CodBC"), "Consumption voucher")));
@@ -538,6 +541,8 @@ namespace ApiServer
                     Stock(a, dest, qty);
                     return OrderLine("ComenziInterne", f, I(it, "CodLinieCmd"), qty);
                 });
+                d["SimbolGestiuneReceptie"] = dest["Simbol"];
+                d["GestiuneReceptie"] = dest["Denumire"];
                 return Ok("Numar", d["NrDoc"], "Serie", d["SeriaDoc"], "Operat", true, "CodTransf", d["Cod"]);
             });
             On("WMInterne/Transfer", r => Ok("Item", One("Transferuri", F(I(r.B, "request.Cod")), "Cod", I(r.B, "request.CodTransf"), "Transfer")));
@@ -848,7 +853,7 @@ namespace ApiServer
             var ag = Of("Persoane", f).FirstOrDefault(x => (int)x["Marca"] == (int)p["FKeyAgent"]);
             var fa = new JObject
             {
-                ["CodFirma"] = f, ["CodSubunitate"] = sub, ["Cod"] = cod, ["TipFact"] = tip, ["Aviz"] = serie == "AVZ", ["Serie"] = serie, ["Numar"] = nr, ["NrInreg"] = nr.ToString(),
+                ["CodFirma"] = f, ["CodSubunitate"] = sub, ["Cod"] = cod, ["TipFact"] = tip, ["Aviz"] = tip == 3, ["Serie"] = serie, ["Numar"] = nr, ["NrInreg"] = nr.ToString(),
                 ["Data"] = DateTime.Today, ["Termen"] = DateTime.Today.AddDays((int?)p["ZileScadenta"] ?? 0), ["FKPartener"] = p["Cod"], ["Valoare"] = val, ["TVA"] = tva, ["Sold"] = val + tva,
                 ["Moneda"] = "LEI", ["Operat"] = operat, ["Listat"] = listat, ["StadiuWMS"] = 0, ["UserName"] = r.U?["UserID"], ["MarcaAgent"] = p["FKeyAgent"],
                 ["Agent"] = ag == null ? null : $"{ag["Nume"]} {ag["Prenume"]}", ["Observatii"] = obs, ["Linii"] = linii,
@@ -856,7 +861,7 @@ namespace ApiServer
             Arr("Facturi").Add(fa);
             Arr("Iesiri").Add(new JObject
             {
-                ["CodFirma"] = f, ["Cod"] = cod, ["TipDoc"] = serie == "AVZ" ? 20 : 19, ["TipFactura"] = 0, ["Data"] = fa["Data"], ["Serie"] = serie, ["Numar"] = nr,
+                ["CodFirma"] = f, ["Cod"] = cod, ["TipDoc"] = tip == 3 ? 20 : 19, ["TipFactura"] = 0, ["Data"] = fa["Data"], ["Serie"] = serie, ["Numar"] = nr,
                 ["Client"] = p["Denumire"], ["SediuLivrare"] = sediu, ["Total"] = val + tva, ["Moneda"] = "LEI", ["Operat"] = operat,
             });
             return fa;

@@ -46,7 +46,7 @@ namespace InventoryMobile.Tests
             await app.WaitForPage<TransferuriView>();
 
             var t = app.Data["Transferuri"].Last;
-            Assert.Equal(("DEP", "LAP1", 1m), ((string)t["SimbolGestiune"], (string)t["Items"][0]["CodInternArticol"], (decimal)t["Items"][0]["Cantitate"]));
+            Assert.Equal(("DEP", "MAG", "LAP1", 1m), ((string)t["SimbolGestiune"], (string)t["SimbolGestiuneReceptie"], (string)t["Items"][0]["CodInternArticol"], (decimal)t["Items"][0]["Cantitate"]));
             Assert.Equal((47m, 11m), ((decimal)app.Data["Articole"][1]["Stoc"]["1"], (decimal)app.Data["Articole"][1]["Stoc"]["2"]));
         }
 
@@ -75,7 +75,7 @@ namespace InventoryMobile.Tests
             await app.WaitForPage<BonuriDeConsumView>();
 
             var v = app.Data["BonuriDeConsum"].Last;
-            Assert.Equal(("PROD", "LAP1"), ((string)v["SimbolGestiune"], (string)v["Items"][0]["CodInternArticol"]));
+            Assert.Equal(("PROD", "LAP1", (int?)RenteRio.WinMENTOR.Sdk.Common.TipConsumEnum.Intern), ((string)v["SimbolGestiune"], (string)v["Items"][0]["CodInternArticol"], (int?)v["TipConsum"]));
             Assert.Equal(47m, (decimal)app.Data["Articole"][1]["Stoc"]["1"]);
         }
 
