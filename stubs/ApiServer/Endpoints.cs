@@ -428,6 +428,7 @@ namespace ApiServer
                 return Ok("Headers", Ja(Of("Iesiri", F(I(q, "CodFirma"))).Where(x => In(x, "Data", Dt(q, "From"), Dt(q, "To")) && EqS(x, "Serie", S(q, "Serie"))
                     && Eq(x, "Numar", I(q, "Numar")) && Txt(x, S(q, "FreeText"), "Client", "SediuLivrare", "Serie", "Numar"))));
             });
+            // Avize asks for delivery notes only; without it every outgoing document is found, the notes IesiriHeaders lists too.
             On("WMIesiri/InfoFacturiClienti", r =>
             {
                 var q = P(r.B, "request");
@@ -439,7 +440,7 @@ namespace ApiServer
                     return EqS(p, "CodIntern", S(q, "CodInternPartener")) && EqS(p, "CodExtern", S(q, "CodExternPartener")) && EqS(p, "CodFiscal", S(q, "CodFiscalPartener"))
                         && Eq(x, "Numar", I(q, "NumarFactura")) && EqS(x, "Serie", S(q, "SerieFactura")) && EqS(x, "UserName", S(q, "UserName")) && EqS(x, "NrInreg", S(q, "NrInreg"))
                         && (string.IsNullOrEmpty(S(q, "SimbolClasa")) || (string)cls?["Simbol"] == S(q, "SimbolClasa"))
-                        && (bool)x["Aviz"] == (B(q, "Avize") ?? false) && (I(q, "StadiuWMS") == null || (int)x["StadiuWMS"] == I(q, "StadiuWMS"))
+                        && (B(q, "Avize") != true || (bool)x["Aviz"]) && (I(q, "StadiuWMS") == null || (int)x["StadiuWMS"] == I(q, "StadiuWMS"))
                         && In(x, "Data", Dt(q, "IntervalFacturare.DataInceput"), Dt(q, "IntervalFacturare.DataSfarsit") ?? Dt(q, "DataReferinta"));
                 }).Select(x =>
                 {

@@ -135,6 +135,13 @@ namespace InventoryMobile.Tests
             var ret = app.Data["Facturi"].Last;
             Assert.Equal(("RET", -1m), ((string)ret["Serie"], (decimal)ret["Linii"].Single()["Cantitate"]));
             Assert.Equal(121m, (decimal)app.Data["Articole"][0]["Stoc"]["1"]);
+
+            // A delivery note listed opens its return page too.
+            await app.OnMain(() => { list.Serie = "AVZ"; list.From = list.To = new DateTime(2026, 12, 8); list.SearchCommand.Execute(null); });
+            await app.WaitFor(() => list.Items?.Any(h => h.Numar == 501), "delivery note AVZ 501");
+            await app.OnMain(() => list.OnItemSelectedCommand.Execute(list.Items.Single().Cod));
+            vm = (IesiriReturViewModel)(await app.WaitForPage<IesireReturView>()).BindingContext;
+            Assert.Equal("Suc portocale 1L", vm.Items.Single().ArticleName);
         }
 
         /// <summary>Logs in, opens the deliveries, searches and opens an order of company 1 (1: CMD 101, 2: CMD 102).</summary>

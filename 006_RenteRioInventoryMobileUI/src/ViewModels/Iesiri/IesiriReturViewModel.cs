@@ -32,10 +32,12 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri
         public IesiriReturViewModel(IOutgoingService service, Factura factura)
         {
             _service = service;
-            _factura = factura;
+            _factura = factura ?? new Factura();
             UserName = App.AuthenticationService.CurrentUser?.User?.UserID;
+            if (factura == null)
+                ShowNotFound();
 
-            foreach (var line in factura.Items ?? new System.Collections.Generic.List<InfoFacturiClientiResponse.Item>())
+            foreach (var line in _factura.Items ?? new System.Collections.Generic.List<InfoFacturiClientiResponse.Item>())
             {
                 var group = new IesiriReturGroupViewModel
                 {
@@ -81,6 +83,15 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri
         public bool Scanning { get => _scanning; set => SetObservedProperty(ref _scanning, value); }
 
         public string RecordsNumber { get => _recordsNumber; private set => SetObservedProperty(ref _recordsNumber, value); }
+
+        /// <summary>
+        /// The document chosen was not found: says so and goes back to the list.
+        /// </summary>
+        private async void ShowNotFound()
+        {
+            await InformationDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Documentul nu a fost găsit", "Bine");
+            await App.HomeCoordinator.NavigationExtra.Navigation.PopAsync();
+        }
 
         private void UpdateRecordsNumber()
         {
