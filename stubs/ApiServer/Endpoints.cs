@@ -91,7 +91,9 @@ namespace ApiServer
                     if (string.IsNullOrWhiteSpace(nw)) throw new Fail(1, "The new code is empty");
                     if (Of("Articole", f).Any(x => (int)x["Cod"] != (int)a["Cod"] && Codes(x, kind).Contains(nw))) throw new Fail(2, $"Code {nw} belongs to another article");
                     var alt = (JArray)a[many];
-                    if (!string.IsNullOrEmpty(old) && (string)a[one] == old) a[one] = nw;
+                    // The new code takes the old one's place; an alternative code the article holds changes places with it, so the
+                    // implicit code it replaces stays as an alternative and no code stands twice.
+                    if (!string.IsNullOrEmpty(old) && (string)a[one] == old) { a[one] = nw; alt.FirstOrDefault(x => (string)x == nw)?.Replace(old); }
                     else
                     {
                         alt.FirstOrDefault(x => (string)x == old)?.Remove();

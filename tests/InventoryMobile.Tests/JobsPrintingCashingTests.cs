@@ -158,10 +158,12 @@ namespace InventoryMobile.Tests
             var page = App.GetDisplayedPage();
             await app.OnMain(() => PressSwipeButton(page, codes.Coduri[1], left: true));
             await app.WaitFor(() => (string)app.Data["Articole"][0]["CodExtern"] == "5940000000028", "the new implicit code on the server");
+            Assert.Equal(new[] { "5940000000011" }, app.Data["Articole"][0]["CoduriExterne"].Select(c => (string)c)); // the old one, once
             await app.WaitFor(() => codes.Coduri.Count == 2 && codes.Coduri.Single(c => c.Implicit).Cod == "5940000000028", "the codes listed again");
             await app.OnMain(() => PressSwipeButton(page, codes.Coduri.First(c => c.Cod == "5940000000011"), left: false));
             await app.Press("Da");
-            await app.WaitFor(() => !app.Data["Articole"][0]["CoduriExterne"].Any(c => (string)c == "5940000000011"), "the code deleted on the server");
+            await app.WaitFor(() => !app.Data["Articole"][0]["CoduriExterne"].Any(), "the code deleted on the server");
+            Assert.Equal("5940000000028", (string)app.Data["Articole"][0]["CodExtern"]);
         }
 
         /// <summary>Swipes a list row open and presses the button on its left or right, the row made by the list's template as the list shows it.</summary>
