@@ -108,8 +108,8 @@ namespace InventoryMobile.Tests
             await app.WaitForPage<TalnorioDeliveryEditItemView>();
             await app.Press("Salvează");
 
-            var sent = await app.WaitFor(() => (string)app.Data["Comenzi"][1]["Linii"][1]["DataExtensions"], "the line's serials on the server");
-            Assert.Equal((261201, "B", 4m), ((int)JObject.Parse(sent)["S1"], (string)JObject.Parse(sent)["LOT1"], (decimal)JObject.Parse(sent)["C1"]));
+            var sent = JObject.Parse(await app.WaitFor(() => (string)app.Data["Comenzi"][1]["Linii"][1]["DataExtensions"], "the line's serials on the server"));
+            Assert.Equal((261201, "B", 4m), ((int)sent["S1"], (string)sent["LOT1"], (decimal)sent["C1"]));
         }
 
         static readonly Action<JObject> Customised = d => ((JArray)d["SettingsFirma"]).Add(new JObject { ["Setting"] = 26, ["CodFirma"] = 1, ["NumericValue"] = 1 });

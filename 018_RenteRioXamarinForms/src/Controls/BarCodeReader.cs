@@ -9,9 +9,9 @@ namespace RenteRio.XamarinForms
     /// The barcode field of the scanning screens. A code comes typed (Enter) or from the hardware
     /// scanner (ReadBarcode); either raises BarcodeScanned and runs BarcodeScannedCommand with the
     /// code and the quantity (which Quantity still reads meanwhile), then the field is cleared and
-    /// the quantity returns to DefaultQuantity. The quantity field shows only when CanChangeQuantity; in SearchMode a scan
-    /// only looks the code up, so no quantity is asked. The search button raises OnSearchClick and
-    /// runs OnSearchCommand.
+    /// the quantity returns to DefaultQuantity. The quantity field shows only when
+    /// CanChangeQuantity; in SearchMode a scan only looks the code up, so no quantity is asked. The
+    /// search button raises OnSearchClick and runs OnSearchCommand.
     /// </summary>
     public class BarCodeReader : ContentView, IUpdatable
     {
