@@ -118,7 +118,7 @@ namespace RenteRio.BarcodeDecoder
             {
                 case BarcodeDataType.Decimal:
                     // Aplicăm multiplicatorul aici
-                    if (decimal.TryParse(rawValue.Replace("/", ""), out var dValue))
+                    if (decimal.TryParse(rawValue.Replace("/", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out var dValue))
                         return dValue * setup.Multiplier;
 
                     break;
