@@ -27,7 +27,7 @@ namespace RenteRio.BarcodeDecoder.Models
                     // 1. Verificare lungime
                     if (rawData.Length != TotalLength) return false;
                     // 2. Verificare identificator
-                    return rawData.StartsWith(Identifier);
+                    return rawData.StartsWith(Identifier ?? string.Empty);
 
                 case ParsingStrategy.Delimited:
                     // 1. Verificare mecanica: câte separatoare trebuie să apară?
@@ -39,7 +39,7 @@ namespace RenteRio.BarcodeDecoder.Models
                     if ((splitCount - 1) != this.ConfigLines.Count) return false; // Nu respectă structura
 
                     // 2. Verificare identificator
-                    return rawData.StartsWith(Identifier);
+                    return rawData.StartsWith(Identifier ?? string.Empty);
 
                 // Every config line that names a JSON property makes that property mandatory;
                 // lines without one are ignored here.
@@ -51,7 +51,8 @@ namespace RenteRio.BarcodeDecoder.Models
                         foreach (var config in ConfigLines)
                         {
                             if (!string.IsNullOrEmpty(config.JsonPropertyName) &&
-                                !doc.RootElement.TryGetProperty(config.JsonPropertyName, out _))
+                                (doc.RootElement.ValueKind != JsonValueKind.Object ||
+                                 !doc.RootElement.TryGetProperty(config.JsonPropertyName, out _)))
                             {
                                 return false; // Lipsește o proprietate obligatorie pentru acest profil
                             }
