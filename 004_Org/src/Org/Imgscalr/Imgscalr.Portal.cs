@@ -44,7 +44,7 @@ namespace Org.Imgscalr {
             get {
                 // The field name carries its JNI type signature; it must be java/lang/String or
                 // the lookup fails.
-                return global::Android.Runtime.JNIEnv.GetString (_members.StaticFields.GetObjectValue ("LOG_PREFIX.Ljava/lang/String;").Handle, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+                return global::Android.Runtime.JNIEnv.GetString (_members.StaticFields.GetObjectValue ("LOG_PREFIX.Ljava/lang/String;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
             }
         }
 
