@@ -14,7 +14,7 @@ namespace RenteRio.InventoryMobile.Core.Contracts
             return Director;
         }
 
-        public int AsNumber { get => (int)((((double)An) + Luna / 100d) * 100d); }
+        public int AsNumber { get => An * 100 + Luna; }
         /// <summary>
         /// An must be 1–9999 and Luna 1–12, otherwise the DateTime constructor throws
         /// ArgumentOutOfRangeException.
