@@ -194,7 +194,7 @@ namespace RenteRio.InventoryMobile.Core.DataAccessLayer.LocalDatabase
                 ",'" + syncSequenceEntity.AccountingTypeName.FormatForSQL() + "'" +
                 ",'" + syncSequenceEntity.ArticleAdministrationName.FormatForSQL() + "'" +
                 ",'" + syncSequenceEntity.ScanDateTime.ToString(dtFormat, CultureInfo.InvariantCulture) + "'" +
-                ","+syncSequenceEntity.Quantity.ToString().FormatForSQL()+"" +
+                ","+syncSequenceEntity.Quantity.ToString(CultureInfo.InvariantCulture).FormatForSQL()+"" +
                 ",'" + syncSequenceEntity.ConnectionIdentifier?.FormatForSQL()  + "'" +
                 $",'{syncSequenceEntity.FKFirmaWM}'" +
                 $",{syncSequenceEntity.Operation}" +
