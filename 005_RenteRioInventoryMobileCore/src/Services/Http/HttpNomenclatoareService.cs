@@ -137,7 +137,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Http
 
         public Task<HttpResponseMessage<BaseResponse>> ModificaClasaStatisticaArticol(ModificaClasaStatisticaArticolRequest request)
         {
-            return Invoke<ModificaClasaStatisticaArticolRequest, BaseResponse>(HttpMethod.Post, $"{baseURL}/ModificaClasaArticol", request, defaultRequestHeader);
+            return Invoke<ModificaClasaStatisticaArticolRequest, BaseResponse>(HttpMethod.Post, $"{baseURL}/ModificaClasaStatisticaArticol", request, defaultRequestHeader);
         }
 
         public Task<HttpResponseMessage<ClaseParteneriResponse>> ClaseParteneri(ClaseParteneriRequest request)
