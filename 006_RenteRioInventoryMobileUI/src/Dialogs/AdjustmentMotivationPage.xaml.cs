@@ -64,7 +64,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
             else
             {
                 // Case-insensitive substring match: typing "bc" keeps a name like "ABCD".
-                ItemsSource = source.Where(x => x.Name.ToUpper().Contains(text.ToUpper()));
+                ItemsSource = source?.Where(x => x.Name.ToUpper().Contains(text.ToUpper()));
             }
         }
     }
