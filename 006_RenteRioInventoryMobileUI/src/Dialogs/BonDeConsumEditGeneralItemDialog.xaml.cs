@@ -114,7 +114,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
                     currentGestiuneId = gestiuniServResult.Data.Gestiuni.Where(X => X.Simbol == SimbolGestiuneLivrare).FirstOrDefault()?.Cod;
                 }
                 GestiuniDialog dlg = new GestiuniDialog(gestiuniServResult.Data.Gestiuni, currentGestiuneId, "Gestiunea de livrare");
-                if (await dlg.Show(Application.Current.MainPage.Navigation, true) == DialogButtonType.OK)
+                if (await dlg.Show(Application.Current.MainPage.Navigation, true) == DialogButtonType.Ok)
                 {
                     // OK with nothing chosen, or with an item that is not a WMGestiune, keeps the
                     // previous warehouse.
