@@ -49,11 +49,12 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
                         Cod = _idInventar
                     });
 
-                    // A failed response only shows the error dialog and does not return. The loop
-                    // below then runs on response.Inventory anyway.
+                    // A failed response shows the error dialog and returns without setting
+                    // Inventory, so the loop below only runs on a successful response.
                     if (!response.Success)
                     {
                         await ErrorDialog.Show(Navigation, "Eroare!", response.ErrorMessage, false, "Renunță", "Reîncearcă");
+                        return new DoResult();
                     }
 
                     foreach (var line in response.Inventory.Lines)
