@@ -1,3 +1,4 @@
+using RenteRio.InventoryMobile.Core.DataManager;
 using RenteRio.InventoryMobile.Core.RestAPI;
 using RenteRio.InventoryMobile.UI.Pages;
 using RenteRio.WinMENTOR.Sdk.Entities.Comenzi;
@@ -101,6 +102,7 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 							SerieComanda = comanda.SerieDocument;
 							NumarComanda = (int)comanda.NumarDocument;
 							DataComanda = comanda.DataDocument;
+							GestiuneComanda = (await MobileRestApi.Instance.GetListaGestiuni(DataSource.Instance.CurrentWMFirma.Cod)).Gestiuni?.Find(g => g.Cod == comanda.CodGestiune)?.Simbol;
 							DescComanda = comDesc;
 						}
 					}
