@@ -38,8 +38,8 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
 
             Title = title;
 
-            // Formatted to two decimals, so 12.345 shows as "12.35" and, if saved unedited, comes
-            // back rounded.
+            // Formatted to two decimals, so 12.345 shows as "12.35"; if saved unedited, the
+            // original value is kept.
             txtCantitate.Text = Cantitate.ToString("0.00");
             skCantitate.IsVisible = canEditCantitate;
 
@@ -66,6 +66,8 @@ namespace RenteRio.InventoryMobile.UI.Dialogs
                 // the "Lipsă cantitate" branch below. The parse uses the current culture, so
                 // "12,50" vs "12.50" depends on device locale.
                 double.TryParse(txtCantitate.Text, out var newCantitate);
+                if (txtCantitate.Text == Cantitate.ToString("0.00"))
+                    newCantitate = Cantitate;
                 // Rejects zero and negatives. When the quantity row is hidden, the text still
                 // holds the value formatted in the constructor, so a hidden zero quantity also
                 // blocks saving.
