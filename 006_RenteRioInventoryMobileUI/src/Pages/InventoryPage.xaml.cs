@@ -42,8 +42,8 @@ namespace RenteRio.InventoryMobile.UI.Pages
 
             Title = "Inventar";
 
-            // These handlers stay subscribed to the shared DataSource for as long as it lives,
-            // since this page never removes them.
+            // These handlers are removed from the shared DataSource when the page disappears and
+            // added again when it reappears.
             DataSource.Instance.OnNetworkStatusChanged += OnNetworkStatusChanged;
             DataSource.Instance.OnItemSyncStatusChanged += Instance_OnItemSyncStatusChanged;
 
@@ -64,6 +64,24 @@ namespace RenteRio.InventoryMobile.UI.Pages
             // Whether the scanner field lets staff type a quantity depends on the current user's
             // permission.
             editEAN.CanChangeQuantity = App.AuthenticationService.CurrentUser.Can(Permission.InventarBarcodeScanningCanChangeQuantity);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            DataSource.Instance.OnNetworkStatusChanged -= OnNetworkStatusChanged;
+            DataSource.Instance.OnItemSyncStatusChanged -= Instance_OnItemSyncStatusChanged;
+            DataSource.Instance.OnNetworkStatusChanged += OnNetworkStatusChanged;
+            DataSource.Instance.OnItemSyncStatusChanged += Instance_OnItemSyncStatusChanged;
+            Instance_OnItemSyncStatusChanged(this, DataSource.Instance.CurrentItemSyncStatus);
+            OnNetworkStatusChanged(this, DataSource.Instance.CurrentNetworkStatus);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            DataSource.Instance.OnNetworkStatusChanged -= OnNetworkStatusChanged;
+            DataSource.Instance.OnItemSyncStatusChanged -= Instance_OnItemSyncStatusChanged;
         }
 
         private void OnNetworkStatusChanged(object sender, DataSource.NetworkStatusChangedArgs e)
