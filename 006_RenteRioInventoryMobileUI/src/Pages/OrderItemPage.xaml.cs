@@ -82,11 +82,11 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 }
 
                 // Service articles skip the stock check. For stocked items, an order above current
-                // stock asks for confirmation, and only the "Nu" button (Action2) lets the dialog
+                // stock asks for confirmation, and only the "Da" button (Action1) lets the dialog
                 // close with the entered values.
                 if (!article.Articol.TipArticolServiciu)
                     if (Item.QuantityOrdered > (decimal)article.StocCurent)
-                        if (await QuestionDialog.Show(Navigation, "Atenție", "Cantitatea introdusa este mai mare decât stocul disponibil\nContinui?", false, "Da", "Nu", "Renunță") != DialogButtonType.Action2)
+                        if (await QuestionDialog.Show(Navigation, "Atenție", "Cantitatea introdusa este mai mare decât stocul disponibil\nContinui?", false, "Da", "Nu", "Renunță") != DialogButtonType.Action1)
                             return false;
 
                 lbTotal.Text = $"Total: {Item.QuantityOrdered * Item.Price} Lei";

@@ -14,14 +14,14 @@ namespace RenteRio.XamarinForms
         First = 1,
         OK = First, Ok = First, Okay = First, Yes = First, Da = First, Positive = First, Affirmative = First,
         Button1 = First, Primary = First, PrimaryOK = First, Left = First, Accept = First, ACCEPT = First,
-        Confirm = First, Action = First, Action2 = First, OK2 = First, OK3 = First, OK_Save = First,
+        Confirm = First, Action = First, Action1 = First, OK2 = First, OK3 = First, OK_Save = First,
         Save = First, SAVE = First, Salvează = First, SaveChanges = First, Default = First, Finalize = First,
         Custom = First, Custom1 = First,
 
         Second = 2,
         No = Second, Negative = Second, Secondary = Second, Right = Second, Option2 = Second,
         Delete = Second, Ștergere = Second, Destructive = Second, Add = Second, New = Second, Abort = Second,
-        OK4 = Second,
+        OK4 = Second, Action2 = Second,
 
         Third = 3,
         Cancel = Third, CANCEL = Third, Renunță = Third, Neutral = Third, Button3 = Third, Configurari = Third
