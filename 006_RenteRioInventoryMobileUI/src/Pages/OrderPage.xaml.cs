@@ -318,9 +318,9 @@ namespace RenteRio.InventoryMobile.UI.Pages
 
                 if (_order.IdClient == null)
                 {
-                    // Only the OK4 answer cancels here; any other answer continues the export
-                    // without a customer.
-                    if (await QuestionDialog.Show(Navigation, "Atenție!", $"Nu ați selectat un partener.\nContinuați?", false, "Da", "Nu", "Renunță") == DialogButtonType.OK4)
+                    // Only the OK3 answer continues the export without a customer; any other
+                    // answer cancels it.
+                    if (await QuestionDialog.Show(Navigation, "Atenție!", $"Nu ați selectat un partener.\nContinuați?", false, "Da", "Nu", "Renunță") != DialogButtonType.OK3)
                     {
                         return;
                     }
