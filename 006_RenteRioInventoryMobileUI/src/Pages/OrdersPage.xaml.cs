@@ -175,6 +175,8 @@ public partial class OrdersPage : BaseContentPage, IBarcodeScanner
 
                 SearchParteneriPage dl = new SearchParteneriPage(_nomenclatoareService,App.AuthenticationService.CurrentUser?.Can(Permission.PartenerNouDinComanda) ?? false, false);
                 DialogButtonType result = await dl.Show(Navigation, true);
+                if (result != DialogButtonType.Affirmative && result != DialogButtonType.Option2)
+                    return null;
                 // Option2 also proceeds; if no partner was selected the order is still created
                 // with a null client id and empty client strings.
                 if (result == DialogButtonType.Affirmative || result == DialogButtonType.Option2)
