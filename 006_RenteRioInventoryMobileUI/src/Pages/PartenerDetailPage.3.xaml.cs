@@ -6,7 +6,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
 	{
 		/// <summary>
 		/// Builds one address card; the item bindings resolve against each address item set as
-		/// BindingContext, while the commands resolve against the element found by the name "self".
+		/// BindingContext, while the commands resolve against this page.
 		/// </summary>
 		private View CreateAddressTemplateView()
 		{
@@ -81,9 +81,9 @@ namespace RenteRio.InventoryMobile.UI.Pages
 			};
 			Grid.SetColumn(mapButton, 1);
 			// The command lives on the page's context, not the address item, so the source is
-			// switched to "self"; the parameter "." passes the whole address item to the map
+			// switched to the page; the parameter "." passes the whole address item to the map
 			// command.
-			mapButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.OpenMapCommand", source: this.FindByName("self")));
+			mapButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.OpenMapCommand", source: this));
 			mapButton.SetBinding(Button.CommandParameterProperty, new Binding("."));
 			mapButton.SetDynamicResource(VisualElement.StyleProperty, "PrimaryButton");
 			addressGrid.Children.Add(mapButton);
@@ -103,7 +103,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
 			var phoneTap = new TapGestureRecognizer();
 			// Tapping the label runs the page-level call command with the raw Telefon value, not
 			// the formatted text, so the icon prefix never reaches the command.
-			phoneTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.CallPhoneCommand", source: this.FindByName("self")));
+			phoneTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.CallPhoneCommand", source: this));
 			phoneTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("Telefon"));
 			phoneLabel.GestureRecognizers.Add(phoneTap);
 			contactStack.Children.Add(phoneLabel);
@@ -114,7 +114,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
 			var emailTap = new TapGestureRecognizer();
 			// As with the phone line, the command receives the bare Email value rather than the
 			// displayed text with its icon.
-			emailTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.SendEmailCommand", source: this.FindByName("self")));
+			emailTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.SendEmailCommand", source: this));
 			emailTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("Email"));
 			emailLabel.GestureRecognizers.Add(emailTap);
 			contactStack.Children.Add(emailLabel);
