@@ -66,10 +66,20 @@ namespace RenteRio.InventoryMobile.UI.Pages
                     return false;
                 }
 
-                // Convert.ToDecimal uses the current culture, so the decimal separator depends on
-                // the device; text it cannot parse throws here instead of showing the warning
-                // dialog.
-                Cantitate = Convert.ToDecimal(txtCantitate.Text);
+                // decimal.TryParse uses the current culture, so the decimal separator depends on
+                // the device; text it cannot parse shows the warning dialog and keeps it open.
+                if (!decimal.TryParse(txtCantitate.Text, out var cantitate))
+                {
+                    await WarningDialog.Show
+                    (
+                        Application.Current.MainPage.Navigation, "Atenție!",
+                        "Cantitate invalidă"
+                    );
+
+                    return false;
+                }
+
+                Cantitate = cantitate;
 
                 if (Cantitate > _cantitateDisponibila)
                 {
