@@ -122,7 +122,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
                 {
                     // Matching lowercases both sides, so "SURUB" finds "surub". Where is lazy, so
                     // the filter runs when the list reads ItemsSource, not here.
-                    ItemsSource = _items.Where(x => x.ArticleName.ToLower().Contains(text.ToLower()));
+                    ItemsSource = _items.Where(x => x.ArticleName != null && x.ArticleName.ToLower().Contains(text.ToLower()));
                 }
                 else
                 {
