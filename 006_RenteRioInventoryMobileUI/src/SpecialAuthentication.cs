@@ -30,8 +30,11 @@ namespace RenteRio.InventoryMobile.UI
         var res = await MobileRestApi.Instance.GetUsers(false);
 
         if (!res.Success)
+        {
           await ErrorDialog.Show(Application.Current.MainPage.Navigation, "Eroare citire utilizatori",
             res.ErrorMessage, false, "Renunță", "Reîncearcă");
+          return null;
+        }
 
         var dlg = new UsersDialog(res.Users, "Acces special");
         if (await dlg.Show(Application.Current.MainPage.Navigation, true) ==
