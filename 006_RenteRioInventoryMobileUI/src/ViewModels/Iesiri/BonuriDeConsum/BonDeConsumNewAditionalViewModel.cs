@@ -776,13 +776,12 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
             if (AditionalItems.Count() == 0 || _selectedOrdersGroups == null || _selectedOrdersGroups.Count() == 0)
                 return;
 
-            // The divisor is the remaining quantity of every line in every selected group, whether
-            // or not that line is Selected. Each article's quantity is spread over the order lines
+            // The divisor is the remaining quantity of every Selected line in the selected groups.
+            // Each article's quantity is spread over the order lines
             // in proportion to their remaining quantity. For example, with 10 units of an article
             // and lines with 30 and 70 remaining, the total is 100, the ratio is 0.1, and the
-            // lines get 3 and 7. If the total is zero, the decimal division below throws
-            // DivideByZeroException.
-            decimal totalOrderQtyCode = _selectedOrdersGroups.Sum(x => x.Sum(y => y.QuantityRemained));
+            // lines get 3 and 7. If the total is zero, every line gets zero.
+            decimal totalOrderQtyCode = _selectedOrdersGroups.Sum(x => x.Where(y => y.Selected).Sum(y => y.QuantityRemained));
             foreach(var group in _selectedOrdersGroups)
             {
                 foreach(var orderLine in group.Where(x => x.Selected))
@@ -817,7 +816,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
                             // Multiplied by orderLine.QuantityRemained it gives this line's share.
                             // The ratio is computed again for every order line, and the result is
                             // not rounded.
-                            decimal adaosCantitate = item.Cantitate/ totalOrderQtyCode;
+                            decimal adaosCantitate = totalOrderQtyCode == 0 ? 0 : item.Cantitate/ totalOrderQtyCode;
                             foundItems
                                 .Add(new BonDeConsumItemAditionalLinieComandaViewModel()
                                 {

@@ -802,10 +802,10 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
             if (AditionalItems.Count == 0 || _selectedOrdersGroups == null || _selectedOrdersGroups.Count() == 0)
                 return;
 
-            // Divisor for the proportional split: the remaining quantity summed over every line in
-            // the selected groups. Example: lines with 30 and 10 remaining give 40; an item of 8
+            // Divisor for the proportional split: the remaining quantity summed over every Selected
+            // line in the selected groups. Example: lines with 30 and 10 remaining give 40; an item of 8
             // then puts 8 / 40 * 30 = 6 on the first line and 2 on the second.
-            decimal totalQ = _selectedOrdersGroups.Sum(x => x.Sum(y => y.QuantityRemained));
+            decimal totalQ = _selectedOrdersGroups.Sum(x => x.Where(y => y.Selected).Sum(y => y.QuantityRemained));
 
             foreach (var group in _selectedOrdersGroups)
             {
@@ -838,7 +838,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
                             // The item's share per unit of remaining quantity. Multiplying by the
                             // line's remaining quantity spreads the item across lines in
                             // proportion to what each still needs.
-                            var ff = addItem.Cantitate / totalQ;
+                            var ff = totalQ == 0 ? 0 : addItem.Cantitate / totalQ;
 
                             grigesc.Add(new BonDeConsumItemAditionalLinieComandaViewModel
                             {
