@@ -260,7 +260,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Baza
                 // Only product rows are searched, by external code, internal code or name,
                 // ignoring case. The first match in list order wins.
                 var item = FlatDisplayList.Where(x => x is BonDeConsumBazaGroupedItemViewModel e
-                && (e.CodExternArticol.Contains(searchTerm, StringComparison.OrdinalIgnoreCase) || e.CodInternArticol.Contains(searchTerm, StringComparison.OrdinalIgnoreCase) || e.ArticleName.Contains(searchTerm, StringComparison.OrdinalIgnoreCase))).FirstOrDefault() as BonDeConsumBazaGroupedItemViewModel;
+                && ((e.CodExternArticol?.Contains(searchTerm, StringComparison.OrdinalIgnoreCase) ?? false) || (e.CodInternArticol?.Contains(searchTerm, StringComparison.OrdinalIgnoreCase) ?? false) || (e.ArticleName?.Contains(searchTerm, StringComparison.OrdinalIgnoreCase) ?? false))).FirstOrDefault() as BonDeConsumBazaGroupedItemViewModel;
                 if (item != null)
                 {
                     var index = FlatDisplayList.IndexOf(item);
