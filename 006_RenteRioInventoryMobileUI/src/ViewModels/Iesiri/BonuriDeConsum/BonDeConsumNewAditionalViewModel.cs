@@ -189,6 +189,8 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
 
         private async void ExecuteOnDeleteOrderItemCommand(object obj)
         {
+            try
+            {
             var answer = await QuestionDialog.Show(Application.Current.MainPage.Navigation, "Atenție!", "Șterg linia selectată?", false, "Da", "Nu", "Renunță");
             if (answer != DialogButtonType.Yes)
                 return;
@@ -209,6 +211,11 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
             }
 
             RecalculateOrdersItems();
+            }
+            catch (Exception e)
+            {
+                await App.ExceptionHandler(e);
+            }
         }
 
         private async void ExecuteSelectGestiuneDeLivrareImplicitaCommand(object obj)
@@ -465,12 +472,13 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
 
                 string titlu = "Articole comenzi productie deschise";
                 // Order lines already chosen are excluded from the search. The dialog's selection
-                // then replaces _selectedOrdersGroups instead of being merged into it.
+                // is then merged into _selectedOrdersGroups.
                 SearchInternalProdOrderItemWithHeaderDialog dlg = new SearchInternalProdOrderItemWithHeaderDialog(titlu, _internalService, groupsToExclude: _selectedOrdersGroups?.SelectMany(x => x.Select(e => e.CodItem)).ToArray());
                 var answer = await dlg.Show(Application.Current.MainPage.Navigation, true);
                 if (answer == DialogButtonType.Positive)
                 {
-                    _selectedOrdersGroups = dlg.SelectedGroups;
+                    _selectedOrdersGroups = (_selectedOrdersGroups ?? Enumerable.Empty<GroupedInternalOrderItemHeaderViewModel>())
+                        .Concat(dlg.SelectedGroups ?? Enumerable.Empty<GroupedInternalOrderItemHeaderViewModel>()).ToList();
                     
                     RecalculateOrdersItems();
                 }
