@@ -720,7 +720,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
 
                     // The delivery warehouse is asked for on every add, before any group is
                     // created, so cancelling the picker leaves Items unchanged.
-                    var gesLivrare = await GetGestiune("Gestiunea de livrare", true);
+                    var gesLivrare = await GetGestiune("Gestiunea de livrare", false);
                     if (gesLivrare == null) return;
 
                     // In writable mode Items starts empty and groups are only created here, so
