@@ -679,6 +679,11 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.General
                         {
                             return;
                         }
+                        else if (string.IsNullOrWhiteSpace(g.Simbol))
+                        {
+                            await ErrorDialog.Show(App.Current.MainPage.Navigation, "Atenție!", "Gestiunea selecționată nu are simbol!\nSimbol gestiune este obligatoriu", false, "Renunță", "Reîncearcă");
+                            return;
+                        }
                         simbol = g.Simbol;
                         gestiuneInfo = g.Denumire;
                     }
