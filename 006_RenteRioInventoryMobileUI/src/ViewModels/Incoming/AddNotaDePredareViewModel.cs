@@ -541,7 +541,8 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
             var resDlg = await dlg.Show(Application.Current.MainPage.Navigation);
             if (resDlg == DialogButtonType.Positive)
             {
-                UpdateItem(item.CodArticol, (decimal)dlg.Value, true);
+                item.Cantitate = (decimal)dlg.Value;
+                View.CollectionView.ScrollTo(Items.IndexOf(item), -1, ScrollToPosition.Center);
             }
         }
 
