@@ -64,14 +64,13 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                 // line count.
                 var group = items.Where(x => x.CodArticol == item.CodArticol
                                           && x.Um == item.UM
-                                          && x.Pret == item.Pret
+                                          && x.Pret == (item.Pret ?? default)
                                           && x.TVA == item.TVA).FirstOrDefault();
 
                 if (group == null)
                 {
-                    // A null price is stored as zero on the group, but matching above still
-                    // compares the raw nullable price, so a null-price line and a zero-price line
-                    // land in separate groups with the same shown price.
+                    // A null price is stored as zero on the group, and matching above compares
+                    // the same value, so a null-price line and a zero-price line share a group.
                     group = new(new List<NotaDePredareReadOnlyItemViewModel>())
                     {
                         ArticleName = item.Articol,
