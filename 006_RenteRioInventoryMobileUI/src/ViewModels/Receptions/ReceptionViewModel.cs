@@ -153,9 +153,9 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Receptions
                         "Renunță");
 
 
-                    // The right button ("Nu") cancels the close; both other buttons continue to
-                    // ReceptionClose.
-                    if (btnPressed == DialogButtonType.Right)
+                    // Only the left button ("Da") continues to ReceptionClose; every other button
+                    // cancels the close.
+                    if (btnPressed != DialogButtonType.Left)
                     {
                         return;
                     }
