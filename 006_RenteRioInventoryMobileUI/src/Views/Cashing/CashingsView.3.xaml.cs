@@ -29,12 +29,6 @@ namespace RenteRio.InventoryMobile.UI.Views.Cashing
 
             this.SetBinding(SelectedPartenerProperty, nameof(CashingsViewModel.SelectedPartener));
 
-            cvItems.SetBinding(
-                IsVisibleProperty, nameof(CashingsViewModel.FilteredChitanta));
-
-            exp.SetBinding(
-                IsVisibleProperty, nameof(CashingsViewModel.FilteredAvansDecont));
-
             // Each item's binding context is its own row, so page commands are reached through the
             // nearest ancestor context of type CashingsViewModel.
             cvItems.ItemTemplate = new DataTemplate(() =>
