@@ -70,9 +70,12 @@ namespace RenteRio.Mobitools.Services
 
 		public void LogOffUser()
 		{
-            // Only the current user is cleared; the session's user id, password and company
-            // configuration keep their values.
+            // The current user, the session's user id and password, and the company
+            // configuration are all cleared.
             CurrentUser = null;
+            CurrentUserFirmaConfig = null;
+            SessionContext.UserId = default;
+            SessionContext.Password = null;
         }
 	}
 }
