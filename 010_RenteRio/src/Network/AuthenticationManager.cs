@@ -88,9 +88,8 @@ namespace RenteRio.Network {
          foreach (var expiredKey in _authenticationManage.RequestsHistory.Where(r => r.Value <= oldestAcceptedTicks).Select(r => r.Key).ToArray()) {
             _authenticationManage.RequestsHistory.TryRemove(expiredKey, out _);
          }
-         if (_authenticationManage.RequestsHistory.ContainsKey(XAuth))
+         if (!_authenticationManage.RequestsHistory.TryAdd(XAuth, Timestamp))
             return false;
-         _authenticationManage.RequestsHistory.TryAdd(XAuth, Timestamp);
 
          return true;
       }
