@@ -96,12 +96,19 @@ namespace RenteRio.SQLite {
 				var s = _assembly == null ? new Resourcer( LoadMethod.Resource ) : new Resourcer( _assembly );
 				var fileStream = s.GetResourceStream( $"{ _sqlUpdateFilePrefix }{ nextDbVersion }.sql" );
 				if ( fileStream == null ) break;
-				using ( var sr = new StreamReader( fileStream, Encoding.UTF8 ) ) {
-					ExecuteNonQuery( sr.ReadToEnd() );
+				BeginTransaction();
+				try {
+					using ( var sr = new StreamReader( fileStream, Encoding.UTF8 ) ) {
+						ExecuteNonQuery( sr.ReadToEnd() );
+					}
+					// The version is raised only after its script has run. Both share one transaction,
+					// so a script that throws leaves the database and stored version as they were.
+					SetDatabaseVersion( nextDbVersion );
+					EndTransaction();
+				} catch {
+					try { ExecuteNonQuery( "ROLLBACK" ); } catch { }
+					throw;
 				}
-				// The version is raised only after its script has run. A script that throws leaves
-				// the stored version as it was.
-				SetDatabaseVersion( nextDbVersion );
 			}
 			// These run after every upgrade. WAL mode persists in the file, while synchronous
 			// applies to this connection.
