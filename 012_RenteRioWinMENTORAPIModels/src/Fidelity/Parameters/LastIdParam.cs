@@ -7,10 +7,10 @@ namespace RenteRio.WinMENTOR.API.Models.Fidelity.Parameters
     public class LastIdParam : FirmaRequest
     {
         /// <summary>
-        /// Getter-only: set just by the constructor below.
+        /// Set by the constructor below; the private setter is used by deserialization.
         /// </summary>
         [DataMember]
-        public int LastID { get; }
+        public int LastID { get; private set; }
         /// <summary>
         /// Base arguments are passed in a different order than this constructor takes them:
         /// codSubunitate goes last.
