@@ -31,7 +31,7 @@ namespace RenteRio.WinMENTOR.Sdk.Entities.Firma
             return Director;
         }
 
-        public int AsNumber => (int)((An + (Luna / 100.0)) * 100);
+        public int AsNumber => An * 100 + Luna;
 
         /// <summary>
         /// Data and LastData throw ArgumentOutOfRangeException when Luna is outside 1 to 12 or An
