@@ -17,11 +17,11 @@ namespace RenteRio.WinMENTOR.Sdk.Entities.Intrari
         public int Luna { get; set; }
 
         /// <summary>
-        /// Computed from An and Luna, with no setter, and the month is zero-padded to two digits.
+        /// Computed from An and Luna, with an empty private setter that ignores assigned values, and the month is zero-padded to two digits.
         /// For example, An 7 and Luna 3 give "7_03".
         /// </summary>
         [DataMember]
-        public string LunaDirector { get { return $"{An}_{Luna.ToString("00")}"; } }
+        public string LunaDirector { get { return $"{An}_{Luna.ToString("00")}"; } private set { } }
 
         [DataMember]
         public string SeriaDoc { get; set; }
