@@ -97,11 +97,11 @@ namespace RenteRio.XamarinForms.MultiTarget
         }
 
         /// <summary>
-        /// Despite the name, this calls ForceShowKeyBoard and so shows the keyboard.
+        /// Calls ForseCloseKeyboard and so closes the keyboard.
         /// </summary>
         public static void ForceCloseKeyboard(VisualElement view)
         {
-            cs.ForceShowKeyBoard(view);
+            cs.ForseCloseKeyboard(view);
         }
 
         public static void ForseCloseKeyboard(VisualElement view)
