@@ -162,7 +162,7 @@ namespace RenteRio.XamarinForms.MultiTarget
             var unaffected = TypedValue.ApplyDimension(ComplexUnitType.Dip, 1, Context.Resources.DisplayMetrics);
             var affected = TypedValue.ApplyDimension(ComplexUnitType.Sp, 1, Context.Resources.DisplayMetrics);
 
-            return unaffected / affected;
+            return affected / unaffected;
         }
 
         public double GetLargeTitleBarHeight()
