@@ -137,9 +137,10 @@ namespace RenteRio.XamarinForms.MultiTarget.CustomRenderers
 
         protected override void OnElementPropertyChanged(object? sender, PropertyChangedEventArgs e)
         {
-            // A Keyboard change reconfigures the control and skips the base handler.
+            // A Keyboard change runs the base handler, then reconfigures the control.
             if (e.PropertyName == "Keyboard")
             {
+                base.OnElementPropertyChanged(sender, e);
                 ForceDecimal();
                 return;
             }
