@@ -48,10 +48,10 @@ namespace RenteRio.XamarinForms.MultiTarget.Platforms
 
             // Only key-up is handled, so each character is appended once; key-down events are
             // swallowed by the return false below.
+            IBarcodeScanner? scanner = GetDisplayedPage() as IBarcodeScanner ?? GetDisplayedPage()?.BindingContext as IBarcodeScanner;
+            if (scanner == null || !scanner.IsScanEnabled()) return base.DispatchKeyEvent(e);
             if (e!.Action == KeyEventActions.Up)
             {
-                IBarcodeScanner? scanner = GetDisplayedPage() as IBarcodeScanner ?? GetDisplayedPage()?.BindingContext as IBarcodeScanner;
-                if (scanner == null) return false;
                 if (scanner.IsScanEnabled())
                 {
                     Char c = (Char)e.UnicodeChar;
