@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 
@@ -16,6 +17,8 @@ namespace RenteRio.Essentials
         /// </summary>
         static ConcurrentBag<string> _lockList = new ConcurrentBag<string>();
 
+        static readonly object _sync = new object();
+
         string _operationName;
 
         /// <summary>
@@ -28,8 +31,18 @@ namespace RenteRio.Essentials
             // The name is stored before waiting because WaitIfLocked compares bag entries against
             // this field.
             this._operationName = OperationName;
-            WaitIfLocked();
-            _lockList.Add(OperationName);
+            while (true)
+            {
+                WaitIfLocked();
+                lock (_sync)
+                {
+                    if (!_lockList.Contains(OperationName))
+                    {
+                        _lockList.Add(OperationName);
+                        break;
+                    }
+                }
+            }
 
         }
 
@@ -38,8 +51,19 @@ namespace RenteRio.Essentials
         /// </summary>
         public void Dispose()
         {
-            if (_lockList.Contains(_operationName))
-                _lockList.TryTake(out _operationName);
+            lock (_sync)
+            {
+                var others = new List<string>();
+                string item;
+                while (_lockList.TryTake(out item))
+                {
+                    if (item == _operationName)
+                        break;
+                    others.Add(item);
+                }
+                foreach (var other in others)
+                    _lockList.Add(other);
+            }
             GC.SuppressFinalize(this);
 
         }
