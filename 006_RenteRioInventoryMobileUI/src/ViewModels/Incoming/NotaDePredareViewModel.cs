@@ -149,7 +149,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Incoming
                     // together. The same article at two prices therefore shows as two groups, and
                     // each source line stays a separate sub-line inside its group.
                     var groupedItemsViewModel = items
-                        .Where(x => x.CodArticol == item.CodArticol && x.Um == item.UM && x.Pret == item.Pret && x.TVA == item.TVA)
+                        .Where(x => x.CodArticol == item.CodArticol && x.Um == item.UM && x.Pret == item.Pret.GetValueOrDefault() && x.TVA == item.TVA)
                         .FirstOrDefault();
                     if (groupedItemsViewModel == null)
                     {

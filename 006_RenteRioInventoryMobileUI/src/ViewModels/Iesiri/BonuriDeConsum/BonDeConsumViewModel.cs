@@ -208,7 +208,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum
                 {
                     // A loaded voucher's lines are grouped by article code, unit, price and VAT
                     // together, so the same article at two prices shows as two groups.
-                    var targetItem = sourceItems.Where(x => (x.CodArticol == item.CodArticol && x.Um == item.UM && x.Pret == item.Pret && x.TVA == item.TVA))
+                    var targetItem = sourceItems.Where(x => (x.CodArticol == item.CodArticol && x.Um == item.UM && x.Pret == (item.Pret ?? 0) && x.TVA == item.TVA))
                         .FirstOrDefault();
 
                     if (targetItem == null)
