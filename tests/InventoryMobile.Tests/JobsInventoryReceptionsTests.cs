@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -58,12 +59,21 @@ namespace InventoryMobile.Tests
             await using var app = await ProgramHarness.StartAsync();
             var page = await OpenInventory7(app);
 
-            // Counted with the quantity typed beside the scan field.
-            await app.OnMain(() => page.FindByName<BarCodeReader>("editEAN").Quantity = 5);
-            await app.Scan("5940000000042");
-
-            var line = await app.WaitFor(() => app.Data["Inventare"][0]["Lines"].FirstOrDefault(l => (string)l["BarCode"] == "5940000000042"), "the scan on the server");
-            Assert.Equal(5m, (decimal)line["Quantity"]);
+            // Counted with the quantity typed beside the scan field, on a device set to Romanian.
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("ro-RO");
+            JToken line;
+            try
+            {
+                await app.OnMain(() => page.FindByName<BarCodeReader>("editEAN").Quantity = 2.5);
+                await app.Scan("5940000000042");
+                line = await app.WaitFor(() => app.Data["Inventare"][0]["Lines"].FirstOrDefault(l => (string)l["BarCode"] == "5940000000042"), "the scan on the server");
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+            }
+            Assert.Equal(2.5m, (decimal)line["Quantity"]);
             Assert.True((bool)line["Valid"]);
             Assert.Equal("Suc portocale 1L", await app.OnMain(() => page.Items[0].ArticleName));
 
@@ -114,6 +124,10 @@ namespace InventoryMobile.Tests
             await app.WaitForPage<ReceptionItemPage>();
             await app.Press("Salveaza");
             await app.WaitFor(() => Items(page).OfType<ReceptionItemViewModel>().First(i => i.CodIntr1 == 2).Quantity == 1, "the lot counted");
+            // Closing with counts not sent asks first; Renunță keeps the reception open.
+            await app.Press(Fonts.Close);
+            await app.Press("Renunță");
+            Assert.Same(page, await app.WaitForPage<ReceptionPage>());
             await app.Press("Trimite in Mentor");
             await app.Press("Bine");
             await app.WaitForPage<ReceptionsPage>();

@@ -109,6 +109,14 @@ namespace InventoryMobile.Tests
         {
             await using var app = await Start("Comenzi");
             await app.WaitForPage<OrdersPage>();
+            // Cancelling the client picker creates no order.
+            int orders = app.Data["Orders"].Count();
+            await app.Press(Fonts.CirclePlus);
+            await app.WaitForPage<SearchParteneriPage>();
+            await app.Press("Renunță");
+            await app.WaitForPage<OrdersPage>();
+            Assert.Equal(orders, app.Data["Orders"].Count());
+
             await app.Press(Fonts.CirclePlus);
             var partners = await app.WaitForPage<SearchParteneriPage>();
             await app.OnMain(() => partners.SearchText = "Bistro");
