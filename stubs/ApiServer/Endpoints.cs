@@ -1,6 +1,6 @@
 // Stand-in for the back-end web service (RenteRio.WinMentor.WebService): the operations the clients in
 // 005_RenteRioInventoryMobileCore and 007_RenteRioMobitoolsApiClient call, each answered from the in-memory data
-// and the request (shared/endpoints.md surveys them). Field names are the ones the clients' models read.
+// and the request. Field names are the ones the clients' models read.
 using System;
 using System.Collections.Generic;
 using System.Linq;

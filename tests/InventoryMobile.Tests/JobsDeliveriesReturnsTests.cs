@@ -1,5 +1,5 @@
-// Jobs J13 (deliveries against customer orders, in each of the three modes the company settings choose:
-// each mode has its own page, view model and server calls) and J14 (customer return from an invoice),
+// Deliveries against customer orders, in each of the three modes the company settings choose (each
+// mode has its own page, view model and server calls), and customer returns from an invoice,
 // run from the program's start against the stub server.
 using System;
 using System.Linq;

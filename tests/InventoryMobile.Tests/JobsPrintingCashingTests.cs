@@ -1,5 +1,5 @@
-// Printing and cashing jobs from the program's start (shared/jobs.md J7 printer settings, J18 labels,
-// J20 cashing), printing to a network printer on a loopback port, or to a paired Bluetooth printer
+// Printing and cashing jobs from the program's start (printer settings, labels,
+// cashing), printing to a network printer on a loopback port, or to a paired Bluetooth printer
 // whose address is such a port.
 using System;
 using System.Linq;

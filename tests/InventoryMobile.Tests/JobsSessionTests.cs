@@ -1,5 +1,5 @@
 // The session jobs from the program's start: forced update, server setup, database connection,
-// login, company selection and logout (shared/jobs.md J1-J6).
+// login, company selection and logout.
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;

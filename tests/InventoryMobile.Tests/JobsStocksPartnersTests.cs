@@ -1,5 +1,5 @@
 // The stock and partner jobs from the program's start: article info by barcode, advanced article
-// info (stock by warehouse, article class changes) and client info with a new partner (shared/jobs.md J9, J10, J21).
+// info (stock by warehouse, article class changes) and client info with a new partner.
 using System.Collections;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// Jobs J15 (transfers between warehouses), J16 (consumption vouchers) and J19 (SFA sales orders),
+// Transfers between warehouses, consumption vouchers and SFA sales orders,
 // run from the program's start against the stub server.
 using System.Collections;
 using System.Linq;
