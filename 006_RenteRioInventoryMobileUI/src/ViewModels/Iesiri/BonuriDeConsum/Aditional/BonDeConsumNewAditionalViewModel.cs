@@ -814,23 +814,23 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
                 {
                     // A line already present in a group is not added again, so a CodItem appearing
                     // twice yields a single set of rows.
-                    var grigesc = OrderAditionalItems.Where(x => x.ContainsItem(item.CodItem)).FirstOrDefault();
-                    if (grigesc == null)
+                    var orderGroup = OrderAditionalItems.Where(x => x.ContainsItem(item.CodItem)).FirstOrDefault();
+                    if (orderGroup == null)
                     {
                         // Order groups are keyed by series, number and date, so lines from the
                         // same order share one group.
-                        grigesc = OrderAditionalItems.Where(x => x.SerieComanda == group.SerieDocument &&
+                        orderGroup = OrderAditionalItems.Where(x => x.SerieComanda == group.SerieDocument &&
                         x.NumarComanda == group.NumarDocument && x.DataComanda == group.DataDocument).FirstOrDefault();
-                        if (grigesc == null)
+                        if (orderGroup == null)
                         {
-                            grigesc = new BonDeConsumItemAditionalGroupedLinieComandaViewModel(new List<BonDeConsumItemAditionalLinieComandaViewModel>())
+                            orderGroup = new BonDeConsumItemAditionalGroupedLinieComandaViewModel(new List<BonDeConsumItemAditionalLinieComandaViewModel>())
                             {
                                 SerieComanda = group.SerieDocument,
                                 NumarComanda = group.NumarDocument,
                                 DataComanda = group.DataDocument                            
                             };
 
-                            OrderAditionalItems.Add(grigesc);
+                            OrderAditionalItems.Add(orderGroup);
                         }
 
                         foreach (var addItem in AditionalItems)
@@ -840,7 +840,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
                             // proportion to what each still needs.
                             var ff = totalQ == 0 ? 0 : addItem.Cantitate / totalQ;
 
-                            grigesc.Add(new BonDeConsumItemAditionalLinieComandaViewModel
+                            orderGroup.Add(new BonDeConsumItemAditionalLinieComandaViewModel
                             {
                                 CodLinieCmd = item.CodItem,
                                 ArticolCmd = item.ArticleName,
