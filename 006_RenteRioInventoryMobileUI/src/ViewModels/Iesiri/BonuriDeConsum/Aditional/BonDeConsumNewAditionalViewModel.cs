@@ -838,7 +838,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
                             // The item's share per unit of remaining quantity. Multiplying by the
                             // line's remaining quantity spreads the item across lines in
                             // proportion to what each still needs.
-                            var ff = totalQ == 0 ? 0 : addItem.Cantitate / totalQ;
+                            var sharePerUnit = totalQ == 0 ? 0 : addItem.Cantitate / totalQ;
 
                             orderGroup.Add(new BonDeConsumItemAditionalLinieComandaViewModel
                             {
@@ -846,7 +846,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Iesiri.BonuriDeConsum.Aditional
                                 ArticolCmd = item.ArticleName,
                                 UMCmd = item.UmSecundara,
                                 GestiuneComanda = item.SimbolGestiuneImplicita,
-                                Cantitate = ff * item.QuantityRemained,
+                                Cantitate = sharePerUnit * item.QuantityRemained,
 
                                 ArticleName = addItem.ArticleName,
                                 Um = addItem.Um,
