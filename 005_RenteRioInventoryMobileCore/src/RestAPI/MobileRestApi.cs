@@ -60,7 +60,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 		{
 			get
 			{
-				return Preferences.Get("HostAddress", "");
+				return Preferences.Get("HostAddress", defaultHost);
 			}
 			set
 			{
@@ -72,7 +72,7 @@ namespace RenteRio.InventoryMobile.Core.RestAPI
 		{
 			get
 			{
-				return Preferences.Get("HostPort", 28818);
+				return Preferences.Get("HostPort", defaultPort);
 			}
 			set
 			{
