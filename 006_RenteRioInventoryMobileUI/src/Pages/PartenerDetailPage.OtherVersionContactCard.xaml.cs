@@ -3,7 +3,7 @@ using Xamarin.Forms.Internals;
 namespace RenteRio.InventoryMobile.UI.Pages {
     public partial class PartenerDetailPage : RenteRio.XamarinForms.BaseContentPage {
         
-        private sealed partial class pw {
+        private sealed partial class ContactCardTemplate {
             
             internal object LoadDataTemplate() {
                 var card = new Frame();
