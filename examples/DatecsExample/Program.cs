@@ -1,4 +1,4 @@
-// Example of the Datecs binding (014_ComDatecsApi): opens an ISO 14443 contactless card and
+// Example of the Datecs binding (Com.Datecs.Api): opens an ISO 14443 contactless card and
 // initializes it. On the Java binding runtime stand-in (stubs/Mono.Android) there is no RFID module
 // and no Java library, so the card is an in-memory peer and initializing it reports false.
 using System;

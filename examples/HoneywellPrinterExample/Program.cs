@@ -1,4 +1,4 @@
-// Example of the Honeywell printer binding (004_Org): lays out a Fingerprint document with text and
+// Example of the Honeywell printer binding (RenteRio.Honeywell.Android.Printers.Sdk): lays out a Fingerprint document with text and
 // a barcode and reads its data. On the Java binding runtime stand-in (stubs/Mono.Android) the Java
 // printer library is absent, so each call reaches no Java code and the document has no data.
 using System;

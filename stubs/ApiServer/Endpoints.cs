@@ -1,5 +1,5 @@
 // Stand-in for the back-end web service (RenteRio.WinMentor.WebService): the operations the clients in
-// 005_RenteRioInventoryMobileCore and 007_RenteRioMobitoolsApiClient call, each answered from the in-memory data
+// RenteRio.InventoryMobile.Core and RenteRio.Mobitools.ApiClient call, each answered from the in-memory data
 // and the request. Field names are the ones the clients' models read.
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,8 @@
 // Stand-in for the back-end web service (RenteRio.WinMentor.WebService) that the clients in
-// 005_RenteRioInventoryMobileCore (Services/Http, RestAPI) and 007_RenteRioMobitoolsApiClient call.
+// RenteRio.InventoryMobile.Core (Services/Http, RestAPI) and RenteRio.Mobitools.ApiClient call.
 // An ASP.NET Core app bound to 127.0.0.1 that answers POST /RenteRio.WinMentor.WebService/{Service}/{Op}
 // with JSON computed from in-memory data seeded from data.json and from the request. The request headers are
-// verified with the project's own RenteRio.Network.AuthenticationManager / BaseAuthVerification (010).
+// verified with the project's own RenteRio.Network.AuthenticationManager / BaseAuthVerification.
 // Business errors answer HTTP 200 with Success=false, ErrorCode and ErrorMessage.
 // Start: dotnet run --project stubs/ApiServer -- [port, default 28818] [data file, default data.json beside the binary]
 using System;

@@ -13,7 +13,7 @@ using Xunit;
 namespace InventoryMobile.Tests
 {
     /// <summary>
-    /// The Android side (015): Zebra scans reach the page on screen. Activities and the current
+    /// The Android side (RenteRio.XamarinForms.MultiTarget): Zebra scans reach the page on screen. Activities and the current
     /// activity are process-wide, so tests that create one share this collection.
     /// </summary>
     [Collection("Android activity")]
