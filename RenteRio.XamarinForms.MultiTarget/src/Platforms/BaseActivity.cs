@@ -52,24 +52,21 @@ namespace RenteRio.XamarinForms.MultiTarget.Platforms
             if (scanner == null || !scanner.IsScanEnabled()) return base.DispatchKeyEvent(e);
             if (e!.Action == KeyEventActions.Up)
             {
-                if (scanner.IsScanEnabled())
-                {
-                    Char c = (Char)e.UnicodeChar;
+                Char c = (Char)e.UnicodeChar;
 
-                    // A newline terminates the code: the buffer is emptied before
-                    // BarcodeFinishScan so a handler that triggers another scan starts clean.
-                    if (c == '\n')
-                    {
-                        String total = sb.ToString();
-                        sb.Clear();
-                        scanner.BarcodeScanning(false);
-                        scanner.BarcodeFinishScan(total);
-                    }
-                    else if (c != 0)
-                    {
-                        scanner.BarcodeScanning(true);
-                        sb.Append(c);
-                    }
+                // A newline terminates the code: the buffer is emptied before
+                // BarcodeFinishScan so a handler that triggers another scan starts clean.
+                if (c == '\n')
+                {
+                    String total = sb.ToString();
+                    sb.Clear();
+                    scanner.BarcodeScanning(false);
+                    scanner.BarcodeFinishScan(total);
+                }
+                else if (c != 0)
+                {
+                    scanner.BarcodeScanning(true);
+                    sb.Append(c);
                 }
             }
             // Hardware keys are never passed on, so focused inputs do not receive the scanned
