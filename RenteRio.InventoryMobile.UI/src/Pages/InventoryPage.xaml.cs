@@ -42,17 +42,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
 
             Title = "Inventar";
 
-            // These handlers are removed from the shared DataSource when the page disappears and
-            // added again when it reappears.
-            DataSource.Instance.OnNetworkStatusChanged += OnNetworkStatusChanged;
-            DataSource.Instance.OnItemSyncStatusChanged += Instance_OnItemSyncStatusChanged;
-
             SubTitle = _inventory.ToString();
-
-            // The handlers are called once by hand so the status bar shows the current state
-            // before any change event arrives.
-            Instance_OnItemSyncStatusChanged(this, DataSource.Instance.CurrentItemSyncStatus);
-            OnNetworkStatusChanged(this, DataSource.Instance.CurrentNetworkStatus);
 
             RefreshRecordCount();
 
@@ -69,10 +59,14 @@ namespace RenteRio.InventoryMobile.UI.Pages
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            // These handlers are on the shared DataSource only while the page is shown: added here,
+            // removed when it disappears.
             DataSource.Instance.OnNetworkStatusChanged -= OnNetworkStatusChanged;
             DataSource.Instance.OnItemSyncStatusChanged -= Instance_OnItemSyncStatusChanged;
             DataSource.Instance.OnNetworkStatusChanged += OnNetworkStatusChanged;
             DataSource.Instance.OnItemSyncStatusChanged += Instance_OnItemSyncStatusChanged;
+            // The handlers are called once by hand so the status bar shows the current state
+            // before any change event arrives.
             Instance_OnItemSyncStatusChanged(this, DataSource.Instance.CurrentItemSyncStatus);
             OnNetworkStatusChanged(this, DataSource.Instance.CurrentNetworkStatus);
         }
