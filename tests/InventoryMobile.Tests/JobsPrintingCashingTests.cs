@@ -104,18 +104,20 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
-        public async Task The_label_printer_saved_as_a_network_printer_prints_the_servers_test_label()
+        public async Task The_label_printer_set_to_a_network_printer_prints_the_servers_test_label_and_is_kept()
         {
             using var printer = new ProgramHarness.Printer();
             await using var app = await ProgramHarness.StartAsync();
             await app.LoginAsync("admin", "1234");
             await SetPrinter<SettingLabePrinterPage>(app, "Imprimantă etichete", printer);
 
-            await app.Press("Salvează");
-            await app.WaitFor(() => Preferences.Get("LabelPrinterPort", 0) == printer.Port, "saved port");
+            // The test label goes to the printer as edited, before it is saved.
             await app.Press("Imprimă pagină de test");
             await app.WaitFor(() => App.GetDisplayedPage() is MessageDialog m && m.Title == "Imprimare pagină de test", "test label sent");
             Assert.Equal("PP 20,20:PT \"Pagina de test\"\nPF\n", await Printed(app, printer));
+            await app.Press("Bine");
+            await app.Press("Salvează");
+            await app.WaitFor(() => Preferences.Get("LabelPrinterPort", 0) == printer.Port, "saved port");
         }
 
         [Fact]

@@ -185,8 +185,8 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
                     Port = Port
                 };
 
-                // Templates are looked up by driver only; the edited connection values are not
-                // passed to LabelPrint.
+                // Templates are looked up by driver only; the edited connection values go to
+                // LabelPrint.
                 var testConfig = App.LocalPrintingService
                     .GetLabelTemplateConfigs(SelectedPrinterDriver, LabelTypes.TestPage).FirstOrDefault();
                 // No TestPage template for this driver means there is nothing to print, so the
@@ -204,7 +204,7 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Home
                 BaseLabelPrintJob printJob = new TestLabelPrintJob((LabelPrinterTemplateTestConfig)testConfig);
 
                 // The second argument asks for a single copy.
-                var result = await App.LocalPrintingService.LabelPrint(printJob, 1);
+                var result = await App.LocalPrintingService.LabelPrint(printJob, 1, printer: printVariation);
                 if (result.Success)
                     await InformationDialog.Show(Application.Current.MainPage.Navigation, "Imprimare pagină de test",
                         "Pagina de test a fost trimisă la imprimantă cu succes", "Bine");

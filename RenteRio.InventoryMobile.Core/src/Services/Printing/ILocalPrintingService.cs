@@ -32,6 +32,6 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
         void SaveLabelPrinterConfiguration(LabelPrinterConfiguration configuration);
         Task<BaseResponse> RefreshLabelPrinterTemplates();
         IEnumerable<BaseLabelPrinterTemplateConfig> GetLabelTemplateConfigs(LabelPrintDrivers driver, LabelTypes labelType);
-        Task<PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy, bool debugPrint = false);
+        Task<PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy, bool debugPrint = false, LabelPrinterConfiguration printer = null);
     }
 }

@@ -167,10 +167,10 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
 
         /// <summary>
         /// Fills the job's template (each {n} in it takes the value of slot n) and sends it nrCopy
-        /// times to the saved label printer; with debugPrint the label is also written to the debug
-        /// output.
+        /// times to the given label printer, else the saved one; with debugPrint the label is also
+        /// written to the debug output.
         /// </summary>
-        public async Task<XamarinForms.Printing.PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy, bool debugPrint = false)
+        public async Task<XamarinForms.Printing.PrintingResult> LabelPrint(BaseLabelPrintJob printJob, int nrCopy, bool debugPrint = false, XamarinForms.Printing.LabelPrinterConfiguration printer = null)
         {
             try
             {
@@ -182,7 +182,7 @@ namespace RenteRio.InventoryMobile.Core.Services.Printing
                 if (debugPrint)
                     System.Diagnostics.Debug.WriteLine(text);
                 var document = Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat(text, Math.Max(1, nrCopy))));
-                var printer = GetLabelPrinterConfiguration();
+                printer = printer ?? GetLabelPrinterConfiguration();
 
                 if (printer.ConnectionType == XamarinForms.Printing.ConnectionType.Network)
                 {
