@@ -213,6 +213,22 @@ namespace InventoryMobile.Tests
         }
 
         [Fact]
+        public async Task Selecting_all_before_a_client_is_chosen_changes_nothing()
+        {
+            await using var app = await ProgramHarness.StartAsync();
+            await app.LoginAsync("admin", "1234");
+            await app.Press("Incasari");
+            var cashings = (CashingsViewModel)(await app.WaitForPage<CashingsView>()).BindingContext;
+            await app.OnMain(() => cashings.AddNewRecordCommand.Execute(null));
+            await app.WaitForPage<SearchParteneriPage>();
+            await app.Press("Renunță");
+            var client = (IncasarePlataClientViewModel)(await app.WaitForPage<IncasarePlataClientView>()).BindingContext;
+
+            await app.Press(Fonts.Selection);
+            Assert.Null(client.Items);
+        }
+
+        [Fact]
         public async Task A_client_that_overpaid_is_paid_back_and_the_receipt_says_it_is_a_payment()
         {
             using var printer = new ProgramHarness.Printer();

@@ -137,10 +137,14 @@ namespace RenteRio.InventoryMobile.UI.ViewModels.Cashing
 
         /// <summary>
         /// Toggles the whole list: if every row is selected, all are deselected, otherwise all are
-        /// selected. An empty list counts as all selected and nothing changes.
+        /// selected. An empty list counts as all selected and nothing changes; with no list (no
+        /// client chosen yet) nothing changes either.
         /// </summary>
         private void ExecuteOnMenuCommand(object obj)
         {
+            if (Items == null)
+                return;
+
             if (Items.All(x => x.Selected))
             {
                 foreach (var item in Items)
