@@ -30,7 +30,7 @@ namespace RenteRio.InventoryMobile.UI.Pages
         IInternalService _internalService;
         int _commandId;
 
-        public WMComandaInternaHeader InternalOrder => SelectedItem as WMComandaInternaHeader;
+        public WMComandaInternaItem InternalOrder => SelectedItem as WMComandaInternaItem;
 
         public SearchInternalOrderItemDialog(IInternalService internalService, InternalOrderType internalOrderType, int commandId, string commandDesc) : base(Fonts.Search, commandDesc, false, false)
         {
