@@ -193,11 +193,11 @@ namespace RenteRio.XamarinForms.MultiTarget
             }
 
             /// <summary>
-            /// Forwards to SetLightStatusBar, so it changes the status bar flag.
+            /// Forwards to SetLightNavigationBar, so it changes the navigation bar flag.
             /// </summary>
             public static void SetLightNavigationBar(bool value)
             {
-                API.cs.SetLightStatusBar(value);
+                API.cs.SetLightNavigationBar(value);
             }
 
             public static void SetTranslucentBars(bool value)
