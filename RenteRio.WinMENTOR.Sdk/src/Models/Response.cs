@@ -1,11 +1,18 @@
+using Newtonsoft.Json;
+
 namespace RenteRio.WinMENTOR.Sdk.Models
 {
     public class Response
     {
+        // JsonProperty keeps these three in the JSON of derived responses marked [DataContract],
+        // which otherwise serialize only their [DataMember]s.
+        [JsonProperty]
         public bool Success { get; set; }
 
+        [JsonProperty]
         public string Error { get; set; }
 
+        [JsonProperty]
         public string ErrorStack { get; set; }
 
         /// <summary>
